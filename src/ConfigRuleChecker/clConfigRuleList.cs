@@ -1,4 +1,3 @@
-using ConfigurationProcess;
 using System;
 using System.Collections.Generic;
 

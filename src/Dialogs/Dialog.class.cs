@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DataGridValue = MiscClass.DataGridValue;
 using Register = RegisterInformation.Register;
-using static TableData_FileModifier.frmMain;
 using System.Windows.Forms;
-using static TableData_FileModifier.CustomBackgroundWorker;
 
 namespace Dialogs
 {

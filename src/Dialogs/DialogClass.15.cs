@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data;
 
-using McKinley_Config_Comparator;
 
 namespace Dialogs {
     partial class DialogClass {
@@ -15,7 +14,7 @@ namespace Dialogs {
         /// then the SVI3 fields when either loop is in SVI3 mode. Every register named here must be
         /// present in deviceRegisterValues.
         /// </summary>
-        public void TorritixDialog(string deviceType, List<RegisterInformation.Register> deviceRegisterValues, List<MiscClass.DataGridValue> dgFile, List<MiscClass.DataGridValue> dgFile_checker, string lp0_opMode, string lp1_opMode) {
+        public void DellDialog(string deviceType, List<RegisterInformation.Register> deviceRegisterValues, List<MiscClass.DataGridValue> dgFile, List<MiscClass.DataGridValue> dgFile_checker, string lp0_opMode, string lp1_opMode) {
             RegisterInformation.Register localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_write_protect"));
             // Each hex digit of the value becomes an 8-character group, and index 7 is the last
             // bit of the first digit's group. For a one-digit value such as 0x1 this gives

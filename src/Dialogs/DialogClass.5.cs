@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Security.Principal;
-using static RegisterInformation.RegisterInfo;
-using static RegisterInformation.RegisterInfo.RegisterControlInfo;
 using static MiscClass.DataGridValue;
 using Register = RegisterInformation.Register;
 using DataGridValue = MiscClass.DataGridValue;

@@ -1,10 +1,7 @@
-using Logging;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using static RegisterInformation.ProgramInformation;
 using static RegisterInformation.Register;
-using static MiscClass;
 
 
 namespace Dialogs

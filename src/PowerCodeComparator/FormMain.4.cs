@@ -1,7 +1,6 @@
 using ConfigRuleChecker;
 using MiscClass;
 using RegisterTable;
-using SVIDCommand;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -13,7 +12,6 @@ using static RegisterInformation.Device;
 using static RegisterInformation.Register;
 using Microsoft.Win32;
 using RegisterInformation;
-using static RegisterInformation.FileType;
 
 namespace PowerCodeComparator
 {

@@ -212,7 +212,6 @@ namespace PowerCodeComparator
             this.tabPage_compareSettings.Controls.Add(this.lbSlaveAddress1);
             this.cbSlaveAddress1.Location = new System.Drawing.Point(740, 8);
             this.cbSlaveAddress1.Size = new System.Drawing.Size(240, 21);
-            this.cbSlaveAddress1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tabPage_compareSettings.Controls.Add(this.cbSlaveAddress1);
             this.cbSlaveAddress1.SelectedIndexChanged += new System.EventHandler(this.cbSlaveAddress1_SelectedIndexChanged);
             this.tbFile2.Location = new System.Drawing.Point(8, 36);
@@ -230,7 +229,6 @@ namespace PowerCodeComparator
             this.tabPage_compareSettings.Controls.Add(this.lbSlaveAddress2);
             this.cbSlaveAddress2.Location = new System.Drawing.Point(740, 36);
             this.cbSlaveAddress2.Size = new System.Drawing.Size(240, 21);
-            this.cbSlaveAddress2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tabPage_compareSettings.Controls.Add(this.cbSlaveAddress2);
             this.cbSlaveAddress2.SelectedIndexChanged += new System.EventHandler(this.cbSlaveAddress2_SelectedIndexChanged);
             this.cbEnAllFields.Location = new System.Drawing.Point(8, 64);
@@ -285,7 +283,6 @@ namespace PowerCodeComparator
             this.bLoadFile1_add.Click += new System.EventHandler(this.bLoadFile1_add_Click);
             this.cbSlaveAddress1_add.Location = new System.Drawing.Point(740, 8);
             this.cbSlaveAddress1_add.Size = new System.Drawing.Size(240, 21);
-            this.cbSlaveAddress1_add.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tabPage_compareAdd.Controls.Add(this.cbSlaveAddress1_add);
             this.cbSlaveAddress1_add.SelectedIndexChanged += new System.EventHandler(this.cbSlaveAddress1_add_SelectedIndexChanged);
             this.tbFile2_add.Location = new System.Drawing.Point(8, 36);
@@ -299,7 +296,6 @@ namespace PowerCodeComparator
             this.bLoadFile2_add.Click += new System.EventHandler(this.bLoadFile2_add_Click);
             this.cbSlaveAddress2_add.Location = new System.Drawing.Point(740, 36);
             this.cbSlaveAddress2_add.Size = new System.Drawing.Size(240, 21);
-            this.cbSlaveAddress2_add.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tabPage_compareAdd.Controls.Add(this.cbSlaveAddress2_add);
             this.cbSlaveAddress2_add.SelectedIndexChanged += new System.EventHandler(this.cbSlaveAddress2_add_SelectedIndexChanged);
             this.cbEnAllFields_add.Location = new System.Drawing.Point(8, 64);
@@ -356,7 +352,6 @@ namespace PowerCodeComparator
             this.tabPage_configCheck.Controls.Add(this.lbSlaveAddress1_config);
             this.cbSlaveAddress1_config.Location = new System.Drawing.Point(740, 8);
             this.cbSlaveAddress1_config.Size = new System.Drawing.Size(240, 21);
-            this.cbSlaveAddress1_config.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tabPage_configCheck.Controls.Add(this.cbSlaveAddress1_config);
             this.cbSlaveAddress1_config.SelectedIndexChanged += new System.EventHandler(this.cbSlaveAddress1_config_SelectedIndexChanged);
             this.cbChecker.Location = new System.Drawing.Point(8, 64);
@@ -432,7 +427,6 @@ namespace PowerCodeComparator
             this.bLoadFile1_reg.Click += new System.EventHandler(this.bLoadFile1_reg_Click);
             this.cbSlaveAddress1_reg.Location = new System.Drawing.Point(740, 8);
             this.cbSlaveAddress1_reg.Size = new System.Drawing.Size(240, 21);
-            this.cbSlaveAddress1_reg.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tabPage_compareReg.Controls.Add(this.cbSlaveAddress1_reg);
             this.cbSlaveAddress1_reg.SelectedIndexChanged += new System.EventHandler(this.cbSlaveAddress1_reg_SelectedIndexChanged);
             this.tbFile2_reg.Location = new System.Drawing.Point(8, 36);
@@ -446,7 +440,6 @@ namespace PowerCodeComparator
             this.bLoadFile2_reg.Click += new System.EventHandler(this.bLoadFile2_reg_Click);
             this.cbSlaveAddress2_reg.Location = new System.Drawing.Point(740, 36);
             this.cbSlaveAddress2_reg.Size = new System.Drawing.Size(240, 21);
-            this.cbSlaveAddress2_reg.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tabPage_compareReg.Controls.Add(this.cbSlaveAddress2_reg);
             this.cbSlaveAddress2_reg.SelectedIndexChanged += new System.EventHandler(this.cbSlaveAddress2_reg_SelectedIndexChanged);
             this.cbEnAllFields_reg.Location = new System.Drawing.Point(8, 64);

@@ -495,7 +495,7 @@ namespace PowerCodeComparator
         {
             string mssg = "";
 
-            filePath_add = tbFile1_add.Text;
+            filePath = filePath_add = tbFile1_add.Text;
             LoadPsf(sender, e, DeviceList1_add, ref mssg);
             if (mssg != "")
             {
@@ -534,7 +534,7 @@ namespace PowerCodeComparator
         {
             string mssg = "";
 
-            filePath_add = tbFile2_add.Text;
+            filePath = filePath_add = tbFile2_add.Text;
             LoadPsf(sender, e, DeviceList2_add, ref mssg);
             if (mssg != "")
             {
@@ -593,9 +593,8 @@ namespace PowerCodeComparator
         {
             string mssg = "";
 
-            // This sets filePath_config, not filePath, so LoadPsf sees whatever filePath held
-            // before.
-            filePath_config = tbFile1_config.Text;
+            // LoadPsf reads filePath, so it is set together with filePath_config.
+            filePath = filePath_config = tbFile1_config.Text;
             LoadPsf(sender, e, DeviceList1, ref mssg);
             if (mssg != "")
             {

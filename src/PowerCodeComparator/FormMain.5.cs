@@ -17,8 +17,8 @@ namespace PowerCodeComparator
         {
             string warning = "";
             int selectedIndex = cbSlaveAddress1_reg.SelectedIndex;
-            filePath_reg = tbFile1_reg.Text;
-            // LoadPsf reads the path from filePath_reg, so that field must be set first. A
+            filePath = filePath_reg = tbFile1_reg.Text;
+            // LoadPsf reads the path from filePath, so it is set with filePath_reg first. A
             // non-empty warning from it replaces the path shown in the text box.
             LoadPsf(sender, e, DeviceList1_reg, ref warning);
             if (warning != "")
@@ -60,7 +60,7 @@ namespace PowerCodeComparator
         {
             string warning = "";
             int selectedIndex = cbSlaveAddress2_reg.SelectedIndex;
-            filePath_reg = tbFile2_reg.Text;
+            filePath = filePath_reg = tbFile2_reg.Text;
             LoadPsf(sender, e, DeviceList2_reg, ref warning);
             if (warning != "")
             {

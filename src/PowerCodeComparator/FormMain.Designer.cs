@@ -257,14 +257,13 @@ namespace PowerCodeComparator
             this.dataGridView2.AllowUserToAddRows = false;
             this.dataGridView2.ReadOnly = true;
             this.dataGridView2.RowHeadersVisible = false;
-            this.dataGridView2.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.dataGridView2.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView2_0", HeaderText = "Dialog" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView2_1", HeaderText = "Loop" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView2_2", HeaderText = "Field" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView2_3", HeaderText = "File 1" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView2_4", HeaderText = "File 2" }
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView2_0", Width = 190, HeaderText = "Dialog" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView2_1", Width = 190, HeaderText = "Loop" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView2_2", Width = 190, HeaderText = "Field" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView2_3", Width = 190, HeaderText = "File 1" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView2_4", Width = 190, HeaderText = "File 2" }
             });
             this.dataGridView2.Location = new System.Drawing.Point(8, 92);
             this.dataGridView2.Size = new System.Drawing.Size(972, 460);
@@ -324,12 +323,11 @@ namespace PowerCodeComparator
             this.dataGridView_Compare_Add.AllowUserToAddRows = false;
             this.dataGridView_Compare_Add.ReadOnly = true;
             this.dataGridView_Compare_Add.RowHeadersVisible = false;
-            this.dataGridView_Compare_Add.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView_Compare_Add.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.dataGridView_Compare_Add.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_Compare_Add_0", HeaderText = "Address" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_Compare_Add_1", HeaderText = "File 1" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_Compare_Add_2", HeaderText = "File 2" }
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_Compare_Add_0", Width = 316, HeaderText = "Address" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_Compare_Add_1", Width = 316, HeaderText = "File 1" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_Compare_Add_2", Width = 316, HeaderText = "File 2" }
             });
             this.dataGridView_Compare_Add.Location = new System.Drawing.Point(8, 92);
             this.dataGridView_Compare_Add.Size = new System.Drawing.Size(972, 460);
@@ -368,15 +366,14 @@ namespace PowerCodeComparator
             this.dataGridView_config.AllowUserToAddRows = false;
             this.dataGridView_config.ReadOnly = true;
             this.dataGridView_config.RowHeadersVisible = false;
-            this.dataGridView_config.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView_config.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.dataGridView_config.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_config_0", HeaderText = "Dialog" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_config_1", HeaderText = "Loop" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_config_2", HeaderText = "Field" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_config_3", HeaderText = "Value" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_config_4", HeaderText = "Expected" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_config_5", HeaderText = "Comment" }
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_config_0", Width = 158, HeaderText = "Dialog" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_config_1", Width = 158, HeaderText = "Loop" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_config_2", Width = 158, HeaderText = "Field" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_config_3", Width = 158, HeaderText = "Value" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_config_4", Width = 158, HeaderText = "Expected" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_config_5", Width = 158, HeaderText = "Comment" }
             });
             this.dataGridView_config.Location = new System.Drawing.Point(8, 92);
             this.dataGridView_config.Size = new System.Drawing.Size(972, 460);
@@ -403,12 +400,11 @@ namespace PowerCodeComparator
             this.dataGridViewFindRegister.AllowUserToAddRows = false;
             this.dataGridViewFindRegister.ReadOnly = true;
             this.dataGridViewFindRegister.RowHeadersVisible = false;
-            this.dataGridViewFindRegister.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridViewFindRegister.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.dataGridViewFindRegister.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridViewFindRegister_0", HeaderText = "Register" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridViewFindRegister_1", HeaderText = "Dialog" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridViewFindRegister_2", HeaderText = "Field" }
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridViewFindRegister_0", Width = 316, HeaderText = "Register" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridViewFindRegister_1", Width = 316, HeaderText = "Dialog" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridViewFindRegister_2", Width = 316, HeaderText = "Field" }
             });
             this.dataGridViewFindRegister.Location = new System.Drawing.Point(8, 92);
             this.dataGridViewFindRegister.Size = new System.Drawing.Size(972, 460);
@@ -468,12 +464,11 @@ namespace PowerCodeComparator
             this.dataGridView_Compare_Reg.AllowUserToAddRows = false;
             this.dataGridView_Compare_Reg.ReadOnly = true;
             this.dataGridView_Compare_Reg.RowHeadersVisible = false;
-            this.dataGridView_Compare_Reg.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView_Compare_Reg.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.dataGridView_Compare_Reg.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_Compare_Reg_0", HeaderText = "Register" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_Compare_Reg_1", HeaderText = "File 1" },
-                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_Compare_Reg_2", HeaderText = "File 2" }
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_Compare_Reg_0", Width = 316, HeaderText = "Register" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_Compare_Reg_1", Width = 316, HeaderText = "File 1" },
+                new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "dataGridView_Compare_Reg_2", Width = 316, HeaderText = "File 2" }
             });
             this.dataGridView_Compare_Reg.Location = new System.Drawing.Point(8, 92);
             this.dataGridView_Compare_Reg.Size = new System.Drawing.Size(972, 460);

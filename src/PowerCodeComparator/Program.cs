@@ -8,7 +8,6 @@ namespace PowerCodeComparator
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
             Application.Run(new FormMain());
         }
     }

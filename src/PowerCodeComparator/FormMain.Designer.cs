@@ -244,7 +244,7 @@ namespace PowerCodeComparator
             this.tabPage_compareSettings.Controls.Add(this.tbNumDif);
             this.tbMsg.Location = new System.Drawing.Point(384, 64);
             this.tbMsg.Size = new System.Drawing.Size(360, 20);
-            this.tbMsg.Text = "Devices of different types cannot be compared.";
+            this.tbMsg.Text = "Incompatible configuration files cannot be compared.";
             this.tbMsg.ReadOnly = true;
             this.tbMsg.Visible = false;
             this.tabPage_compareSettings.Controls.Add(this.tbMsg);

@@ -67,7 +67,10 @@ namespace PowerCodeComparator.Tests
                 Assert.Equal(600, Reg(mic, "pmb0_frequency_switch").RegValueInt);
                 Device svi = Assert.Single(Load(d, "XDPE19283B.txt"));
                 Assert.Equal("RainierB_SVI", svi.DeviceType);
-                Assert.Contains(d.Get<List<MiscClass.DataGridValue>>("DgFile1"), row => row.DlgName.Contains("SVI3"));
+                List<MiscClass.DataGridValue> rows = d.Get<List<MiscClass.DataGridValue>>("DgFile1");
+                Assert.Contains(rows, row => row.DlgName.Contains("SVI3"));
+                // vid_resolution_7 set: FillDialogFields runs DellDialog too
+                Assert.Contains(rows, row => row.DlgName == "Torritix Settings" && row.DlgFieldName == "USER_DATA_00");
                 Assert.Empty(d.Messages);
             }
         }

@@ -65,7 +65,7 @@ namespace ConfigRuleChecker
             Pn_mask = pn_mask;
             Hsif_mode = hsif_mode;
             Register_name = register_name;
-            Register_value = -1111;
+            Register_value = register_hex_value;
             Comment = comment;
             Jira_number = jira_number;
             RegisterRule_String_value = null;
@@ -83,7 +83,7 @@ namespace ConfigRuleChecker
             Pn_mask = pn_mask;
             Hsif_mode = hsif_mode;
             Register_name = register_name;
-            Register_value = -1111;
+            Register_value = register_hex_value;
             Comment = comment;
             Jira_number = jira_number;
             RegisterRule_String_value = null;

@@ -572,7 +572,7 @@ namespace ConfigRuleChecker
 
 
             //40 & 43
-            Rules.AddRule(configRuleLists, "", "For Intel SVID part, SVID Clock Timeout = 25d", 0x2, 0x1207, 0x2, "wtchdgcfg", 25, "For Intel SVID part, SVID Clock Watchdog reset interface timer = 25d", "-");
+            Rules.AddRule(configRuleLists, "40", "For Intel SVID part, SVID Clock Timeout = 25d", 0x2, 0x1207, 0x2, "wtchdgcfg", 25, "For Intel SVID part, SVID Clock Watchdog reset interface timer = 25d", "-");
             Rules.AddRule(configRuleLists, "43", "fw_config_fatr_vid_offset_loop0[7:0]=0", 0x2, 0x1203, 0x2, "fw_config_fatr_vid_offset_loop0[7:0]", 0, "Correct setting to avoid spurious SVID alert#", "-");
             Rules.AddRule(configRuleLists, "43", "fw_config_fatr_vid_offset_loop1[7:0]=0", 0x2, 0x1203, 0x2, "fw_config_fatr_vid_offset_loop1[7:0]", 0, "Correct setting to avoid spurious SVID alert#", "-");
 

@@ -82,9 +82,9 @@ namespace VRComm
                 // be added.
                 for (int i = 0; i < defAddr.Count; i++)
                 {
-                    // This calls the import directly without taking the lock, unlike
-                    // Set_Slave_Addr, so it can overlap with a transfer on another thread.
-                    set_slave_addr(defAddr[i]);
+                    // Set_Slave_Addr takes the lock, so it cannot overlap with a transfer on
+                    // another thread.
+                    Set_Slave_Addr(defAddr[i]);
                     // Writes 0x40 to command 0x00 before reading back 0xFD. The low byte of that
                     // read is recorded as the chip type.
                     VRWrite(0x00, 0x40);
@@ -126,10 +126,16 @@ namespace VRComm
         //*************************************************************************
         protected static void Initialize()
         {
-            // If the native call throws, Release never runs, and every later call blocks forever.
+            // Release runs even if the native call throws, so later calls do not block.
             VRLock.WaitOne();
-            initialize();
-            VRLock.Release();
+            try
+            {
+                initialize();
+            }
+            finally
+            {
+                VRLock.Release();
+            }
         }
 
         protected static int Get_dll_version()
@@ -198,15 +204,16 @@ namespace VRComm
         /// Block length is determined by bits 11:8 of the command code (256-271).
         /// Byte 0, bit 0, is the least significant bit (lsb) and so on.
         /// </summary>
-        protected static void VRWrite(uint Register, uint data_lsb, uint data_msb)
+        protected static int VRWrite(uint Register, uint data_lsb, uint data_msb)
         {
-            // The result of write_extended is thrown away, so a failed write looks the same to
-            // callers as a successful one.
+            // The result of write_extended is returned, so callers can tell a failed write.
             VRLock.WaitOne();
 
-            write_extended(Register, data_lsb, data_msb);
+            int result = write_extended(Register, data_lsb, data_msb);
 
             VRLock.Release();
+
+            return result;
         }
 
         /// <summary>

@@ -140,8 +140,7 @@ namespace FillDataGrid
                             {
                                 // The part-number bits sit above the slice bits, starting at bit
                                 // 8. Index 23-k-8 reads bit 8+k, so bit 8 picks the first leading
-                                // name in the array. If no part bit is set, shortName keeps the
-                                // value from the previous part or rule.
+                                // name in the array.
                                 if (xx[23 - k - 8] == '1') // get part number
                                 {
                                     shortName = tempDeviceLeadingCharacters[k];
@@ -151,10 +150,9 @@ namespace FillDataGrid
                                 #region create a list of known personalities
                                 for (int l = 0; l < deviceTrailingCharacter.Length; l++) // for each deviceTrailingCharacter 
                                 {
-                                    // Bits 0 to 3 of Pn_mask select the A to D suffix. This inner
-                                    // loop runs once for every part index k, including parts whose
-                                    // bit is clear, so the same name can be added more than once.
-                                    if (xx[23 - l] == '1')
+                                    // Bits 0 to 3 of Pn_mask select the A to D suffix, added only
+                                    // to the parts whose bit is set.
+                                    if (xx[23 - k - 8] == '1' && xx[23 - l] == '1')
                                     {
                                         personality.Add(shortName + deviceTrailingCharacter[l]);
                                     }

@@ -156,10 +156,10 @@ namespace Dialogs
                 dgFile_checker.Add(new MiscClass.DataGridValue("FATR Settings/FATR Event Behavior", "LoopA",
                     "Add FATR Voffset (Frequency) larger than", loop0_Val_Fvout.ToString("F3") + "kHz",
                     "fw_config_fatr_vid_offset_loop0[23:8]", loop0_Val_Fvout.ToString("F3") + "kHz",
-                    loop0_Val_Fpid.ToString("F3") + "kHz > + value > kHz > " + loop0_Val_Fauto.ToString("F3") + "Hz",
+                    loop0_Val_Fpid.ToString("F3") + "kHz > value > " + loop0_Val_Fauto.ToString("F3") + "Hz",
                     "PID Freq > Vout Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
                 dgFile_checker.Add(new MiscClass.DataGridValue("FATR Settings/FATR Event Behavior", "LoopA",
-                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "kHz",
+                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "Hz",
                     "fw_config_fatr_vid_offset_loop0[31:24]", loop0_Val_Fauto.ToString("F3") + "Hz",
                     loop0_Val_Fpid.ToString("F3") + "kHz > " + loop0_Val_Fvout.ToString("F3") + "kHz > value",
                     "PID Freq > Vout Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
@@ -171,7 +171,7 @@ namespace Dialogs
                     "fw_config_fatr_vid_offset_loop0[23:8]", loop0_Val_Fvout.ToString("F3") + "kHz", "value > " + loop0_Val_Fauto.ToString("F3") + "Hz",
                     "Vout Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
                 dgFile_checker.Add(new MiscClass.DataGridValue("FATR Settings/FATR Event Behavior", "LoopA",
-                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "kHz",
+                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "Hz",
                     "fw_config_fatr_vid_offset_loop0[31:24]", loop0_Val_Fauto.ToString("F3") + "Hz", loop0_Val_Fvout.ToString("F3") + "kHz > value",
                     "Vout Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
             }
@@ -182,7 +182,7 @@ namespace Dialogs
                     "pmb0_mfr_pid_fatr_frequency", loop0_Val_Fpid.ToString("F3") + "kHz", "value > " + loop0_Val_Fauto.ToString("F3") + "Hz",
                     "PID Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
                 dgFile_checker.Add(new MiscClass.DataGridValue("FATR Settings/FATR Event Behavior", "LoopA",
-                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "kHz",
+                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "Hz",
                     "fw_config_fatr_vid_offset_loop0[31:24]", loop0_Val_Fauto.ToString("F3") + "Hz", loop0_Val_Fpid.ToString("F3") + "kHz > value",
                     "PID Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
             }
@@ -208,7 +208,7 @@ namespace Dialogs
                     "fw_config_fatr_vid_offset_loop0[23:8]", loop0_Val_Fvout.ToString("F3") + "kHz", loop0_Val_Fvout.ToString("F3") + "kHz",
                     "PID Freq > Vout Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
                 dgFile_checker.Add(new MiscClass.DataGridValue("FATR Settings/FATR Event Behavior", "LoopA",
-                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "kHz",
+                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "Hz",
                     "fw_config_fatr_vid_offset_loop0[31:24]", loop0_Val_Fauto.ToString("F3") + "Hz", loop0_Val_Fauto.ToString("F3") + "Hz",
                     "PID Freq > Vout Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
             }
@@ -346,10 +346,10 @@ namespace Dialogs
                 dgFile_checker.Add(new MiscClass.DataGridValue("FATR Settings/FATR Event Behavior", "LoopB",
                     "Add FATR Voffset (Frequency) larger than", loop0_Val_Fvout.ToString("F3") + "kHz",
                     "fw_config_fatr_vid_offset_loop1[23:8]", loop0_Val_Fvout.ToString("F3") + "kHz",
-                    loop0_Val_Fpid.ToString("F3") + "kHz > + value > kHz > " + loop0_Val_Fauto.ToString("F3") + "Hz",
+                    loop0_Val_Fpid.ToString("F3") + "kHz > value > " + loop0_Val_Fauto.ToString("F3") + "Hz",
                     "PID Freq > Vout Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
                 dgFile_checker.Add(new MiscClass.DataGridValue("FATR Settings/FATR Event Behavior", "LoopB",
-                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "kHz",
+                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "Hz",
                     "fw_config_fatr_vid_offset_loop1[31:24]", loop0_Val_Fauto.ToString("F3") + "Hz",
                     loop0_Val_Fpid.ToString("F3") + "kHz > " + loop0_Val_Fvout.ToString("F3") + "kHz > value",
                     "PID Freq > Vout Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
@@ -361,7 +361,7 @@ namespace Dialogs
                     "fw_config_fatr_vid_offset_loop1[23:8]", loop0_Val_Fvout.ToString("F3") + "kHz", "value > " + loop0_Val_Fauto.ToString("F3") + "Hz",
                     "Vout Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
                 dgFile_checker.Add(new MiscClass.DataGridValue("FATR Settings/FATR Event Behavior", "LoopB",
-                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "kHz",
+                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "Hz",
                     "fw_config_fatr_vid_offset_loop1[31:24]", loop0_Val_Fauto.ToString("F3") + "Hz", loop0_Val_Fvout.ToString("F3") + "kHz > value",
                     "Vout Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
             }
@@ -372,7 +372,7 @@ namespace Dialogs
                     "pmb1_mfr_pid_fatr_frequency", loop0_Val_Fpid.ToString("F3") + "kHz", "value > " + loop0_Val_Fauto.ToString("F3") + "Hz",
                     "PID Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
                 dgFile_checker.Add(new MiscClass.DataGridValue("FATR Settings/FATR Event Behavior", "LoopB",
-                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "kHz",
+                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "Hz",
                     "fw_config_fatr_vid_offset_loop1[31:24]", loop0_Val_Fauto.ToString("F3") + "Hz", loop0_Val_Fpid.ToString("F3") + "kHz > value",
                     "PID Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
             }
@@ -398,7 +398,7 @@ namespace Dialogs
                     "fw_config_fatr_vid_offset_loop1[23:8]", loop0_Val_Fvout.ToString("F3") + "kHz", loop0_Val_Fvout.ToString("F3") + "kHz",
                     "PID Freq > Vout Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
                 dgFile_checker.Add(new MiscClass.DataGridValue("FATR Settings/FATR Event Behavior", "LoopB",
-                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "kHz",
+                    "Disable Auto-Phasing (Frequency) larger than", loop0_Val_Fauto.ToString("F3") + "Hz",
                     "fw_config_fatr_vid_offset_loop1[31:24]", loop0_Val_Fauto.ToString("F3") + "Hz", loop0_Val_Fauto.ToString("F3") + "Hz",
                     "PID Freq > Vout Freq > Auto-phasing Freq to avoid SMBAlert# assertion", "44.1"));
             }

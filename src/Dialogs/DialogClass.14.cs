@@ -682,7 +682,7 @@ namespace Dialogs
                     tempDouble = 256;
                     break;
             }
-            tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_oc_lv_fault_response"));
+            tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_uc_fault_response"));
             binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
@@ -1345,7 +1345,7 @@ namespace Dialogs
 
             //MFR_PID_SOFTSTART_CM_GAIN
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_pid_softstart_cm_gain"));
-            dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0xF2)MFR_PID-SoftStart:cm_pole", "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0')));
+            dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0xF2)MFR_PID-SoftStart:cm_gain", "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0')));
 
             //MFR_PID_SOFTSTART_KPOLE2_1PH
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_pid_softstart_kpole2_1ph"));
@@ -1393,7 +1393,7 @@ namespace Dialogs
 
             //MFR_PID_STEADYSTATE_CM_GAIN
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_pid_steadystate_cm_gain"));
-            dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0xF2)MFR_PID-SteadyState:cm_pole", "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0')));
+            dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0xF2)MFR_PID-SteadyState:cm_gain", "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0')));
 
             //MFR_PID_STEADYSTATE_KPOLE2_1PH
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_pid_steadystate_kpole2_1ph"));
@@ -1441,7 +1441,7 @@ namespace Dialogs
 
             //MFR_PID_FATR_CM_GAIN
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_pid_fatr_cm_gain"));
-            dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0xF2)MFR_PID-FATR:cm_pole", "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0')));
+            dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0xF2)MFR_PID-FATR:cm_gain", "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0')));
 
             //MFR_PID_FATR_KPOLE2_1PH
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_pid_fatr_kpole2_1ph"));
@@ -2108,7 +2108,7 @@ namespace Dialogs
                     tempDouble = 256;
                     break;
             }
-            tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_oc_lv_fault_response"));
+            tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_uc_fault_response"));
             binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
@@ -2430,7 +2430,7 @@ namespace Dialogs
             else //meaning PMBUS
             {
                 // Outside SVI3 the expected value is max(actual, 0.5), as for Loop A.
-                dgFile_checker.Add(new DataGridValue("PMBus", "LoopB", "T(0x60)TON_DELAY", tempDouble.ToString(), tempRegister.RegName,
+                dgFile_checker.Add(new DataGridValue("PMBus", "LoopB", "(0x60)TON_DELAY", tempDouble.ToString(), tempRegister.RegName,
                     tempDouble, tempDouble >= 0.5 ? tempDouble : 0.5, "-"));
             }
 
@@ -2532,9 +2532,8 @@ namespace Dialogs
             tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x64)TOFF_DELAY", tempDouble.ToString("F3") + "ms"));
-            // Contains("SVI") also matches any mode text containing "SVI3", so every SVI3 mode
-            // takes this branch too.
-            if (lp1_opMode.Contains("SVI"))
+            // As for Loop A, only SVI3 mode gets this checker row.
+            if (lp1_opMode.Contains("SVI3"))
             {
                 dgFile_checker.Add(new DataGridValue("PMBus", "LoopB", "(0x64)TOFF_DELAY", tempDouble.ToString("F3"), tempRegister.RegName,
                     tempDouble.ToString("F3"), "0.000"));
@@ -2748,7 +2747,7 @@ namespace Dialogs
 
             //MFR_PID_SOFTSTART_CM_GAIN
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_mfr_pid_softstart_cm_gain"));
-            dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0xF2)MFR_PID-SoftStart:cm_pole", "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0')));
+            dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0xF2)MFR_PID-SoftStart:cm_gain", "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0')));
 
             //MFR_PID_SOFTSTART_KPOLE2_1PH
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_mfr_pid_softstart_kpole2_1ph"));
@@ -2796,7 +2795,7 @@ namespace Dialogs
 
             //MFR_PID_STEADYSTATE_CM_GAIN
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_mfr_pid_steadystate_cm_gain"));
-            dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0xF2)MFR_PID-SteadyState:cm_pole", "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0')));
+            dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0xF2)MFR_PID-SteadyState:cm_gain", "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0')));
 
             //MFR_PID_STEADYSTATE_KPOLE2_1PH
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_mfr_pid_steadystate_kpole2_1ph"));
@@ -2844,7 +2843,7 @@ namespace Dialogs
 
             //MFR_PID_FATR_CM_GAIN
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_mfr_pid_fatr_cm_gain"));
-            dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0xF2)MFR_PID-FATR:cm_pole", "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0')));
+            dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0xF2)MFR_PID-FATR:cm_gain", "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0')));
 
             //MFR_PID_FATR_KPOLE2_1PH
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_mfr_pid_fatr_kpole2_1ph"));

@@ -16,12 +16,10 @@ namespace Dialogs {
         /// </summary>
         public void DellDialog(string deviceType, List<RegisterInformation.Register> deviceRegisterValues, List<MiscClass.DataGridValue> dgFile, List<MiscClass.DataGridValue> dgFile_checker, string lp0_opMode, string lp1_opMode) {
             RegisterInformation.Register localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_write_protect"));
-            // Each hex digit of the value becomes an 8-character group, and index 7 is the last
-            // bit of the first digit's group. For a one-digit value such as 0x1 this gives
-            // "00000001" and the read bit is 1; for 0x21 the first group comes from '2' and the
-            // read bit is 0.
-            binaryString = string.Join(string.Empty, localRegister.RegValueInt.ToString("X").PadLeft(1, '0').Select(c => Convert.ToString(Convert.ToInt32(c.ToString(), 16), 2).PadLeft(8, '0')));
-            tempInt = Convert.ToInt32(binaryString[7].ToString());
+            // The byte is padded to two hex digits of four bits each, so index 0 is bit 7, the bit
+            // that a protect value such as 0x80 sets.
+            binaryString = string.Join(string.Empty, localRegister.RegValueInt.ToString("X").PadLeft(2, '0').Select(c => Convert.ToString(Convert.ToInt32(c.ToString(), 16), 2).PadLeft(4, '0')));
+            tempInt = Convert.ToInt32(binaryString[0].ToString());
             dgFile.Add(new MiscClass.DataGridValue("Torritix Settings", "LoopA", "Write Protect", (tempInt == 1 ? "Enabled" : "Disabled")));
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_user_data_00"));
@@ -35,8 +33,8 @@ namespace Dialogs {
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_user_data_01"));
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_write_protect"));
-            binaryString = string.Join(string.Empty, localRegister.RegValueInt.ToString("X").PadLeft(1, '0').Select(c => Convert.ToString(Convert.ToInt32(c.ToString(), 16), 2).PadLeft(8, '0')));
-            tempInt = Convert.ToInt32(binaryString[7].ToString());
+            binaryString = string.Join(string.Empty, localRegister.RegValueInt.ToString("X").PadLeft(2, '0').Select(c => Convert.ToString(Convert.ToInt32(c.ToString(), 16), 2).PadLeft(4, '0')));
+            tempInt = Convert.ToInt32(binaryString[0].ToString());
             dgFile.Add(new MiscClass.DataGridValue("Torritix Settings", "LoopB", "Write Protect", (tempInt == 1 ? "Enabled" : "Disabled")));
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_user_data_00"));

@@ -433,6 +433,7 @@ namespace Dialogs
                     {
                         tempString = "-";
                     }
+                    current_mode[i] = lp0_phasePos[i] + " - " + tempString;
                 }
                 else
                 {
@@ -507,24 +508,33 @@ namespace Dialogs
                 register = DeviceRegisterValues.Find(r => r.RegName.Equals("fw_svid1_protocol_id"));
 
                 int Fw_SVID1_ProtocolID = Convert.ToInt32(register.RegValue.ToString());
-                // The protocol labels must match the LoopB VBoot switch text exactly. Only the
-                // IMVP9.2 codes set lp1_vidTable; the others leave it unchanged.
+                // The protocol labels must match the LoopB VBoot switch text exactly, and each
+                // code sets lp1_vidTable as in LoopA.
                 switch (Fw_SVID1_ProtocolID)
                 {
                     case 4:
                         lp1_protID = "0x4 (VR13, 10mV VID table)";
+                        lp1_vidTable = "10mV";
                         break;
                     case 7:
                         lp1_protID = "0x7 (VR13, 5mV VID table)";
+                        lp1_vidTable = "5mV";
                         break;
                     case 8:
                         lp1_protID = "0x8 (IMVP9)";
+                        lp1_vidTable = "IMVP9";
                         break;
                     case 9:
                         lp1_protID = "0x9 (VR14, 5mV VID table)";
+                        lp1_vidTable = "5mV";
                         break;
                     case 10:
                         lp1_protID = "0xA (VR14, 10mV VID table)";
+                        lp1_vidTable = "10mV";
+                        break;
+                    case 14:
+                        lp1_protID = "0xE (IMVP9.1)";
+                        lp1_vidTable = "IMVP9.1";
                         break;
                     case 16:
                         lp1_protID = "0x10 (IMVP9.2, 10mV VID table)";
@@ -541,9 +551,8 @@ namespace Dialogs
                 dgFile.Add(new MiscClass.DataGridValue("Basic Controller Settings", "LoopB", "Protocol ID", lp1_protID));
 
                 flag_opMode = false;
-                // This flag is taken from lp0_protID, so LoopA's protocol decides the expected
-                // svid1_ps4_alert_clr_en value.
-                if (lp0_protID.Contains("IMVP9")) { flag_opMode = true; }
+                // LoopB's protocol decides the expected svid1_ps4_alert_clr_en value.
+                if (lp1_protID.Contains("IMVP9")) { flag_opMode = true; }
                 register = deviceRegisterValues.Find(r => r.RegName.Equals("svid1_ps4_alert_clr_en"));
                 dgFile_checker.Add(new MiscClass.DataGridValue("", "", register.RegName, register.RegValueInt.ToString(), register.RegName, register.RegValueInt.ToString(), flag_opMode ? "1" : register.RegValueInt.ToString()));
             }
@@ -779,28 +788,27 @@ namespace Dialogs
                         tempString = "-";
                     }
 
-                    // This entry combines LoopA's placement with the resistor mode. The final loop
-                    // below overwrites it for every position LoopB uses.
+                    // The final loop below sets this entry from LoopB's placement.
                     current_mode[i] = lp0_phasePos[i] + " - " + tempString;
                 }
                 dgFile.Add(new MiscClass.DataGridValue("Basic Controller Settings", "LoopB", "Pwm " + (i + 1) + " 1kΩ", tempString == "-" ? "-" : (tempString == "External resistor" ? "Off" : "On")));
             }
             
-            // The final current_mode entries index both bit strings directly at i, unlike the
-            // reserve-1-i and reserve-i indexing used above.
+            // The final current_mode entries use the same reserve-1-i and reserve-i indexing as
+            // above.
             for (int i = reserve - 1; i >= 0; i--)
             {
                 if (lp1_phasePos[i] != "")
                 {                    
-                    if (one_kohm_mode[i] == '1' && is_v_mode_en[i] == '1')
+                    if (one_kohm_mode[reserve - 1 - i] == '1' && is_v_mode_en[reserve - i] == '1')
                     {
                         tempString = "-";
                     }
-                    else if (one_kohm_mode[i] == '1')
+                    else if (one_kohm_mode[reserve - 1 - i] == '1')
                     {
                         tempString = "Internal resistor";
                     }
-                    else if (is_v_mode_en[i] == '1')
+                    else if (is_v_mode_en[reserve - i] == '1')
                     {
                         tempString = "External resistor";
                     }

@@ -414,9 +414,9 @@ namespace Dialogs
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "Psys", "Input Current[7:5]", tempDouble_Iin.ToString() + "A/bit"));
 
-            tempInt = Convert.ToInt32(tempString_Binary3.Substring(3, 2));
-            // Bits [4:3] (two characters of the [4:2] field) set the power step as 4 × 2^n W/bit.
-            // Convert.ToInt32 parses the two characters as decimal text, not as binary.
+            tempInt = Convert.ToInt32(tempString_Binary3.Substring(3, 2), 2);
+            // Bits [4:3] (two characters of the [4:2] field), read as binary, set the power step
+            // as 4 × 2^n W/bit.
             tempDouble_Pin = 4 * Math.Pow(2, tempInt);
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "Psys", "Input Power[4:2]", tempDouble_Pin.ToString() + "W/bit"));
@@ -834,8 +834,8 @@ namespace Dialogs
             tempDouble_Iin = Math.Pow(2, tempDouble_Iin);
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "VR14 Scaling (50h) - Input Current[7:5]", tempDouble_Iin.ToString() + "A/bit"));
-            tempInt = Convert.ToInt32(tempString_Binary.Substring(3, 2));
-            tempDouble_Pin = 4 * Math.Pow(2, tempInt);
+            tempInt = Convert.ToInt32(tempString_Binary.Substring(3, 2), 2);
+            tempDouble_Pin = 2 * Math.Pow(2, tempInt);
             // Output power per bit is shown as half of the input power step. The integer cast and
             // the /2 are integer arithmetic.
             tempString = (int)tempDouble_Pin + "W/bit, " + (int)tempDouble_Pin / 2 + "W/bit";
@@ -1236,9 +1236,8 @@ namespace Dialogs
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopA", "(50h)[7:5] VR14 Input Current Scaling", tempString + " (" + tempDouble + "A/bit)"));
 
-            tempInt = Convert.ToInt32(tempString_Binary.Substring(3, 2));
-            // In this listing the power step is 2 × 2^n, while the telemetry section above uses 4
-            // × 2^n for the same bits.
+            tempInt = Convert.ToInt32(tempString_Binary.Substring(3, 2), 2);
+            // In this listing the power step is 2 × 2^n, as in the telemetry section above.
             tempDouble = 2 * Math.Pow(2, tempInt);
             // PadLeft(3) pads the two-character field to three, so a leading 0 appears in front of
             // the two bits.
@@ -1665,9 +1664,8 @@ namespace Dialogs
             tempDouble = Math.Pow(2, tempDouble);
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "VR14 Scaling (50h) - Input Current[7:5]", tempDouble.ToString() + "A/bit"));
-            tempInt = Convert.ToInt32(tempString_Binary2.Substring(3, 2));
-            // Loop B's telemetry row uses 2 × 2^n W/bit here, where loop A's telemetry row uses 4
-            // × 2^n.
+            tempInt = Convert.ToInt32(tempString_Binary2.Substring(3, 2), 2);
+            // Loop B's telemetry row uses 2 × 2^n W/bit, as loop A's does.
             tempDouble_Pin = 2 * Math.Pow(2, tempInt);
             tempString = (int)tempDouble_Pin + "W/bit, " + (int)tempDouble_Pin / 2 + "W/bit";
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "VR14 Scaling (50h) - Input, Output Power[4:2]", tempString));
@@ -2035,7 +2033,7 @@ namespace Dialogs
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "(50h)[7:5] VR14 Input Current Scaling", tempString + " (" + tempDouble + "A/bit)"));
 
-            tempInt = Convert.ToInt32(tempString_Binary2.Substring(3, 2));
+            tempInt = Convert.ToInt32(tempString_Binary2.Substring(3, 2), 2);
             tempDouble = 2 * Math.Pow(2, tempInt);
             tempString = tempString_Binary2.Substring(3, 2).PadLeft(3, '0') + "b (" + (int)tempDouble + "W/bit, " + (int)tempDouble / 2 + "W/bit)";
 

@@ -232,7 +232,7 @@ namespace Dialogs
                 // character falls back to the common-enable text.
                 tempString = registerBin[3] == '1' ? tempString : "LoopA and LoopB Common Enable";
             }
-            else if (tempInt == 16)
+            else if (tempInt == 1)
             {
                 tempString = "LoopB Enable";
             }

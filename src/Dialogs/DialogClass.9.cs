@@ -61,11 +61,11 @@ namespace Dialogs
             // A zero increment is shown as "Disabled" rather than as the number 0.
             if (tempInt == 0)
             {
-                dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "Boost Freq. Gain based on VErr Slope", "Disabled"));
+                dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "Frequency Boost Increment", "Disabled"));
             }
             else
             {
-                dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "Boost Freq. Gain based on VErr Slope", tempInt.ToString()));
+                dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "Frequency Boost Increment", tempInt.ToString()));
             }
             
             
@@ -329,11 +329,11 @@ namespace Dialogs
             tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
             if (tempInt == 0)
             {
-                dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "Boost Freq. Gain based on VErr Slope", "Disabled"));
+                dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "Frequency Boost Increment", "Disabled"));
             }
             else
             {
-                dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "Boost Freq. Gain based on VErr Slope", tempInt.ToString()));
+                dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "Frequency Boost Increment", tempInt.ToString()));
             }
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_tran_uv_cc_boost"));

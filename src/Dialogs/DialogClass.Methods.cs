@@ -806,7 +806,7 @@ namespace Dialogs
             #region Effective_VR1_Current_Mode_GAIN_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_cm_gain"));
             dgFile.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Current Mode Gain", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Current Mode Gain", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_steadystate_cm_gain));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Current Mode Gain", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_steadystate_cm_gain));
             #endregion
         }
     }

@@ -246,7 +246,7 @@ namespace PowerCode5p0_Find_Register
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_iout_uc_fault_response", "PMBus", "(0x4C)IOUT_UC_FAULT_RES-Response");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_iout_uc_fault_response", "PMBus", "(0x4C)IOUT_UC_FAULT_RES-Retry Settings");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_fw_config_faults", "PMBus", "(0x4C)IOUT_OC_LV_FAULT_RES-Retry Delay Time");
-            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_iout_oc_lv_fault_response", "PMBus", "(0x4C)IOUT_OC_LV_FAULT_RES-Retry Delay Time");
+            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_iout_uc_fault_response", "PMBus", "(0x4C)IOUT_OC_LV_FAULT_RES-Retry Delay Time");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_ot_fault_limit", "PMBus", "(0x4F)OT_FAULT_LIMIT");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_ot_fault_response", "PMBus", "(0x50)OT_FAULT_RES-Response");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_ot_fault_response", "PMBus", "(0x50)OT_FAULT_RES-Retry Settings");
@@ -310,7 +310,7 @@ namespace PowerCode5p0_Find_Register
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_security_bit_mask_high1", "PMBus", "(0xD3)MFR_SECURITY_BIT_MASK_HIGH");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_security_bit_mask_high0", "PMBus", "(0xD3)MFR_SECURITY_BIT_MASK_HIGH");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_softstart_cm_pole", "PMBus", "(0xF2)MFR_PID-SoftStart:cm_pole");
-            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_softstart_cm_gain", "PMBus", "(0xF2)MFR_PID-SoftStart:cm_pole");
+            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_softstart_cm_gain", "PMBus", "(0xF2)MFR_PID-SoftStart:cm_gain");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_softstart_kpole2_1ph", "PMBus", "(0xF2)MFR_PID-SoftStart:Kpole2_1ph");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_softstart_kpole1_1ph", "PMBus", "(0xF2)MFR_PID-SoftStart:Kpole1_1ph");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_softstart_kp_1ph", "PMBus", "(0xF2)MFR_PID-SoftStart:Kp_1ph");
@@ -322,7 +322,7 @@ namespace PowerCode5p0_Find_Register
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_softstart_ki", "PMBus", "(0xF2)MFR_PID-SoftStart:Ki");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_softstart_kp", "PMBus", "(0xF2)MFR_PID-SoftStart:Kp");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_steadystate_cm_pole", "PMBus", "(0xF2)MFR_PID-SteadyState:cm_pole");
-            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_steadystate_cm_gain", "PMBus", "(0xF2)MFR_PID-SteadyState:cm_pole");
+            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_steadystate_cm_gain", "PMBus", "(0xF2)MFR_PID-SteadyState:cm_gain");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_steadystate_kpole2_1ph", "PMBus", "(0xF2)MFR_PID-SteadyState:Kpole2_1ph");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_steadystate_kpole1_1ph", "PMBus", "(0xF2)MFR_PID-SteadyState:Kpole1_1ph");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_steadystate_kp_1ph", "PMBus", "(0xF2)MFR_PID-SteadyState:Kp_1ph");
@@ -334,7 +334,7 @@ namespace PowerCode5p0_Find_Register
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_steadystate_ki", "PMBus", "(0xF2)MFR_PID-SteadyState:Ki");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_steadystate_kp", "PMBus", "(0xF2)MFR_PID-SteadyState:Kp");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_fatr_cm_pole", "PMBus", "(0xF2)MFR_PID-FATR:cm_pole");
-            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_fatr_cm_gain", "PMBus", "(0xF2)MFR_PID-FATR:cm_pole");
+            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_fatr_cm_gain", "PMBus", "(0xF2)MFR_PID-FATR:cm_gain");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_fatr_kpole2_1ph", "PMBus", "(0xF2)MFR_PID-FATR:Kpole2_1ph");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_fatr_kpole1_1ph", "PMBus", "(0xF2)MFR_PID-FATR:Kpole1_1ph");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb0_mfr_pid_fatr_kp_1ph", "PMBus", "(0xF2)MFR_PID-FATR:Kp_1ph");
@@ -403,7 +403,7 @@ namespace PowerCode5p0_Find_Register
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_iout_uc_fault_response", "PMBus", "(0x4C)IOUT_UC_FAULT_RES-Response");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_iout_uc_fault_response", "PMBus", "(0x4C)IOUT_UC_FAULT_RES-Retry Settings");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_fw_config_faults", "PMBus", "(0x4C)IOUT_OC_LV_FAULT_RES-Retry Delay Time");
-            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_iout_oc_lv_fault_response", "PMBus", "(0x4C)IOUT_OC_LV_FAULT_RES-Retry Delay Time");
+            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_iout_uc_fault_response", "PMBus", "(0x4C)IOUT_OC_LV_FAULT_RES-Retry Delay Time");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_ot_fault_limit", "PMBus", "(0x4F)OT_FAULT_LIMIT");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_ot_fault_response", "PMBus", "(0x50)OT_FAULT_RES-Response");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_ot_fault_response", "PMBus", "(0x50)OT_FAULT_RES-Retry Settings");
@@ -467,7 +467,7 @@ namespace PowerCode5p0_Find_Register
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_security_bit_mask_high1", "PMBus", "(0xD3)MFR_SECURITY_BIT_MASK_HIGH");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_security_bit_mask_high0", "PMBus", "(0xD3)MFR_SECURITY_BIT_MASK_HIGH");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_softstart_cm_pole", "PMBus", "(0xF2)MFR_PID-SoftStart:cm_pole");
-            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_softstart_cm_gain", "PMBus", "(0xF2)MFR_PID-SoftStart:cm_pole");
+            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_softstart_cm_gain", "PMBus", "(0xF2)MFR_PID-SoftStart:cm_gain");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_softstart_kpole2_1ph", "PMBus", "(0xF2)MFR_PID-SoftStart:Kpole2_1ph");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_softstart_kpole1_1ph", "PMBus", "(0xF2)MFR_PID-SoftStart:Kpole1_1ph");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_softstart_kp_1ph", "PMBus", "(0xF2)MFR_PID-SoftStart:Kp_1ph");
@@ -479,7 +479,7 @@ namespace PowerCode5p0_Find_Register
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_softstart_ki", "PMBus", "(0xF2)MFR_PID-SoftStart:Ki");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_softstart_kp", "PMBus", "(0xF2)MFR_PID-SoftStart:Kp");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_steadystate_cm_pole", "PMBus", "(0xF2)MFR_PID-SteadyState:cm_pole");
-            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_steadystate_cm_gain", "PMBus", "(0xF2)MFR_PID-SteadyState:cm_pole");
+            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_steadystate_cm_gain", "PMBus", "(0xF2)MFR_PID-SteadyState:cm_gain");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_steadystate_kpole2_1ph", "PMBus", "(0xF2)MFR_PID-SteadyState:Kpole2_1ph");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_steadystate_kpole1_1ph", "PMBus", "(0xF2)MFR_PID-SteadyState:Kpole1_1ph");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_steadystate_kp_1ph", "PMBus", "(0xF2)MFR_PID-SteadyState:Kp_1ph");
@@ -491,7 +491,7 @@ namespace PowerCode5p0_Find_Register
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_steadystate_ki", "PMBus", "(0xF2)MFR_PID-SteadyState:Ki");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_steadystate_kp", "PMBus", "(0xF2)MFR_PID-SteadyState:Kp");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_fatr_cm_pole", "PMBus", "(0xF2)MFR_PID-FATR:cm_pole");
-            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_fatr_cm_gain", "PMBus", "(0xF2)MFR_PID-FATR:cm_pole");
+            FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_fatr_cm_gain", "PMBus", "(0xF2)MFR_PID-FATR:cm_gain");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_fatr_kpole2_1ph", "PMBus", "(0xF2)MFR_PID-FATR:Kpole2_1ph");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_fatr_kpole1_1ph", "PMBus", "(0xF2)MFR_PID-FATR:Kpole1_1ph");
             FindRegister.FindRegister.AddRegister(findRegisterList, "pmb1_mfr_pid_fatr_kp_1ph", "PMBus", "(0xF2)MFR_PID-FATR:Kp_1ph");
@@ -868,7 +868,7 @@ namespace PowerCode5p0_Find_Register
             FindRegister.FindRegister.AddRegister(findRegisterList, "mod0_uv_exit_slope_th", "Non-Linear Control/ATRH", "ATRH Exit Voltage Slope Threshold");
             FindRegister.FindRegister.AddRegister(findRegisterList, "mod0_freq_boost", "Non-Linear Control/ATRH", "Boost Freq. Gain based on VErr");
             FindRegister.FindRegister.AddRegister(findRegisterList, "mod0_freq_boost_kd", "Non-Linear Control/ATRH", "Boost Freq. Gain based on VErr Slope");
-            FindRegister.FindRegister.AddRegister(findRegisterList, "mod0_freq_boost_incr", "Non-Linear Control/ATRH", "Boost Freq. Gain based on VErr Slope");
+            FindRegister.FindRegister.AddRegister(findRegisterList, "mod0_freq_boost_incr", "Non-Linear Control/ATRH", "Frequency Boost Increment");
             FindRegister.FindRegister.AddRegister(findRegisterList, "mod0_tran_uv_cc_boost", "Non-Linear Control/ATRH", "Boost ATR Current Gain based on VErr");
             FindRegister.FindRegister.AddRegister(findRegisterList, "mod0_tran_uv_cc_boost_kd", "Non-Linear Control/ATRH", "Boost ATR Current Gain based on VErr Sloe");
             FindRegister.FindRegister.AddRegister(findRegisterList, "mod0_cc_boost_chg", "Non-Linear Control/ATRH", "Control Current Boost Reduction");
@@ -903,7 +903,7 @@ namespace PowerCode5p0_Find_Register
             FindRegister.FindRegister.AddRegister(findRegisterList, "mod1_uv_exit_slope_th", "Non-Linear Control/ATRH", "ATRH Exit Voltage Slope Threshold");
             FindRegister.FindRegister.AddRegister(findRegisterList, "mod1_freq_boost", "Non-Linear Control/ATRH", "Boost Freq. Gain based on VErr");
             FindRegister.FindRegister.AddRegister(findRegisterList, "mod1_freq_boost_kd", "Non-Linear Control/ATRH", "Boost Freq. Gain based on VErr Slope");
-            FindRegister.FindRegister.AddRegister(findRegisterList, "mod1_freq_boost_incr", "Non-Linear Control/ATRH", "Boost Freq. Gain based on VErr Slope");
+            FindRegister.FindRegister.AddRegister(findRegisterList, "mod1_freq_boost_incr", "Non-Linear Control/ATRH", "Frequency Boost Increment");
             FindRegister.FindRegister.AddRegister(findRegisterList, "mod1_tran_uv_cc_boost", "Non-Linear Control/ATRH", "Boost ATR Current Gain based on VErr");
             FindRegister.FindRegister.AddRegister(findRegisterList, "mod1_tran_uv_cc_boost_kd", "Non-Linear Control/ATRH", "Boost ATR Current Gain based on VErr Sloe");
             FindRegister.FindRegister.AddRegister(findRegisterList, "mod1_cc_boost_chg", "Non-Linear Control/ATRH", "Control Current Boost Reduction");

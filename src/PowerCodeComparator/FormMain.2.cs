@@ -290,12 +290,11 @@ namespace PowerCodeComparator
                             + "h(" + fpSr3 + "A)"));
 
                     current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("pmb0_write_protect"));
-                    // Each hex digit is padded to 8 characters here, not 4, so index 7 is the
-                    // lowest bit of the leading hex digit. For values below 0x10 that is bit 0 of
-                    // the register.
-                    tempStr = string.Join(String.Empty, current_register.RegValueInt.ToString("X").PadLeft(1, '0').Select(
-                                                 c => Convert.ToString(Convert.ToInt32(c.ToString(), 16), 2).PadLeft(8, '0')));
-                    tempChar = tempStr[7];
+                    // The byte is padded to two hex digits of four bits each, so index 0 is bit 7,
+                    // the bit that a protect value such as 0x80 sets.
+                    tempStr = string.Join(String.Empty, current_register.RegValueInt.ToString("X").PadLeft(2, '0').Select(
+                                                 c => Convert.ToString(Convert.ToInt32(c.ToString(), 16), 2).PadLeft(4, '0')));
+                    tempChar = tempStr[0];
                     tempInt = Convert.ToInt32(tempChar.ToString());
                     if (tempInt == 1)
                     {
@@ -423,11 +422,10 @@ namespace PowerCodeComparator
                             + "h(" + fp2Sr3 + "A)"));
 
                     current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("pmb1_write_protect"));
-                    tempStr = string.Join(String.Empty, current_register.RegValueInt.ToString("X").PadLeft(1, '0').Select(
-                                                 c => Convert.ToString(Convert.ToInt32(c.ToString(), 16), 2).PadLeft(8, '0')));
-                    // Same bit selection as loop A: index 7 is the lowest bit of the leading hex
-                    // digit.
-                    tempChar = tempStr[7];
+                    tempStr = string.Join(String.Empty, current_register.RegValueInt.ToString("X").PadLeft(2, '0').Select(
+                                                 c => Convert.ToString(Convert.ToInt32(c.ToString(), 16), 2).PadLeft(4, '0')));
+                    // Same bit selection as loop A: index 0 is bit 7.
+                    tempChar = tempStr[0];
                     tempInt = Convert.ToInt32(tempChar.ToString());
                     if (tempInt == 1)
                     {

@@ -68,19 +68,19 @@ namespace PowerCodeComparator
                                 dataGridView2.Rows[i].Cells[1].Value = DgFile1[i].Loop;
                                 dataGridView2.Rows[i].Cells[2].Value = DgFile1[i].DlgFieldName;
 
-                                if (dataGridView2.Rows[i].Cells[2].Value == "Fault1 Signal Output Pin")
+                                if ((string)dataGridView2.Rows[i].Cells[2].Value == "Fault1 Signal Output Pin")
                                 {
                                     dataGridView2.Rows[i].Height = 16 * fsize1;
                                 }
-                                else if (dataGridView2.Rows[i].Cells[2].Value == "Fault1 Signal Mapping")
+                                else if ((string)dataGridView2.Rows[i].Cells[2].Value == "Fault1 Signal Mapping")
                                 {
                                     dataGridView2.Rows[i].Height = 16 * mapsize1;
                                 }
-                                else if (dataGridView2.Rows[i].Cells[2].Value == "Fault2 Signal Output Pin")
+                                else if ((string)dataGridView2.Rows[i].Cells[2].Value == "Fault2 Signal Output Pin")
                                 {
                                     dataGridView2.Rows[i].Height = 16 * fsize2;
                                 }
-                                else if (dataGridView2.Rows[i].Cells[2].Value == "Fault2 Signal Mapping")
+                                else if ((string)dataGridView2.Rows[i].Cells[2].Value == "Fault2 Signal Mapping")
                                 {
                                     dataGridView2.Rows[i].Height = 16 * mapsize2;
                                 }
@@ -125,26 +125,26 @@ namespace PowerCodeComparator
                                 {
                                     if ((object)DgFile1[i].DlgName == dataGridView2.Rows[num].Cells[0].Value)
                                     {
-                                        dataGridView2.Rows[num2].Cells[0].Value = DgFile1[i].DlgName;
+                                        dataGridView2.Rows[num2].Cells[0].Value = "";
                                     }
                                     else
                                         num = num2;
                                 }
                                 dataGridView2.Rows[num2].Cells[1].Value = DgFile1[i].Loop;
                                 dataGridView2.Rows[num2].Cells[2].Value = DgFile1[i].DlgFieldName;
-                                if (dataGridView2.Rows[num2].Cells[2].Value == "Fault1 Signal Output Pin")
+                                if ((string)dataGridView2.Rows[num2].Cells[2].Value == "Fault1 Signal Output Pin")
                                 {
                                     dataGridView2.Rows[num2].Height = 16 * fsize1;
                                 }
-                                else if (dataGridView2.Rows[num2].Cells[2].Value == "Fault1 Signal Mapping")
+                                else if ((string)dataGridView2.Rows[num2].Cells[2].Value == "Fault1 Signal Mapping")
                                 {
                                     dataGridView2.Rows[num2].Height = 16 * mapsize1;
                                 }
-                                else if (dataGridView2.Rows[num2].Cells[2].Value == "Fault2 Signal Output Pin")
+                                else if ((string)dataGridView2.Rows[num2].Cells[2].Value == "Fault2 Signal Output Pin")
                                 {
                                     dataGridView2.Rows[num2].Height = 16 * fsize2;
                                 }
-                                else if (dataGridView2.Rows[num2].Cells[2].Value == "Fault2 Signal Mapping")
+                                else if ((string)dataGridView2.Rows[num2].Cells[2].Value == "Fault2 Signal Mapping")
                                 {
                                     dataGridView2.Rows[num2].Height = 16 * mapsize2;
                                 }
@@ -180,14 +180,15 @@ namespace PowerCodeComparator
             {
 
                 // Any exception while building the grid lands here, including index errors from
-                // lists of unequal length. The partial grid is discarded.
+                // lists of unequal length. The partial grid and its count are discarded.
+                numDif = 0;
                 MessageBox.Show("Incompatible configuration files cannot be compared.", "Device Mismatch");
                 dataGridView2.Rows.Clear();
                 tbMsg.Visible = true;
                 bSaveResult.Enabled = false;
                 extParFileToolStripMenuItem.Enabled = false;
             }
-            // This runs after the catch, so a count reached before a failure is still displayed.
+            // This runs after the catch, which has reset the count.
             if (numDif > 0)
             {
                 tbNumDif.Text = "(" + numDif + " differences)";

@@ -165,24 +165,17 @@ namespace PowerCodeComparator
                             // a string whose char at index 15 is '1', which selects part index 0.
                             if (RulesTitle_bit[23 - k - 8] == '1')
                             {
-                                // RulesTitles_PNList_Mask keeps its last value when this part's
-                                // bit is clear, so titles for a part whose bit is off still get
-                                // built from the previous part, or from an empty string on the
-                                // first rule.
                                 RulesTitles_PNList_Mask = RulesTitles_PNList[k];
                             }
 
                             for (int m = 0; m < RulesTitles_MaskName.Count(); m++)
                             {
                                 // The mask-letter bits are the low four bits (bit 0 = "A", bit 3 =
-                                // "D"). Each letter is appended to the part number last picked, so
-                                // one rule yields titles such as part + "A" and part + "C" that
-                                // are later matched against DeviceName.
-                                if (RulesTitle_bit[23 - m] == '1')
+                                // "D"). Each letter is appended to this part number, so one rule
+                                // yields titles such as part + "A" and part + "C" that are later
+                                // matched against DeviceName. Parts whose bit is clear get none.
+                                if (RulesTitle_bit[23 - k - 8] == '1' && RulesTitle_bit[23 - m] == '1')
                                 {
-                                    // Duplicates are possible because every part index re-adds the
-                                    // same mask letters; Rules_Title is only used with Contains,
-                                    // so repeats do no harm.
                                     Rules_Title.Add(RulesTitles_PNList_Mask + RulesTitles_MaskName[m]);
                                 }
                             }
@@ -323,10 +316,9 @@ namespace PowerCodeComparator
                         // values" are skipped here.
                         if (findValueInDataGridFile == false && !ConfigRule.configRuleLists[i].Comment.Contains("default hsif values"))
                         {
-                            // Contains matches substrings, so the first register whose name
-                            // contains the rule name is used, and this may be a longer name. A
-                            // null result throws into the catch.
-                            RegisterInformation.Register DeviceFile = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Contains(ConfigRule.configRuleLists[i].Register_name.ToString()));
+                            // The register whose name equals the rule name is used. A null
+                            // result throws into the catch.
+                            RegisterInformation.Register DeviceFile = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Equals(ConfigRule.configRuleLists[i].Register_name.ToString()));
 
                             //find register length to decide how long the register should be in string 
                             int num_of_address = 0;
@@ -364,7 +356,7 @@ namespace PowerCodeComparator
                             }
                             else if (DeviceFile.RegValue.ToString().Contains("0x"))
                             {
-                                dgFile_temp.Add(new DataGridValue("", "", "", DeviceFile.RegValue.ToString(), DeviceFile.RegName.ToString(), DeviceFile.RegValue.ToString(), ConfigRule.configRuleLists[i].RegisterRule_String_value.ToString(), ConfigRule.configRuleLists[i].Comment));
+                                dgFile_temp.Add(new DataGridValue("", "", "", DeviceFile.RegValue.ToString(), DeviceFile.RegName.ToString(), DeviceFile.RegValue.ToString(), ConfigRule.configRuleLists[i].RegisterRule_String_value ?? "0x" + ((UInt32)ConfigRule.configRuleLists[i].Register_value).ToString("X").PadLeft(DeviceFile.RegValue.ToString().Length - 2, '0'), ConfigRule.configRuleLists[i].Comment));
                             }
                             else if (ConfigRule.configRuleLists[i].RegisterRule_String_value != null)
                             {
@@ -381,7 +373,7 @@ namespace PowerCodeComparator
                         {
                             // Loop-0 hsif index and control registers are looked up under their
                             // loop-1 names on this path.
-                            RegisterInformation.Register DeviceFile = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Contains(ConfigRule.configRuleLists[i].Register_name.Replace("tsen_hsif_index0", "tsen_hsif_index1").Replace("sif_hsif_reg_ctrl0", "sif_hsif_reg_ctrl1").ToString()));
+                            RegisterInformation.Register DeviceFile = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Equals(ConfigRule.configRuleLists[i].Register_name.Replace("tsen_hsif_index0", "tsen_hsif_index1").Replace("sif_hsif_reg_ctrl0", "sif_hsif_reg_ctrl1").ToString()));
                             dgFile_temp.Add(new DataGridValue("", "", "", "0x" + Convert.ToInt32(DeviceFile.RegValueInt.ToString()).ToString("X").PadLeft(2, '0'), DeviceFile.RegName.ToString(), Convert.ToInt32(DeviceFile.RegValueInt.ToString()), (!string.IsNullOrEmpty(ConfigRule.configRuleLists[i].RegisterRule_String_value) ? ConfigRule.configRuleLists[i].RegisterRule_String_value : ConfigRule.configRuleLists[i].Register_value.ToString()), ConfigRule.configRuleLists[i].Comment));
                         }
                     
@@ -552,8 +544,10 @@ namespace PowerCodeComparator
             // An empty list on either side leaves the grid cleared and the count hidden.
             if (DeviceList1_reg.Count() > 0 && DeviceList2_reg.Count() > 0)
             {
-                // Devices of different types are not compared; only the message is shown.
-                if (DeviceList1_reg[DeviceIndex1].DeviceType != DeviceList2_reg[DeviceIndex2].DeviceType)
+                // Devices of different types, or with different register counts, are not
+                // compared; only the message is shown.
+                if (DeviceList1_reg[DeviceIndex1].DeviceType != DeviceList2_reg[DeviceIndex2].DeviceType
+                    || DeviceList1_reg[DeviceIndex1].DeviceRegisterValues.Count != DeviceList2_reg[DeviceIndex2].DeviceRegisterValues.Count)
                 {
                     tbMsg1.Visible = true;
                 }
@@ -561,8 +555,7 @@ namespace PowerCodeComparator
                 {
                     DeviceFile1 = DeviceList1_reg[DeviceIndex1].DeviceRegisterValues;
                     DeviceFile2 = DeviceList2_reg[DeviceIndex2].DeviceRegisterValues;
-                    // The loop runs to the longer list, so if the two lists differ in length,
-                    // indexing the shorter one throws. There is no catch here.
+                    // Both lists have the same length here.
                     for (int i = 0; i < DeviceFile1.Count() || i < DeviceFile2.Count(); i++)
                     {
 

@@ -130,7 +130,7 @@ namespace PowerCodeComparator
             {
                 for (int i = 0; i < OpusAFindRegister.findRegisterList.Count(); i++)
                 {
-                    if (OpusAFindRegister.findRegisterList[i].RegisterName.Contains(lowerCaseEngineeringMode))
+                    if (OpusAFindRegister.findRegisterList[i].RegisterName.ToLower().Contains(lowerCaseEngineeringMode))
                     {
                         dataGridViewFindRegister.Rows.Add();
                         dataGridViewFindRegister.Rows[j].Cells[0].Value = OpusAFindRegister.findRegisterList[i].RegisterName;
@@ -212,6 +212,7 @@ namespace PowerCodeComparator
             if (result == DialogResult.OK)
             {
                 string password = popupItem.EnteredText;
+                popupItem.Dispose();
                 if (password == "ENGINEERING_PASSWORD_PLACEHOLDER")
                 {
                     tabControl.TabPages.Add(tabPage_compareReg);

@@ -58,6 +58,7 @@ namespace PowerCodeComparator
             PSFfill.Clear();
 
             int totalNumOfDevice = 0;;
+            StreamReader sReader1 = null;
 
             try
             {
@@ -84,7 +85,7 @@ namespace PowerCodeComparator
                 {
                     DeviceList.Clear();
                     deviceslist.Clear();
-                    StreamReader sReader1 = new StreamReader(File.OpenRead(ofd_psf.FileName));
+                    sReader1 = new StreamReader(File.OpenRead(ofd_psf.FileName));
                     // Only the base sections add their bit strings to PSFfill. Once the base
                     // device is built this flag goes false, and later full sections are parsed but
                     // no longer stored.
@@ -387,8 +388,9 @@ namespace PowerCodeComparator
 
                                                                     // Consecutive base entries with the same address are
                                                                     // fields of the same data. Each pass takes the next
-                                                                    // field and moves both indexes on.
-                                                                    while (deviceslist[0].DeviceRegisterValues[mcr].RegAd == regvallist[z][1])                            //bin to hex, xv_x name
+                                                                    // field and moves both indexes on, up to the end of
+                                                                    // the base list.
+                                                                    while (mcr < deviceslist[0].DeviceRegisterValues.Count && deviceslist[0].DeviceRegisterValues[mcr].RegAd == regvallist[z][1])                            //bin to hex, xv_x name
                                                                     {
 
                                                                         // Fields are cut from the low end of each 32-bit
@@ -398,7 +400,7 @@ namespace PowerCodeComparator
                                                                         ConfigVal = binconv.Substring((32 * regind) - DeviceRegisterLists.registerLists[regsearch].Length - cmpregname, DeviceRegisterLists.registerLists[regsearch].Length);
                                                                         cmpregname = cmpregname + DeviceRegisterLists.registerLists[regsearch].Length;
 
-                                                                        dec = Bin2Dec(ConfigVal);
+                                                                        dec = Convert.ToInt32(ConfigVal, 2);
                                                                         Double decreg;
                                                                         if (DeviceRegisterLists.registerLists[regsearch].Signed)
                                                                         {
@@ -409,7 +411,7 @@ namespace PowerCodeComparator
                                                                         }
                                                                         else
                                                                         {
-                                                                            decreg = Convert.ToInt32(ConfigVal, 2);
+                                                                            decreg = Convert.ToUInt32(ConfigVal, 2);
                                                                         }
 
                                                                         // Converts the raw value to physical units. For
@@ -433,14 +435,11 @@ namespace PowerCodeComparator
                                                                         mcr++;
                                                                     }
                                                                     // The while loop leaves mcr on the first entry with
-                                                                    // another address. That entry is copied from the
-                                                                    // base here because the for loop's increment will
-                                                                    // step past it.
-                                                                    if (deviceslist[0].DeviceRegisterValues[mcr].RegAd != regvallist[z][1])
-                                                                    {
-                                                                        Register registerss = deviceslist[0].DeviceRegisterValues[mcr];
-                                                                        registerList1.Add(registerss);
-                                                                    }
+                                                                    // another address. It steps back one, so the for
+                                                                    // loop's increment returns to that entry, which is
+                                                                    // then decoded from its own row or copied from the
+                                                                    // base.
+                                                                    mcr--;
                                                                 }
                                                                 valuelist.Clear();
                                                             }
@@ -452,9 +451,13 @@ namespace PowerCodeComparator
                                                         }
                                                     }
                                                     #endregion
+
+                                                    // Each variant gets its own copy, because
+                                                    // registerList1 is cleared and refilled for the
+                                                    // next variant.
+                                                    Device device = new Device(deviceType, deviceName, ecoName, new List<Register>(registerList1), PSFnum, checksumNumber);
+                                                    DeviceList.Add(device);
                                                 }
-                                                Device device = new Device(deviceType, deviceName, ecoName, registerList1, PSFnum, checksumNumber);
-                                                DeviceList.Add(device);
                                                 break;
 
                                             default:
@@ -779,11 +782,11 @@ namespace PowerCodeComparator
                                                                     regind = 1;
                                                                     cmpregname = 0;
                                                                     regsearch = Convert.ToInt32(regvallist[z][4]);
-                                                                    while (deviceslist[0].DeviceRegisterValues[mcr].RegAd == regvallist[z][1])
+                                                                    while (mcr < deviceslist[0].DeviceRegisterValues.Count && deviceslist[0].DeviceRegisterValues[mcr].RegAd == regvallist[z][1])
                                                                     {
                                                                         ConfigVal = binconv.Substring((32 * regind) - DeviceRegisterLists.registerLists[regsearch].Length - cmpregname, DeviceRegisterLists.registerLists[regsearch].Length);
                                                                         cmpregname = cmpregname + DeviceRegisterLists.registerLists[regsearch].Length;
-                                                                        dec = Bin2Dec(ConfigVal);
+                                                                        dec = Convert.ToInt32(ConfigVal, 2);
                                                                         Double decreg;
                                                                         if (DeviceRegisterLists.registerLists[regsearch].Signed)
                                                                         {
@@ -792,7 +795,7 @@ namespace PowerCodeComparator
                                                                         }
                                                                         else
                                                                         {
-                                                                            decreg = Convert.ToInt32(ConfigVal, 2);
+                                                                            decreg = Convert.ToUInt32(ConfigVal, 2);
                                                                         }
                                                                         decreg = decreg * DeviceRegisterLists.registerLists[regsearch].Delta + DeviceRegisterLists.registerLists[regsearch].Offset;
                                                                         Register regiss = new Register(deviceslist[0].DeviceRegisterValues[mcr].RegAd, deviceslist[0].DeviceRegisterValues[mcr].RegName, dec, decreg, "Dialog Name", "Dialog Field Name", deviceslist[0].DeviceRegisterValues[mcr].RegAdBits);
@@ -812,7 +815,7 @@ namespace PowerCodeComparator
                                                                     // copying the base.
                                                                     flag_false = false;
 
-                                                                    for (int p = z; p < regvallist.Count && flag_false != true; p++)
+                                                                    for (int p = z; p < regvallist.Count && flag_false != true && mcr < deviceslist[0].DeviceRegisterValues.Count; p++)
                                                                     {
                                                                         if (deviceslist[0].DeviceRegisterValues[mcr].RegAd == regvallist[p][1])
                                                                         {
@@ -826,7 +829,7 @@ namespace PowerCodeComparator
 
                                                                     // Copies the base entry the while loop stopped on,
                                                                     // unless the look-ahead claimed it for a later row.
-                                                                    if ((deviceslist[0].DeviceRegisterValues[mcr].RegAd != regvallist[z][1]) && flag_false == false)
+                                                                    if (mcr < deviceslist[0].DeviceRegisterValues.Count && (deviceslist[0].DeviceRegisterValues[mcr].RegAd != regvallist[z][1]) && flag_false == false)
                                                                     {
                                                                         Register registerss = deviceslist[0].DeviceRegisterValues[mcr];
                                                                         registerList1.Add(registerss);
@@ -899,6 +902,10 @@ namespace PowerCodeComparator
             #region catch 3
             catch (Exception xe1)
             {
+                if (sReader1 != null)
+                {
+                    sReader1.Close();
+                }
                 if (supported_device == 0)
                 {
                     MessageBox.Show("Unsupported device (" + deviceName + ") loaded.");
@@ -1009,12 +1016,13 @@ namespace PowerCodeComparator
                     }
 
                 }
-                // Assigned only after every block decodes. On failure the previous
-                // RegisterNameValue is left unchanged.
                 RegisterNameValue = registerList;
             }
             catch
             {
+                // On failure the device gets the registers decoded so far, never the previous
+                // file's.
+                RegisterNameValue = registerList;
                 // The message shows the register table index where decoding stopped.
                 MessageBox.Show("Line - " + test1 + "\nMissing register information from the loaded configuration file.\n Please make sure that the loaded configuration file is saved from the associated GUI.", "Missing Register");
                 // Disabled because the decoded register data is incomplete after this failure.

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -53,6 +54,31 @@ namespace PowerCodeComparator.Tests
                 d.Load("bLoadFile1_config", "XDPE19283B.txt");
                 Assert.Empty(d.Messages);
                 Assert.DoesNotContain(d.Get<DataGridView>("dataGridView_config").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == "wtchdgcfg");
+
+                // the XDPE192A3 rules come right after rules for XDPE192C3, and are not its rules
+                File.WriteAllText(FormDriver.Sample("XDPE192C3B.txt"), File.ReadAllText(FormDriver.Sample("XDPE19283B.txt")).Replace("XDPE19283B", "XDPE192C3B"));
+                d.Load("bLoadFile1_config", "XDPE192C3B.txt");
+                Assert.Empty(d.Messages);
+                Assert.Contains(d.Get<DataGridView>("dataGridView_config").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == "tlm0_iin_hs_telem_gain_man");
+                Assert.DoesNotContain(d.Get<DataGridView>("dataGridView_config").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == "fw_config_gpio_config_reset_select");
+            }
+        }
+
+        [Fact]
+        public void ExpectationsFollowTheirOwnLoopAndUnit()
+        {
+            using (FormDriver d = new FormDriver())
+            {
+                // LoopA VR13, LoopB IMVP9.1; FATR frequencies out of order on LoopA
+                d.Load("bLoadFile1_config", "XDPE15284C_decode.txt");
+                Assert.Empty(d.Messages);
+                DataGridView grid = d.Get<DataGridView>("dataGridView_config");
+                Assert.Equal("0", Row(grid, "svid0_ps4_alert_clr_en").Cells[4].Value);
+                Assert.Equal("1", Row(grid, "svid1_ps4_alert_clr_en").Cells[4].Value);
+                Assert.Equal(Color.Red, Row(grid, "svid1_ps4_alert_clr_en").Cells[2].Style.ForeColor);
+                DataGridViewRow autoPhasing = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[1].Value as string == "LoopA"
+                    && r.Cells[2].Value as string == "Disable Auto-Phasing (Frequency) larger than" && r.Cells[5].Value.ToString().StartsWith("PID Freq"));
+                Assert.Equal("244.141Hz", autoPhasing.Cells[3].Value);
             }
         }
     }

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -52,6 +53,13 @@ namespace PowerCodeComparator.Tests
                 Assert.Equal(2, grid.Rows.Count);
 
                 d.Invoke("bLoadFile2_reg_Click", "XDPE19283B.txt");
+                Assert.True(d.Get<TextBox>("tbMsg1").Visible);
+                Assert.Empty(grid.Rows);
+
+                // the same part without its Trim section has fewer registers
+                File.WriteAllText(FormDriver.Sample("XDPE15284C_notrim.txt"), File.ReadAllText(FormDriver.Sample("XDPE15284C_changed.txt")).Replace("//XV0 Trim\n000 00000001 00000000 5A5A0001\n", ""));
+                d.Invoke("bLoadFile2_reg_Click", "XDPE15284C_notrim.txt");
+                Assert.Empty(d.Messages);
                 Assert.True(d.Get<TextBox>("tbMsg1").Visible);
                 Assert.Empty(grid.Rows);
             }

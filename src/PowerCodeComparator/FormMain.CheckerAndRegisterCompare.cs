@@ -82,7 +82,7 @@ namespace PowerCodeComparator
                 FwConfig_lp1 = '1';
 
                 // Get fw_check_lp0 value from selected device file
-                switch (Convert.ToInt32(DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_device_personality_lp0")).RegValueInt.ToString()))
+                switch (DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_device_personality_lp0")).RegValueInt)
                 {
                     case 0:
                         fw_check_lp0 = "PMBus";
@@ -101,7 +101,7 @@ namespace PowerCodeComparator
                         break;
                 }
                 // Get fw_check_lp1 value from selected device file
-                switch (Convert.ToInt32(DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_device_personality_lp1")).RegValueInt.ToString()))
+                switch (DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_device_personality_lp1")).RegValueInt)
                 {
                     case 0:
                         fw_check_lp1 = "PMBus";
@@ -318,7 +318,7 @@ namespace PowerCodeComparator
                         {
                             // The register whose name equals the rule name is used. A null
                             // result throws into the catch.
-                            RegisterInformation.Register DeviceFile = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Equals(ConfigRule.configRuleLists[i].Register_name.ToString()));
+                            RegisterInformation.Register DeviceFile = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Equals(ConfigRule.configRuleLists[i].Register_name));
 
                             //find register length to decide how long the register should be in string 
                             int num_of_address = 0;
@@ -345,36 +345,36 @@ namespace PowerCodeComparator
                                 {
                                     string tempString = "ts_btsen_src_sel";
                                     RegisterInformation.Register DeviceFile2 = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Contains(tempString));
-                                    dgFile_temp.Add(new DataGridValue("", "", "", DeviceFile.RegValue.ToString(), DeviceFile.RegName.ToString(), Convert.ToInt32(DeviceFile.RegValueInt), Convert.ToInt32(DeviceFile2.RegValue.ToString()) == 1 ? Convert.ToInt32(ConfigRule.configRuleLists[i].Register_value) : Convert.ToInt32(DeviceFile.RegValueInt), ConfigRule.configRuleLists[i].Comment));
+                                    dgFile_temp.Add(new DataGridValue("", "", "", DeviceFile.RegValue.ToString(), DeviceFile.RegName, DeviceFile.RegValueInt, Convert.ToInt32(DeviceFile2.RegValue.ToString()) == 1 ? Convert.ToInt32(ConfigRule.configRuleLists[i].Register_value) : DeviceFile.RegValueInt, ConfigRule.configRuleLists[i].Comment));
                                 }
                                 else
                                 {
                                     string tempString = "ts_atsen_src_sel";
                                     RegisterInformation.Register DeviceFile2 = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Contains(tempString));
-                                    dgFile_temp.Add(new DataGridValue("", "", "", DeviceFile.RegValue.ToString(), DeviceFile.RegName.ToString(), Convert.ToInt32(DeviceFile.RegValueInt), Convert.ToInt32(DeviceFile2.RegValue.ToString()) == 1 ? Convert.ToInt32(ConfigRule.configRuleLists[i].Register_value) : Convert.ToInt32(DeviceFile.RegValueInt), ConfigRule.configRuleLists[i].Comment));
+                                    dgFile_temp.Add(new DataGridValue("", "", "", DeviceFile.RegValue.ToString(), DeviceFile.RegName, DeviceFile.RegValueInt, Convert.ToInt32(DeviceFile2.RegValue.ToString()) == 1 ? Convert.ToInt32(ConfigRule.configRuleLists[i].Register_value) : DeviceFile.RegValueInt, ConfigRule.configRuleLists[i].Comment));
                                 }
                             }
                             else if (DeviceFile.RegValue.ToString().Contains("0x"))
                             {
-                                dgFile_temp.Add(new DataGridValue("", "", "", DeviceFile.RegValue.ToString(), DeviceFile.RegName.ToString(), DeviceFile.RegValue.ToString(), ConfigRule.configRuleLists[i].RegisterRule_String_value ?? "0x" + ((UInt32)ConfigRule.configRuleLists[i].Register_value).ToString("X").PadLeft(DeviceFile.RegValue.ToString().Length - 2, '0'), ConfigRule.configRuleLists[i].Comment));
+                                dgFile_temp.Add(new DataGridValue("", "", "", DeviceFile.RegValue.ToString(), DeviceFile.RegName, DeviceFile.RegValue.ToString(), ConfigRule.configRuleLists[i].RegisterRule_String_value ?? "0x" + ((UInt32)ConfigRule.configRuleLists[i].Register_value).ToString("X").PadLeft(DeviceFile.RegValue.ToString().Length - 2, '0'), ConfigRule.configRuleLists[i].Comment));
                             }
                             else if (ConfigRule.configRuleLists[i].RegisterRule_String_value != null)
                             {
                                 // The integer register is rendered as zero-padded uppercase hex so
                                 // it can be compared as a string with the rule's hex text.
-                                dgFile_temp.Add(new DataGridValue("", "", "", "0x" + DeviceFile.RegValueInt.ToString("X").PadLeft(StrLength_Reg, '0'), DeviceFile.RegName.ToString(), "0x" + DeviceFile.RegValueInt.ToString("X").PadLeft(StrLength_Reg, '0'), ConfigRule.configRuleLists[i].RegisterRule_String_value.ToString(), ConfigRule.configRuleLists[i].Comment));
+                                dgFile_temp.Add(new DataGridValue("", "", "", "0x" + DeviceFile.RegValueInt.ToString("X").PadLeft(StrLength_Reg, '0'), DeviceFile.RegName, "0x" + DeviceFile.RegValueInt.ToString("X").PadLeft(StrLength_Reg, '0'), ConfigRule.configRuleLists[i].RegisterRule_String_value, ConfigRule.configRuleLists[i].Comment));
                             }
                             else
                             {
-                                dgFile_temp.Add(new DataGridValue("", "", "", DeviceFile.RegValue.ToString(), DeviceFile.RegName.ToString(), Convert.ToInt32(DeviceFile.RegValueInt.ToString()), Convert.ToInt32((ConfigRule.configRuleLists[i].Register_value)), ConfigRule.configRuleLists[i].Comment));
+                                dgFile_temp.Add(new DataGridValue("", "", "", DeviceFile.RegValue.ToString(), DeviceFile.RegName, DeviceFile.RegValueInt, Convert.ToInt32((ConfigRule.configRuleLists[i].Register_value)), ConfigRule.configRuleLists[i].Comment));
                             }
                         } 
                         else if (findValueInDataGridFile == false && ConfigRule.configRuleLists[i].Comment.Contains("default hsif values") && t2_Check.Contains(platformCheck) && FwConfig_lp == '0')
                         {
                             // Loop-0 hsif index and control registers are looked up under their
                             // loop-1 names on this path.
-                            RegisterInformation.Register DeviceFile = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Equals(ConfigRule.configRuleLists[i].Register_name.Replace("tsen_hsif_index0", "tsen_hsif_index1").Replace("sif_hsif_reg_ctrl0", "sif_hsif_reg_ctrl1").ToString()));
-                            dgFile_temp.Add(new DataGridValue("", "", "", "0x" + Convert.ToInt32(DeviceFile.RegValueInt.ToString()).ToString("X").PadLeft(2, '0'), DeviceFile.RegName.ToString(), Convert.ToInt32(DeviceFile.RegValueInt.ToString()), (!string.IsNullOrEmpty(ConfigRule.configRuleLists[i].RegisterRule_String_value) ? ConfigRule.configRuleLists[i].RegisterRule_String_value : ConfigRule.configRuleLists[i].Register_value.ToString()), ConfigRule.configRuleLists[i].Comment));
+                            RegisterInformation.Register DeviceFile = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Equals(ConfigRule.configRuleLists[i].Register_name.Replace("tsen_hsif_index0", "tsen_hsif_index1").Replace("sif_hsif_reg_ctrl0", "sif_hsif_reg_ctrl1")));
+                            dgFile_temp.Add(new DataGridValue("", "", "", "0x" + DeviceFile.RegValueInt.ToString("X").PadLeft(2, '0'), DeviceFile.RegName, DeviceFile.RegValueInt, (!string.IsNullOrEmpty(ConfigRule.configRuleLists[i].RegisterRule_String_value) ? ConfigRule.configRuleLists[i].RegisterRule_String_value : ConfigRule.configRuleLists[i].Register_value.ToString()), ConfigRule.configRuleLists[i].Comment));
                         }
                     
                     }

@@ -91,7 +91,7 @@ namespace PowerCodeComparator
                 fp2Svidoffset3 = fp2Svoffset3;
 
                     current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_vid_resolution_7"));
-                    fpSvidoffset_SIGNALCOUNTS = Convert.ToInt32(current_register.RegValueInt.ToString());
+                    fpSvidoffset_SIGNALCOUNTS = current_register.RegValueInt;
 
                     current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_vid_resolution_6"));
                     Convert.ToInt32(current_register.RegValueInt.ToString());
@@ -155,14 +155,14 @@ namespace PowerCodeComparator
                 // The byte is padded to exactly 8 characters, most significant bit first. The
                 // Substring(0,3) and Substring(3,3) calls below depend on that length. Both loops
                 // are given the same byte.
-                fpSsvi3Bin = Dec2Bin(Convert.ToInt32(current_register.RegValueInt.ToString()), 8);
-                    fp2Ssvi3Bin = Dec2Bin(Convert.ToInt32(current_register.RegValueInt.ToString()), 8);
+                fpSsvi3Bin = Dec2Bin(current_register.RegValueInt, 8);
+                    fp2Ssvi3Bin = Dec2Bin(current_register.RegValueInt, 8);
                 break;
                 default:
 
                 current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_dell_svi3_high_power"));
-                fpSsvi3Bin = Dec2Bin(Convert.ToInt32(current_register.RegValueInt.ToString()), 8);
-                fp2Ssvi3Bin = Dec2Bin(Convert.ToInt32(current_register.RegValueInt.ToString()), 8);
+                fpSsvi3Bin = Dec2Bin(current_register.RegValueInt, 8);
+                fp2Ssvi3Bin = Dec2Bin(current_register.RegValueInt, 8);
 
                 if (fpSvidoffset_SIGNALCOUNTS == 1)
                 {
@@ -240,12 +240,12 @@ namespace PowerCodeComparator
                         current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("tlm0_pin_hs_telem_gain_exp"));
                         // Checker rows carry the register's current value next to the computed
                         // exponent or mantissa, so ConfigCheckerRules can compare the two.
-                        dgFile_checker.Add(new MiscClass.DataGridValue("Dell/Scaling Limits", "LoopA", "Pin Max (" + current_register.RegName.ToString() + ")", fpSfa3.ToString() + "W",
-                            current_register.RegName.ToString(), current_register.RegValueInt, fpsEXP));
+                        dgFile_checker.Add(new MiscClass.DataGridValue("Dell/Scaling Limits", "LoopA", "Pin Max (" + current_register.RegName + ")", fpSfa3.ToString() + "W",
+                            current_register.RegName, current_register.RegValueInt, fpsEXP));
 
                         current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("tlm0_pin_hs_telem_gain_man"));
-                        dgFile_checker.Add(new MiscClass.DataGridValue("Dell/Scaling Limits", "LoopA", "Pin Max (" + current_register.RegName.ToString() + ")", fpSfa3.ToString() + "W",
-                            current_register.RegName.ToString(), current_register.RegValueInt, fpsMAN));
+                        dgFile_checker.Add(new MiscClass.DataGridValue("Dell/Scaling Limits", "LoopA", "Pin Max (" + current_register.RegName + ")", fpSfa3.ToString() + "W",
+                            current_register.RegName, current_register.RegValueInt, fpsMAN));
 
                 current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_dell_svi3_icc_in_max"));
 
@@ -376,12 +376,12 @@ namespace PowerCodeComparator
                     }
 
                         current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("tlm0_pin_hs_telem_gain_exp"));
-                        dgFile_checker.Add(new MiscClass.DataGridValue("Dell/Scaling Limits", "LoopB", "Pin Max (" + current_register.RegName.ToString() + ")", fp2Sfa3.ToString() + "W",
-                            current_register.RegName.ToString(), current_register.RegValueInt, fpsEXP));
+                        dgFile_checker.Add(new MiscClass.DataGridValue("Dell/Scaling Limits", "LoopB", "Pin Max (" + current_register.RegName + ")", fp2Sfa3.ToString() + "W",
+                            current_register.RegName, current_register.RegValueInt, fpsEXP));
 
                         current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("tlm0_pin_hs_telem_gain_man"));
-                        dgFile_checker.Add(new MiscClass.DataGridValue("Dell/Scaling Limits", "LoopB", "Pin Max (" + current_register.RegName.ToString() + ")", fp2Sfa3.ToString() + "W",
-                            current_register.RegName.ToString(), current_register.RegValueInt, fpsMAN));
+                        dgFile_checker.Add(new MiscClass.DataGridValue("Dell/Scaling Limits", "LoopB", "Pin Max (" + current_register.RegName + ")", fp2Sfa3.ToString() + "W",
+                            current_register.RegName, current_register.RegValueInt, fpsMAN));
 
                     current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_dell_svi3_icc_in_max"));
 

@@ -32,8 +32,8 @@ namespace PowerCodeComparator
             cbSlaveAddress1_reg.Text = "";
             for (int i = 0; i < DeviceList1_reg.Count; i++)
             {
-                cbSlaveAddress1_reg.Text = DeviceList1_reg[0].DeviceAddress.ToString() + " - " + DeviceList1_reg[0].DeviceName.ToString();
-                string myItem = DeviceList1_reg[i].DeviceAddress.ToString() + " - " + DeviceList1_reg[i].DeviceName.ToString();
+                cbSlaveAddress1_reg.Text = DeviceList1_reg[0].DeviceAddress + " - " + DeviceList1_reg[0].DeviceName;
+                string myItem = DeviceList1_reg[i].DeviceAddress + " - " + DeviceList1_reg[i].DeviceName;
                 cbSlaveAddress1_reg.Items.Add(myItem);
             }
             if (DeviceList1_reg.Count > 0)
@@ -71,8 +71,8 @@ namespace PowerCodeComparator
             cbSlaveAddress2_reg.Text = "";
             for (int i = 0; i < DeviceList2_reg.Count; i++)
             {
-                cbSlaveAddress2_reg.Text = DeviceList2_reg[0].DeviceAddress.ToString() + " - " + DeviceList2_reg[0].DeviceName.ToString();
-                string myItem = DeviceList2_reg[i].DeviceAddress.ToString() + " - " + DeviceList2_reg[i].DeviceName.ToString();
+                cbSlaveAddress2_reg.Text = DeviceList2_reg[0].DeviceAddress + " - " + DeviceList2_reg[0].DeviceName;
+                string myItem = DeviceList2_reg[i].DeviceAddress + " - " + DeviceList2_reg[i].DeviceName;
                 cbSlaveAddress2_reg.Items.Add(myItem);
             }
             if (DeviceList2_reg.Count > 0)

@@ -247,8 +247,8 @@ namespace PowerCodeComparator
             {
                 // The text is always the first device's entry, whatever the value of i. After the
                 // loop it names device 0.
-                cbSlaveAddress1.Text = DeviceList1[0].DeviceAddress.ToString() + " - " + DeviceList1[0].DeviceName.ToString();
-                object item = DeviceList1[i].DeviceAddress.ToString() + " - " + DeviceList1[i].DeviceName.ToString();
+                cbSlaveAddress1.Text = DeviceList1[0].DeviceAddress + " - " + DeviceList1[0].DeviceName;
+                object item = DeviceList1[i].DeviceAddress + " - " + DeviceList1[i].DeviceName;
                 cbSlaveAddress1.Items.Add(item);
             }
 
@@ -291,8 +291,8 @@ namespace PowerCodeComparator
             cbSlaveAddress2.Text = "";
             for (int i = 0; i < DeviceList2.Count; i++)
             {
-                cbSlaveAddress2.Text = DeviceList2[0].DeviceAddress.ToString() + " - " + DeviceList2[0].DeviceName.ToString();
-                object item = DeviceList2[i].DeviceAddress.ToString() + " - " + DeviceList2[i].DeviceName.ToString();
+                cbSlaveAddress2.Text = DeviceList2[0].DeviceAddress + " - " + DeviceList2[0].DeviceName;
+                object item = DeviceList2[i].DeviceAddress + " - " + DeviceList2[i].DeviceName;
                 cbSlaveAddress2.Items.Add(item);
             }
 
@@ -512,8 +512,8 @@ namespace PowerCodeComparator
             cbSlaveAddress1_add.Text = "";
             for (int i = 0; i < DeviceList1_add.Count; i++)
             {
-                cbSlaveAddress1_add.Text = DeviceList1_add[0].DeviceAddress.ToString() + " - " + DeviceList1_add[0].DeviceName.ToString();
-                object item = DeviceList1_add[i].DeviceAddress.ToString() + " - " + DeviceList1_add[i].DeviceName.ToString();
+                cbSlaveAddress1_add.Text = DeviceList1_add[0].DeviceAddress + " - " + DeviceList1_add[0].DeviceName;
+                object item = DeviceList1_add[i].DeviceAddress + " - " + DeviceList1_add[i].DeviceName;
                 cbSlaveAddress1_add.Items.Add(item);
             }
             if (DeviceList1_add.Count > 0)
@@ -551,8 +551,8 @@ namespace PowerCodeComparator
             cbSlaveAddress2_add.Text = "";
             for (int i = 0; i < DeviceList2_add.Count; i++)
             {
-                cbSlaveAddress2_add.Text = DeviceList2_add[0].DeviceAddress.ToString() + " - " + DeviceList2_add[0].DeviceName.ToString();
-                object item = DeviceList2_add[i].DeviceAddress.ToString() + " - " + DeviceList2_add[i].DeviceName.ToString();
+                cbSlaveAddress2_add.Text = DeviceList2_add[0].DeviceAddress + " - " + DeviceList2_add[0].DeviceName;
+                object item = DeviceList2_add[i].DeviceAddress + " - " + DeviceList2_add[i].DeviceName;
                 cbSlaveAddress2_add.Items.Add(item);
             }
             if (DeviceList2_add.Count > 0)
@@ -613,8 +613,8 @@ namespace PowerCodeComparator
             cbSlaveAddress1_config.Text = "";
             for (int i = 0; i < DeviceList1.Count; i++)
             {
-                cbSlaveAddress1_config.Text = DeviceList1[0].DeviceAddress.ToString() + " - " + DeviceList1[0].DeviceName.ToString();
-                object item = DeviceList1[i].DeviceAddress.ToString() + " - " + DeviceList1[i].DeviceName.ToString();
+                cbSlaveAddress1_config.Text = DeviceList1[0].DeviceAddress + " - " + DeviceList1[0].DeviceName;
+                object item = DeviceList1[i].DeviceAddress + " - " + DeviceList1[i].DeviceName;
                 cbSlaveAddress1_config.Items.Add(item);
             }
             if (DeviceList1.Count > 0)

@@ -343,14 +343,12 @@ namespace PowerCodeComparator
                             {
                                 if (ConfigRule.configRuleLists[i].Register_name == "tsen_kfp_index_src4")
                                 {
-                                    string tempString = "ts_btsen_src_sel";
-                                    RegisterInformation.Register DeviceFile2 = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Contains(tempString));
+                                    RegisterInformation.Register DeviceFile2 = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Contains("ts_btsen_src_sel"));
                                     dgFile_temp.Add(new DataGridValue("", "", "", DeviceFile.RegValue.ToString(), DeviceFile.RegName, DeviceFile.RegValueInt, Convert.ToInt32(DeviceFile2.RegValue.ToString()) == 1 ? Convert.ToInt32(ConfigRule.configRuleLists[i].Register_value) : DeviceFile.RegValueInt, ConfigRule.configRuleLists[i].Comment));
                                 }
                                 else
                                 {
-                                    string tempString = "ts_atsen_src_sel";
-                                    RegisterInformation.Register DeviceFile2 = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Contains(tempString));
+                                    RegisterInformation.Register DeviceFile2 = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceRegisterValues.Find(x => x.RegName.Contains("ts_atsen_src_sel"));
                                     dgFile_temp.Add(new DataGridValue("", "", "", DeviceFile.RegValue.ToString(), DeviceFile.RegName, DeviceFile.RegValueInt, Convert.ToInt32(DeviceFile2.RegValue.ToString()) == 1 ? Convert.ToInt32(ConfigRule.configRuleLists[i].Register_value) : DeviceFile.RegValueInt, ConfigRule.configRuleLists[i].Comment));
                                 }
                             }
@@ -388,7 +386,7 @@ namespace PowerCodeComparator
                 }
 
 
-                int dem=0;
+                int gridRow=0;
                 for (int i =0; i<dgFile_temp.Count(); i++)
                 {
                     if (cbChecker.Checked == false)
@@ -449,49 +447,49 @@ namespace PowerCodeComparator
                         if (dgFile_temp[i].RegIntValue != dgFile_temp[i].ExpRegIntValue || dgFile_temp[i].RegStringValue != dgFile_temp[i].ExpRegValueString || dgFile_temp[i].RegDoubleValue != dgFile_temp[i].ExpRegValueDouble)
                         {
                            dataGridView_config.Rows.Add("", "", "", "", "", "");
-                           dataGridView_config.Rows[dem].Cells[0].Value = dgFile_temp[i].DlgName;
-                           dataGridView_config.Rows[dem].Cells[1].Value = dgFile_temp[i].Loop;
+                           dataGridView_config.Rows[gridRow].Cells[0].Value = dgFile_temp[i].DlgName;
+                           dataGridView_config.Rows[gridRow].Cells[1].Value = dgFile_temp[i].Loop;
 
                            if (dgFile_temp[i].DlgFieldName != "")
                            {
-                               dataGridView_config.Rows[dem].Cells[2].Value = dgFile_temp[i].DlgFieldName;
+                               dataGridView_config.Rows[gridRow].Cells[2].Value = dgFile_temp[i].DlgFieldName;
                            }
                            else
                            {
-                               dataGridView_config.Rows[dem].Cells[2].Value = dgFile_temp[i].Register;
+                               dataGridView_config.Rows[gridRow].Cells[2].Value = dgFile_temp[i].Register;
                            }
 
                            if ((dgFile_temp[i].DlgFieldName.Contains(dgFile_temp[i].Register)) && dgFile_temp[i].RegIntValue != -1111)
                            {
-                               dataGridView_config.Rows[dem].Cells[3].Value = dgFile_temp[i].Value + " (" + dgFile_temp[i].RegIntValue + ")";
+                               dataGridView_config.Rows[gridRow].Cells[3].Value = dgFile_temp[i].Value + " (" + dgFile_temp[i].RegIntValue + ")";
                            }
                            else
                            {
-                               dataGridView_config.Rows[dem].Cells[3].Value = dgFile_temp[i].Value;
+                               dataGridView_config.Rows[gridRow].Cells[3].Value = dgFile_temp[i].Value;
                            }
 
                            if (dgFile_temp[i].RegIntValue != -1111)
                            {
-                               dataGridView_config.Rows[dem].Cells[4].Value = dgFile_temp[i].ExpRegIntValue;
+                               dataGridView_config.Rows[gridRow].Cells[4].Value = dgFile_temp[i].ExpRegIntValue;
                            }
                            else if (dgFile_temp[i].RegDoubleValue != -1111)            // for ktemp compare
                            {
-                               dataGridView_config.Rows[dem].Cells[4].Value = dgFile_temp[i].ExpRegValueDouble;
+                               dataGridView_config.Rows[gridRow].Cells[4].Value = dgFile_temp[i].ExpRegValueDouble;
                            }
                            else
                            {
-                               dataGridView_config.Rows[dem].Cells[4].Value = dgFile_temp[i].ExpRegValueString;
+                               dataGridView_config.Rows[gridRow].Cells[4].Value = dgFile_temp[i].ExpRegValueString;
                            }
 
-                           dataGridView_config.Rows[dem].Cells[5].Value = dgFile_temp[i].Comment;
+                           dataGridView_config.Rows[gridRow].Cells[5].Value = dgFile_temp[i].Comment;
 
-                           dataGridView_config.Rows[dem].Cells[0].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
-                           dataGridView_config.Rows[dem].Cells[1].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
-                           dataGridView_config.Rows[dem].Cells[2].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
-                           dataGridView_config.Rows[dem].Cells[3].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
-                           dataGridView_config.Rows[dem].Cells[4].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
-                           dataGridView_config.Rows[dem].Cells[5].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
-                            dem++;
+                           dataGridView_config.Rows[gridRow].Cells[0].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
+                           dataGridView_config.Rows[gridRow].Cells[1].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
+                           dataGridView_config.Rows[gridRow].Cells[2].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
+                           dataGridView_config.Rows[gridRow].Cells[3].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
+                           dataGridView_config.Rows[gridRow].Cells[4].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
+                           dataGridView_config.Rows[gridRow].Cells[5].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
+                            gridRow++;
                        }
                     }
                 }
@@ -533,7 +531,7 @@ namespace PowerCodeComparator
             string temp2;
 
             int number_of_different_reg = 0;
-            int num = 0;
+            int gridRow = 0;
 
             tbNumDif_Reg.Visible = false;
             tbMsg1.Visible = false;
@@ -600,14 +598,14 @@ namespace PowerCodeComparator
                             {
                                 number_of_different_reg++;
                                 dataGridView_Compare_Reg.Rows.Add("", "", "");
-                                dataGridView_Compare_Reg.Rows[num].Cells[0].Value = DeviceFile1[i].RegName;
-                                dataGridView_Compare_Reg.Rows[num].Cells[1].Value = DeviceFile1[i].RegValue;
-                                dataGridView_Compare_Reg.Rows[num].Cells[2].Value = DeviceFile2[i].RegValue;
-                                dataGridView_Compare_Reg.Rows[num].Cells[0].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
-                                dataGridView_Compare_Reg.Rows[num].Cells[1].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
-                                dataGridView_Compare_Reg.Rows[num].Cells[2].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
+                                dataGridView_Compare_Reg.Rows[gridRow].Cells[0].Value = DeviceFile1[i].RegName;
+                                dataGridView_Compare_Reg.Rows[gridRow].Cells[1].Value = DeviceFile1[i].RegValue;
+                                dataGridView_Compare_Reg.Rows[gridRow].Cells[2].Value = DeviceFile2[i].RegValue;
+                                dataGridView_Compare_Reg.Rows[gridRow].Cells[0].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
+                                dataGridView_Compare_Reg.Rows[gridRow].Cells[1].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
+                                dataGridView_Compare_Reg.Rows[gridRow].Cells[2].Style = new DataGridViewCellStyle() { ForeColor = Color.Red };
 
-                                num++;
+                                gridRow++;
                             }
                         }
                     }

@@ -32,7 +32,7 @@ namespace PowerCodeComparator
             string fpSvidHex = "", fpSsviiout = "";
             string fp2Svidhex = "", fp2Ssviiout = "";
             string fpSsvi3Bin = "", fp2Ssvi3Bin = "";
-            int fpSvidoffset_SIGNALCOUNTS = 0, fpSdecimal = 0, fp2Sdecimal = 0;
+            int vidResolution7 = 0, fpSdecimal = 0, fp2Sdecimal = 0;
             char tempChar;
             int fpsMAN = 0, fpsEXP = 0;
 
@@ -91,7 +91,7 @@ namespace PowerCodeComparator
                 fp2Svidoffset3 = fp2Svoffset3;
 
                     current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_vid_resolution_7"));
-                    fpSvidoffset_SIGNALCOUNTS = current_register.RegValueInt;
+                    vidResolution7 = current_register.RegValueInt;
 
                     current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_vid_resolution_6"));
                     Convert.ToInt32(current_register.RegValueInt.ToString());
@@ -164,7 +164,7 @@ namespace PowerCodeComparator
                 fpSsvi3Bin = Dec2Bin(current_register.RegValueInt, 8);
                 fp2Ssvi3Bin = Dec2Bin(current_register.RegValueInt, 8);
 
-                if (fpSvidoffset_SIGNALCOUNTS == 1)
+                if (vidResolution7 == 1)
                 {
                         current_register = DeviceList[slaveAddress_index].DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_dell_svi3_pin_max"));
 
@@ -467,7 +467,7 @@ namespace PowerCodeComparator
                 }
                 // This uses the same resolution_7 == 1 condition that enabled the scaling-limit
                 // rows above. Other devices never get this dialog.
-                if (fpSvidoffset_SIGNALCOUNTS == 1)
+                if (vidResolution7 == 1)
                 {
                     dlg.DellDialog(DeviceList[slaveAddress_index].DeviceType, DeviceList[slaveAddress_index].DeviceRegisterValues, dgFile, dgFile_checker, fpSvidHex, fp2Svidhex);
                 }

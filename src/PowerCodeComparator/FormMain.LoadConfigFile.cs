@@ -922,9 +922,9 @@ namespace PowerCodeComparator
 
         #region Getting Register Names and Value
         /// <summary>
-        /// Decodes the bit strings in PSFfill into Register entries for the base device. test1 only
-        /// moves forward through the register table, so the PSFfill blocks must come in the table's
-        /// page order.
+        /// Decodes the bit strings in PSFfill into Register entries for the base device.
+        /// registerIndex only moves forward through the register table, so the PSFfill blocks must
+        /// come in the table's page order.
         /// </summary>
         private void FillRegisterValues(String deviceName)
         {
@@ -932,7 +932,7 @@ namespace PowerCodeComparator
             String header;
             String headerConf;
             String headerName;
-            int test1 = 0;
+            int registerIndex = 0;
             registerList.Clear();
             // Rebuilt here because deviceType may change through the ref argument, and the type
             // check below depends on it.
@@ -941,9 +941,9 @@ namespace PowerCodeComparator
             try                                                         //uses standard psf file to get register names needed
             {
                 int start_bit;
-                String val = "";
+                String registerName = "";
                 double dbvalue;
-                int sflag;
+                int rawValue;
                 string deltaval = "";
                 for (int psfval = 0; psfval < PSFfill.Count; psfval++)
                 {
@@ -959,59 +959,59 @@ namespace PowerCodeComparator
                     // nothing and RegisterNameValue ends up empty.
                     if (deviceType == "McKinleyC" || deviceType == "McKinleyD" || deviceType == "RainierB" || deviceType == "RainierB_SVI" || deviceType == "RainierC" || deviceType == "RainierC_SVI")
                     {
-                        if (DeviceRegisterLists.registerLists.Count > test1)              //register list fill
+                        if (DeviceRegisterLists.registerLists.Count > registerIndex)              //register list fill
                         {
                             // Skips table entries until one has this block's page. If none
                             // matches, the index runs past the end and the catch reports the
                             // missing register.
-                            while (PSFfill[psfval].HeaderCode != "0x" + DeviceRegisterLists.registerLists[test1].Page.ToString("X").PadLeft(2, '0'))
+                            while (PSFfill[psfval].HeaderCode != "0x" + DeviceRegisterLists.registerLists[registerIndex].Page.ToString("X").PadLeft(2, '0'))
                             {
-                                test1++;
+                                registerIndex++;
                             }
                             do
                             {
-                                val = DeviceRegisterLists.registerLists[test1].Name;                           //1.0.1.4 register name from C header file
+                                registerName = DeviceRegisterLists.registerLists[registerIndex].Name;                           //register name from C header file
                                 // StartBit is counted from the least significant end. With a
                                 // 64-bit string, StartBit 0 and Length 8, the field is characters
                                 // 56 to 63.
-                                headerName = headerConf.Substring((start_bit - DeviceRegisterLists.registerLists[test1].StartBit - DeviceRegisterLists.registerLists[test1].Length), DeviceRegisterLists.registerLists[test1].Length);//converting
-                                                                                                                                                                                                                                   //  1.0.1.5 bit binary data from dialog box
-                                if (val.Contains("_header") || val.Contains("config_length") || val.Contains("pmbus0_length") || val.Contains("pmbus1_length") || val.Contains("svid0_length") || val.Contains("svid1_length") || val.Contains("svid2_length") || val.Contains("trim_length") || val.Contains("_crc_data") || val.Contains("svi0_length") || val.Contains("svi1_length") || DeviceRegisterLists.registerLists[test1].Length == 32)
+                                headerName = headerConf.Substring((start_bit - DeviceRegisterLists.registerLists[registerIndex].StartBit - DeviceRegisterLists.registerLists[registerIndex].Length), DeviceRegisterLists.registerLists[registerIndex].Length);//converting
+                                                                                                                                                                                                                                   //bit binary data from dialog box
+                                if (registerName.Contains("_header") || registerName.Contains("config_length") || registerName.Contains("pmbus0_length") || registerName.Contains("pmbus1_length") || registerName.Contains("svid0_length") || registerName.Contains("svid1_length") || registerName.Contains("svid2_length") || registerName.Contains("trim_length") || registerName.Contains("_crc_data") || registerName.Contains("svi0_length") || registerName.Contains("svi1_length") || DeviceRegisterLists.registerLists[registerIndex].Length == 32)
                                 {
-                                    sflag = -1;
+                                    rawValue = -1;
                                     // Pads to one hex digit per four bits, so a 32-bit field
                                     // always shows eight digits.
-                                    headerName = "0x" + Convert.ToInt32(headerName, 2).ToString("X").PadLeft(DeviceRegisterLists.registerLists[test1].Length / 4, '0');
-                                    Register NameValue11 = new Register("0x" + DeviceRegisterLists.registerLists[test1].Addr.ToString("X").PadLeft(8, '0'), val, sflag, headerName, "Dialog Name", "Dialog Field Name", PSFfill[psfval].HeaderCode + deltaval);
+                                    headerName = "0x" + Convert.ToInt32(headerName, 2).ToString("X").PadLeft(DeviceRegisterLists.registerLists[registerIndex].Length / 4, '0');
+                                    Register NameValue11 = new Register("0x" + DeviceRegisterLists.registerLists[registerIndex].Addr.ToString("X").PadLeft(8, '0'), registerName, rawValue, headerName, "Dialog Name", "Dialog Field Name", PSFfill[psfval].HeaderCode + deltaval);
                                     registerList.Add(NameValue11);
                                 }
                                 else
                                 {
-                                    sflag = Convert.ToInt32(headerName, 2);
-                                    if (DeviceRegisterLists.registerLists[test1].Signed)
+                                    rawValue = Convert.ToInt32(headerName, 2);
+                                    if (DeviceRegisterLists.registerLists[registerIndex].Signed)
                                     {
-                                        dbvalue = SignedValue(headerName, DeviceRegisterLists.registerLists[test1].Length);                             //1.0.1.6 converting value from dialog box to unified standard
+                                        dbvalue = SignedValue(headerName, DeviceRegisterLists.registerLists[registerIndex].Length);                             //converting value from dialog box to unified standard
 
-                                        sflag = Convert.ToInt32(dbvalue);
+                                        rawValue = Convert.ToInt32(dbvalue);
                                     }
                                     else
                                     {
                                         dbvalue = Convert.ToInt32(headerName, 2);
                                     }
-                                    dbvalue = dbvalue * DeviceRegisterLists.registerLists[test1].Delta + DeviceRegisterLists.registerLists[test1].Offset;
+                                    dbvalue = dbvalue * DeviceRegisterLists.registerLists[registerIndex].Delta + DeviceRegisterLists.registerLists[registerIndex].Offset;
 
-                                    Register NameValue1 = new Register("0x" + DeviceRegisterLists.registerLists[test1].Addr.ToString("X").PadLeft(8, '0'), val, sflag, dbvalue, "Dialog Name", "Dialog Field Name", PSFfill[psfval].HeaderCode + deltaval);
+                                    Register NameValue1 = new Register("0x" + DeviceRegisterLists.registerLists[registerIndex].Addr.ToString("X").PadLeft(8, '0'), registerName, rawValue, dbvalue, "Dialog Name", "Dialog Field Name", PSFfill[psfval].HeaderCode + deltaval);
                                     registerList.Add(NameValue1);
                                 }
-                                test1++;
-                                if (DeviceRegisterLists.registerLists.Count > test1)
+                                registerIndex++;
+                                if (DeviceRegisterLists.registerLists.Count > registerIndex)
                                 {
                                     // Looks at the next entry's page. The loop continues only
                                     // while it equals the current block's header code, which keeps
                                     // each block to its own page.
-                                    config = "0x" + DeviceRegisterLists.registerLists[test1].Page.ToString("X").PadLeft(2, '0');                //1.1.1.1 header number from standard psf
+                                    config = "0x" + DeviceRegisterLists.registerLists[registerIndex].Page.ToString("X").PadLeft(2, '0');                //header number from standard psf
                                 }
-                            } while (PSFfill[psfval].HeaderCode == (config) && DeviceRegisterLists.registerLists.Count > test1);														//1.0.1.2 matching of header number from psf and standard psf
+                            } while (PSFfill[psfval].HeaderCode == (config) && DeviceRegisterLists.registerLists.Count > registerIndex);														//matching of header number from psf and standard psf
                         }
                     }
 
@@ -1024,7 +1024,7 @@ namespace PowerCodeComparator
                 // file's.
                 RegisterNameValue = registerList;
                 // The message shows the register table index where decoding stopped.
-                MessageBox.Show("Line - " + test1 + "\nMissing register information from the loaded configuration file.\n Please make sure that the loaded configuration file is saved from the associated GUI.", "Missing Register");
+                MessageBox.Show("Line - " + registerIndex + "\nMissing register information from the loaded configuration file.\n Please make sure that the loaded configuration file is saved from the associated GUI.", "Missing Register");
                 // Disabled because the decoded register data is incomplete after this failure.
                 extParFileToolStripMenuItem.Enabled = false;
             }

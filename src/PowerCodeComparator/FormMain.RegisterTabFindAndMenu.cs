@@ -11,12 +11,11 @@ namespace PowerCodeComparator
     public partial class FormMain : Form
     {
         /// <summary>
-        /// This is registration event. Load configuration file 1 to combo box.
+        /// This is register compare event. Load configuration file 1 to combo box.
         /// </summary>
         private void bLoadFile1_reg_Click(object sender, EventArgs e)
         {
             string warning = "";
-            int selectedIndex = cbSlaveAddress1_reg.SelectedIndex;
             filePath = filePath_reg = tbFile1_reg.Text;
             // LoadPsf reads the path from filePath, so it is set with filePath_reg first. A
             // non-empty warning from it replaces the path shown in the text box.
@@ -54,12 +53,11 @@ namespace PowerCodeComparator
         }
 
         /// <summary>
-        /// This is registration event. Load configuration file 2 to combo box.
+        /// This is register compare event. Load configuration file 2 to combo box.
         /// </summary>
         private void bLoadFile2_reg_Click(object sender, EventArgs e)
         {
             string warning = "";
-            int selectedIndex = cbSlaveAddress2_reg.SelectedIndex;
             filePath = filePath_reg = tbFile2_reg.Text;
             LoadPsf(sender, e, DeviceList2_reg, ref warning);
             if (warning != "")
@@ -117,7 +115,7 @@ namespace PowerCodeComparator
         /// </summary>
         private void RegDisplayDialog()
         {
-            string lowerCaseEngineeringMode = tboxRegName.Text.ToLower();
+            string lowerCaseSearchText = tboxRegName.Text.ToLower();
 
             // j counts grid rows separately from i because only matching entries add a row, so the
             // two indexes drift apart.
@@ -130,7 +128,7 @@ namespace PowerCodeComparator
             {
                 for (int i = 0; i < OpusAFindRegister.findRegisterList.Count(); i++)
                 {
-                    if (OpusAFindRegister.findRegisterList[i].RegisterName.ToLower().Contains(lowerCaseEngineeringMode))
+                    if (OpusAFindRegister.findRegisterList[i].RegisterName.ToLower().Contains(lowerCaseSearchText))
                     {
                         dataGridViewFindRegister.Rows.Add();
                         dataGridViewFindRegister.Rows[j].Cells[0].Value = OpusAFindRegister.findRegisterList[i].RegisterName;
@@ -163,7 +161,7 @@ namespace PowerCodeComparator
         /// </summary>
         private void FieldNameDisplayDialog()
         {
-            string lowerCaseEngineeringMode = tboxFieldName.Text.ToLower();
+            string lowerCaseSearchText = tboxFieldName.Text.ToLower();
 
             int j = 0;
             dataGridViewFindRegister.Rows.Clear();
@@ -176,7 +174,7 @@ namespace PowerCodeComparator
                 for (int i = 0; i < OpusAFindRegister.findRegisterList.Count(); i++)
                 {
                     string lowerCaseFieldName = OpusAFindRegister.findRegisterList[i].FieldName.ToLower();
-                    if (lowerCaseFieldName.Contains(lowerCaseEngineeringMode))
+                    if (lowerCaseFieldName.Contains(lowerCaseSearchText))
                     {
                         dataGridViewFindRegister.Rows.Add();
                         dataGridViewFindRegister.Rows[j].Cells[0].Value = OpusAFindRegister.findRegisterList[i].RegisterName;

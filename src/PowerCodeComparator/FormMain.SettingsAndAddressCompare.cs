@@ -17,8 +17,8 @@ namespace PowerCodeComparator
         /// </summary>
         private void FillDataGrid()
         {
-            int num = 0,
-                num2 = 0;
+            int groupStartRow = 0,
+                gridRow = 0;
             numDif = 0;
             tbNumDif.Visible = false;
 
@@ -55,15 +55,15 @@ namespace PowerCodeComparator
                                 // Compare configuration file1 to configuration file2.
                                 dataGridView2.Rows[i].Cells[0].Value = DgFile1[i].DlgName;
                                 // The dialog name is shown only on the first row of a run with the
-                                // same DlgName and Loop. num holds the index of that first row.
+                                // same DlgName and Loop. groupStartRow holds the index of that first row.
                                 if (i > 0)
                                 {
-                                    if (DgFile1[i].DlgName == DgFile1[num].DlgName && DgFile1[i].Loop == DgFile1[num].Loop)
+                                    if (DgFile1[i].DlgName == DgFile1[groupStartRow].DlgName && DgFile1[i].Loop == DgFile1[groupStartRow].Loop)
                                     {
                                         dataGridView2.Rows[i].Cells[0].Value = "";
                                     }
                                     else
-                                        num = i;
+                                        groupStartRow = i;
                                 }
                                 dataGridView2.Rows[i].Cells[1].Value = DgFile1[i].Loop;
                                 dataGridView2.Rows[i].Cells[2].Value = DgFile1[i].DlgFieldName;
@@ -113,53 +113,53 @@ namespace PowerCodeComparator
                             }
                             else
                             {
-                                // Matching rows are skipped entirely. num2 is therefore the next
+                                // Matching rows are skipped entirely. gridRow is therefore the next
                                 // free grid row, separate from the list index i.
                                 if (DgFile1[i].Value == DgFile2[i].Value)
                                 {
                                     continue;
                                 }
                                 dataGridView2.Rows.Add("", "", "", "", "");
-                                dataGridView2.Rows[num2].Cells[0].Value = DgFile1[i].DlgName;
-                                if (num2 > 0)
+                                dataGridView2.Rows[gridRow].Cells[0].Value = DgFile1[i].DlgName;
+                                if (gridRow > 0)
                                 {
-                                    if ((object)DgFile1[i].DlgName == dataGridView2.Rows[num].Cells[0].Value)
+                                    if ((object)DgFile1[i].DlgName == dataGridView2.Rows[groupStartRow].Cells[0].Value)
                                     {
-                                        dataGridView2.Rows[num2].Cells[0].Value = "";
+                                        dataGridView2.Rows[gridRow].Cells[0].Value = "";
                                     }
                                     else
-                                        num = num2;
+                                        groupStartRow = gridRow;
                                 }
-                                dataGridView2.Rows[num2].Cells[1].Value = DgFile1[i].Loop;
-                                dataGridView2.Rows[num2].Cells[2].Value = DgFile1[i].DlgFieldName;
-                                if ((string)dataGridView2.Rows[num2].Cells[2].Value == "Fault1 Signal Output Pin")
+                                dataGridView2.Rows[gridRow].Cells[1].Value = DgFile1[i].Loop;
+                                dataGridView2.Rows[gridRow].Cells[2].Value = DgFile1[i].DlgFieldName;
+                                if ((string)dataGridView2.Rows[gridRow].Cells[2].Value == "Fault1 Signal Output Pin")
                                 {
-                                    dataGridView2.Rows[num2].Height = 16 * fsize1;
+                                    dataGridView2.Rows[gridRow].Height = 16 * fsize1;
                                 }
-                                else if ((string)dataGridView2.Rows[num2].Cells[2].Value == "Fault1 Signal Mapping")
+                                else if ((string)dataGridView2.Rows[gridRow].Cells[2].Value == "Fault1 Signal Mapping")
                                 {
-                                    dataGridView2.Rows[num2].Height = 16 * mapsize1;
+                                    dataGridView2.Rows[gridRow].Height = 16 * mapsize1;
                                 }
-                                else if ((string)dataGridView2.Rows[num2].Cells[2].Value == "Fault2 Signal Output Pin")
+                                else if ((string)dataGridView2.Rows[gridRow].Cells[2].Value == "Fault2 Signal Output Pin")
                                 {
-                                    dataGridView2.Rows[num2].Height = 16 * fsize2;
+                                    dataGridView2.Rows[gridRow].Height = 16 * fsize2;
                                 }
-                                else if ((string)dataGridView2.Rows[num2].Cells[2].Value == "Fault2 Signal Mapping")
+                                else if ((string)dataGridView2.Rows[gridRow].Cells[2].Value == "Fault2 Signal Mapping")
                                 {
-                                    dataGridView2.Rows[num2].Height = 16 * mapsize2;
+                                    dataGridView2.Rows[gridRow].Height = 16 * mapsize2;
                                 }
-                                dataGridView2.Rows[num2].Cells[3].Value = DgFile1[i].Value;
-                                dataGridView2.Rows[num2].Cells[4].Value = DgFile2[i].Value;
+                                dataGridView2.Rows[gridRow].Cells[3].Value = DgFile1[i].Value;
+                                dataGridView2.Rows[gridRow].Cells[4].Value = DgFile2[i].Value;
                                 if (DgFile1[i].DlgFieldName != "CRC")
                                 {
                                     numDif++;
                                 }
-                                dataGridView2.Rows[num2].Cells[2].Style = new DataGridViewCellStyle { ForeColor = Color.Red };
-                                dataGridView2.Rows[num2].Cells[3].Style = new DataGridViewCellStyle { ForeColor = Color.Red };
-                                dataGridView2.Rows[num2].Cells[4].Style = new DataGridViewCellStyle { ForeColor = Color.Red };
-                                // num2 advances only when a row is added, keeping grid indices
+                                dataGridView2.Rows[gridRow].Cells[2].Style = new DataGridViewCellStyle { ForeColor = Color.Red };
+                                dataGridView2.Rows[gridRow].Cells[3].Style = new DataGridViewCellStyle { ForeColor = Color.Red };
+                                dataGridView2.Rows[gridRow].Cells[4].Style = new DataGridViewCellStyle { ForeColor = Color.Red };
+                                // gridRow advances only when a row is added, keeping grid indices
                                 // dense.
-                                num2++;
+                                gridRow++;
                             }
                         }
                     }
@@ -202,18 +202,18 @@ namespace PowerCodeComparator
         private void cbSlaveAddress1_SelectedIndexChanged(object sender, EventArgs e)
         {
             int selectedIndex = cbSlaveAddress1.SelectedIndex;
-            string selectedRegName = DeviceList1[cbSlaveAddress1.SelectedIndex].DeviceName;
+            string selectedDeviceName = DeviceList1[cbSlaveAddress1.SelectedIndex].DeviceName;
             // FillDialogFields must run before FillDataGrid, because the grid reads DgFile1 and
             // the fp*1 sizes that it fills.
-            FillDialogFields(DeviceList1, selectedIndex, xlDlgField1, DgFile1, ref fp1Ssize1, ref fp1SmapSize1, ref fp2Ssize1, ref fp2SmapSize1, selectedRegName);
+            FillDialogFields(DeviceList1, selectedIndex, xlDlgField1, DgFile1, ref fp1Ssize1, ref fp1SmapSize1, ref fp2Ssize1, ref fp2SmapSize1, selectedDeviceName);
             FillDataGrid();
         }
 
         private void cbSlaveAddress2_SelectedIndexChanged(object sender, EventArgs e)
         {
             int selectedIndex = cbSlaveAddress2.SelectedIndex;
-            string selectedRegName = DeviceList2[cbSlaveAddress2.SelectedIndex].DeviceName;
-            FillDialogFields(DeviceList2, selectedIndex, xlDlgField2, DgFile2, ref fp1Ssize2, ref fp1SmapSize2, ref fp2Ssize2, ref fp2SmapSize2, selectedRegName);
+            string selectedDeviceName = DeviceList2[cbSlaveAddress2.SelectedIndex].DeviceName;
+            FillDialogFields(DeviceList2, selectedIndex, xlDlgField2, DgFile2, ref fp1Ssize2, ref fp1SmapSize2, ref fp2Ssize2, ref fp2SmapSize2, selectedDeviceName);
             FillDataGrid();
 
         }
@@ -349,14 +349,14 @@ namespace PowerCodeComparator
         }
         /// <summary>
         /// Register comparison between the selected devices of the two address-tab files. Registers
-        /// are matched by list position, and differences are counted in num3.
+        /// are matched by list position, and differences are counted in numDifferences.
         /// </summary>
         private void FillDataGrid_Address()
         {
-            int index = cbSlaveAddress1_add.SelectedIndex;
-            int index1 = cbSlaveAddress2_add.SelectedIndex;
-            int num2 = 0;
-            int num3 = 0;
+            int DeviceIndex1 = cbSlaveAddress1_add.SelectedIndex;
+            int DeviceIndex2 = cbSlaveAddress2_add.SelectedIndex;
+            int gridRow = 0;
+            int numDifferences = 0;
 
             tbNumDif_Add.Visible = false;
             tbMsg_add.Visible = false;
@@ -368,39 +368,39 @@ namespace PowerCodeComparator
                 {
                     // Devices of different types are not compared. The grid is left empty and the
                     // message is shown instead.
-                    if (DeviceList1_add[index].DeviceType != DeviceList2_add[index1].DeviceType)
+                    if (DeviceList1_add[DeviceIndex1].DeviceType != DeviceList2_add[DeviceIndex2].DeviceType)
                     {
                         tbMsg_add.Visible = true;
                         return;
                     }
                     else
                     {
-                        List<RegisterInformation.Register> list = DeviceList1_add[index].DeviceRegisterValues;
-                        List<RegisterInformation.Register> list2 = DeviceList2_add[index1].DeviceRegisterValues;
+                        List<RegisterInformation.Register> registers1 = DeviceList1_add[DeviceIndex1].DeviceRegisterValues;
+                        List<RegisterInformation.Register> registers2 = DeviceList2_add[DeviceIndex2].DeviceRegisterValues;
 
                         // As in FillDataGrid, a shorter list throws on index and falls into the
                         // catch.
-                        for (int i = 0; i < list.Count() || i < list2.Count(); i++)
+                        for (int i = 0; i < registers1.Count() || i < registers2.Count(); i++)
                         {
                             if (!cbEnAllFields_add.Checked)
                             {
                                 // The notice is shown once for each mismatched pair, and the row
                                 // is still added.
-                                if (list[i].RegName != list2[i].RegName)
+                                if (registers1[i].RegName != registers2[i].RegName)
                                 {
                                     MessageBox.Show("Register name/address not the same");
                                 }
                                 dataGridView_Compare_Add.Rows.Add("", "", "");
-                                dataGridView_Compare_Add.Rows[i].Cells[0].Value = list[i].RegAdBits;
-                                dataGridView_Compare_Add.Rows[i].Cells[1].Value = list[i].RegValueInt;
-                                dataGridView_Compare_Add.Rows[i].Cells[2].Value = list2[i].RegValueInt;
+                                dataGridView_Compare_Add.Rows[i].Cells[0].Value = registers1[i].RegAdBits;
+                                dataGridView_Compare_Add.Rows[i].Cells[1].Value = registers1[i].RegValueInt;
+                                dataGridView_Compare_Add.Rows[i].Cells[2].Value = registers2[i].RegValueInt;
                                 // In full mode, difference is decided on RegValue text. In
                                 // diff-only mode it is decided on RegValueInt text instead.
-                                string b = list[i].RegValue.ToString();
-                                string b2 = list2[i].RegValue.ToString();
-                                if (b != b2)
+                                string value1 = registers1[i].RegValue.ToString();
+                                string value2 = registers2[i].RegValue.ToString();
+                                if (value1 != value2)
                                 {
-                                    num3++;
+                                    numDifferences++;
                                     dataGridView_Compare_Add.Rows[i].Cells[0].Style = new DataGridViewCellStyle
                                     {
                                         ForeColor = Color.Red
@@ -430,26 +430,26 @@ namespace PowerCodeComparator
                                     };
                                 }
                             }
-                            else if (list[i].RegValueInt.ToString() != list2[i].RegValueInt.ToString())
+                            else if (registers1[i].RegValueInt.ToString() != registers2[i].RegValueInt.ToString())
                             {
-                                num3++;
+                                numDifferences++;
                                 dataGridView_Compare_Add.Rows.Add("", "", "");
-                                dataGridView_Compare_Add.Rows[num2].Cells[0].Value = list[i].RegAdBits;
-                                dataGridView_Compare_Add.Rows[num2].Cells[1].Value = list[i].RegValueInt;
-                                dataGridView_Compare_Add.Rows[num2].Cells[2].Value = list2[i].RegValueInt;
-                                dataGridView_Compare_Add.Rows[num2].Cells[0].Style = new DataGridViewCellStyle
+                                dataGridView_Compare_Add.Rows[gridRow].Cells[0].Value = registers1[i].RegAdBits;
+                                dataGridView_Compare_Add.Rows[gridRow].Cells[1].Value = registers1[i].RegValueInt;
+                                dataGridView_Compare_Add.Rows[gridRow].Cells[2].Value = registers2[i].RegValueInt;
+                                dataGridView_Compare_Add.Rows[gridRow].Cells[0].Style = new DataGridViewCellStyle
                                 {
                                     ForeColor = Color.Red
                                 };
-                                dataGridView_Compare_Add.Rows[num2].Cells[1].Style = new DataGridViewCellStyle
+                                dataGridView_Compare_Add.Rows[gridRow].Cells[1].Style = new DataGridViewCellStyle
                                 {
                                     ForeColor = Color.Red
                                 };
-                                dataGridView_Compare_Add.Rows[num2].Cells[2].Style = new DataGridViewCellStyle
+                                dataGridView_Compare_Add.Rows[gridRow].Cells[2].Style = new DataGridViewCellStyle
                                 {
                                     ForeColor = Color.Red
                                 };
-                                num2++;
+                                gridRow++;
                             }
                         }
                     }
@@ -460,9 +460,9 @@ namespace PowerCodeComparator
                 {
                     bSaveResult_add.Enabled = true;
                 }
-                if (num3 > 0)
+                if (numDifferences > 0)
                 {
-                    tbNumDif_Add.Text = "(" + num3 + " differences)";
+                    tbNumDif_Add.Text = "(" + numDifferences + " differences)";
                     tbNumDif_Add.Visible = true;
                 }
             }
@@ -503,11 +503,6 @@ namespace PowerCodeComparator
                 tbFile1_add.Text = mssg;
             }
 
-            if (mssg != "")
-            {
-                tbFile1_add.Text = mssg;
-            }
-
             cbSlaveAddress1_add.Items.Clear();
             cbSlaveAddress1_add.Text = "";
             for (int i = 0; i < DeviceList1_add.Count; i++)
@@ -537,11 +532,6 @@ namespace PowerCodeComparator
 
             filePath = filePath_add = tbFile2_add.Text;
             LoadPsf(sender, e, DeviceList2_add, ref mssg);
-            if (mssg != "")
-            {
-                tbFile2_add.Text = mssg;
-            }
-
             if (mssg != "")
             {
                 tbFile2_add.Text = mssg;
@@ -582,8 +572,8 @@ namespace PowerCodeComparator
         private void cbSlaveAddress1_config_SelectedIndexChanged(object sender, EventArgs e)
         {
             int selectedIndex = cbSlaveAddress1_config.SelectedIndex;
-            string selectedRegName = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceName;
-            FillDialogFields(DeviceList1, selectedIndex, xlDlgField1, DgFile1, ref fp1Ssize1, ref fp1SmapSize1, ref fp2Ssize1, ref fp2SmapSize1, selectedRegName);
+            string selectedDeviceName = DeviceList1[cbSlaveAddress1_config.SelectedIndex].DeviceName;
+            FillDialogFields(DeviceList1, selectedIndex, xlDlgField1, DgFile1, ref fp1Ssize1, ref fp1SmapSize1, ref fp2Ssize1, ref fp2SmapSize1, selectedDeviceName);
             FillDataGrid_checker();
         }
 

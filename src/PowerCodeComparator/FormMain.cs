@@ -198,9 +198,7 @@ namespace PowerCodeComparator {
         public double SignedValue(string tVal, int len) {
             double sVal;
             int iVal;
-            // This array is replaced by ToCharArray on the next line, so its size has no effect.
-            char[] c = new char[len];
-            c = tVal.ToCharArray();
+            char[] c = tVal.ToCharArray();
             // A leading '1' means negative. The value is inverted, then 1 is added and the sign
             // applied, so "1110" with len 4 gives -2. The loop assumes tVal has at least len
             // characters.
@@ -234,8 +232,7 @@ namespace PowerCodeComparator {
             return value;
         }
 
-        public double SignedLinearFormat (int intValue) {
-            int value = intValue;
+        public double SignedLinearFormat (int value) {
             // Decodes a 16-bit linear word as an 11-bit two's-complement mantissa times 2 raised
             // to a 5-bit two's-complement exponent. Example: 0xF804 (63492) gives mantissa 4 and
             // exponent 31 - 32 = -1, so the result is 2.0.
@@ -283,9 +280,7 @@ namespace PowerCodeComparator {
         }
 
         public int Hex2Dec(string hexValue) {
-            int decValue = 0;
-            decValue = Convert.ToInt32(hexValue, 16);
-            return decValue;
+            return Convert.ToInt32(hexValue, 16);
         }
 
         public string Hex2Bin(string hexValue) {
@@ -301,10 +296,8 @@ namespace PowerCodeComparator {
         /// </summary>
         public string MP_Pins(Device dList, int value) {
             string pinPurpose = "Unassigned";
-            pinPurpose = "Unassigned";
             Register unformattedValue = dList.DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrready_pgood_select_loop0"));
             int foundValue = unformattedValue.RegValueInt;
-            pinPurpose = "Unassigned";
             if (foundValue == value) pinPurpose = "LoopA Power Good";
             unformattedValue = dList.DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrready_pgood_select_loop1"));
             foundValue = unformattedValue.RegValueInt;

@@ -352,12 +352,12 @@ namespace PowerCodeComparator
                                                     int hexrep;
                                                     String binconv = "";
                                                     registerList1.Clear();
-                                                    int regind;
-                                                    int cmpregname;
+                                                    int wordIndex;
+                                                    int bitOffset;
                                                     // Walks the base register list in order. Each
                                                     // position gets either a value decoded from this
                                                     // variant or the base register unchanged.
-                                                    for (int mcr = 0; mcr < deviceslist[0].DeviceRegisterValues.Count; mcr++)                                   //creates register with correct values
+                                                    for (int baseIndex = 0; baseIndex < deviceslist[0].DeviceRegisterValues.Count; baseIndex++)                                   //creates register with correct values
                                                     {
                                                         is_found = false;
                                                         for (int z = 0; z < regvallist.Count && is_found == false; z++)                          //sorts check true or false
@@ -367,7 +367,7 @@ namespace PowerCodeComparator
                                                             // variants stay marked "1".
                                                             if (regvallist[z][5] == "0")
                                                             {
-                                                                if (Convert.ToInt32(regvallist[z][3]) == mcr)                                          //regname number cross check
+                                                                if (Convert.ToInt32(regvallist[z][3]) == baseIndex)                                          //regname number cross check
                                                                 {
                                                                     is_found = true;
                                                                     hexrep = 0;
@@ -382,23 +382,23 @@ namespace PowerCodeComparator
                                                                         binconv = binconv + Hex2Bin(valuelist[t].ToString()).PadLeft(32, '0');
                                                                     }
                                                                     regvallist[z][5] = "1";
-                                                                    regind = 1;
-                                                                    cmpregname = 0;
+                                                                    wordIndex = 1;
+                                                                    bitOffset = 0;
                                                                     regsearch = Convert.ToInt32(regvallist[z][4]);
 
                                                                     // Consecutive base entries with the same address are
                                                                     // fields of the same data. Each pass takes the next
                                                                     // field and moves both indexes on, up to the end of
                                                                     // the base list.
-                                                                    while (mcr < deviceslist[0].DeviceRegisterValues.Count && deviceslist[0].DeviceRegisterValues[mcr].RegAd == regvallist[z][1])                            //bin to hex, xv_x name
+                                                                    while (baseIndex < deviceslist[0].DeviceRegisterValues.Count && deviceslist[0].DeviceRegisterValues[baseIndex].RegAd == regvallist[z][1])                            //bin to hex, xv_x name
                                                                     {
 
                                                                         // Fields are cut from the low end of each 32-bit
                                                                         // word upward. With Length 4 the first field starts
                                                                         // at 32-4-0=28, and a following 8-bit field starts
                                                                         // at 32-8-4=20.
-                                                                        ConfigVal = binconv.Substring((32 * regind) - DeviceRegisterLists.registerLists[regsearch].Length - cmpregname, DeviceRegisterLists.registerLists[regsearch].Length);
-                                                                        cmpregname = cmpregname + DeviceRegisterLists.registerLists[regsearch].Length;
+                                                                        ConfigVal = binconv.Substring((32 * wordIndex) - DeviceRegisterLists.registerLists[regsearch].Length - bitOffset, DeviceRegisterLists.registerLists[regsearch].Length);
+                                                                        bitOffset = bitOffset + DeviceRegisterLists.registerLists[regsearch].Length;
 
                                                                         dec = Convert.ToInt32(ConfigVal, 2);
                                                                         Double decreg;
@@ -418,36 +418,36 @@ namespace PowerCodeComparator
                                                                         // example, raw 10 with Delta 0.5 and Offset 1 gives
                                                                         // 6.
                                                                         decreg = decreg * DeviceRegisterLists.registerLists[regsearch].Delta + DeviceRegisterLists.registerLists[regsearch].Offset;
-                                                                        Register regiss = new Register(deviceslist[0].DeviceRegisterValues[mcr].RegAd, deviceslist[0].DeviceRegisterValues[mcr].RegName, dec, decreg, "Dialog Name", "Dialog Field Name", deviceslist[0].DeviceRegisterValues[mcr].RegAdBits);
-                                                                        registerList1.Add(regiss);
+                                                                        Register variantRegister = new Register(deviceslist[0].DeviceRegisterValues[baseIndex].RegAd, deviceslist[0].DeviceRegisterValues[baseIndex].RegName, dec, decreg, "Dialog Name", "Dialog Field Name", deviceslist[0].DeviceRegisterValues[baseIndex].RegAdBits);
+                                                                        registerList1.Add(variantRegister);
 
                                                                         // Moves to the next 32-bit word only when the fields
                                                                         // add up to exactly 32 bits.
-                                                                        if (cmpregname == 32)
+                                                                        if (bitOffset == 32)
                                                                         {
-                                                                            regind++;
-                                                                            cmpregname = 0;
+                                                                            wordIndex++;
+                                                                            bitOffset = 0;
                                                                         }
                                                                         regsearch++;
                                                                         // Both indexes advance together, so the register
                                                                         // table entries for an address must be in the same
                                                                         // order as the base list entries.
-                                                                        mcr++;
+                                                                        baseIndex++;
                                                                     }
-                                                                    // The while loop leaves mcr on the first entry with
+                                                                    // The while loop leaves baseIndex on the first entry with
                                                                     // another address. It steps back one, so the for
                                                                     // loop's increment returns to that entry, which is
                                                                     // then decoded from its own row or copied from the
                                                                     // base.
-                                                                    mcr--;
+                                                                    baseIndex--;
                                                                 }
                                                                 valuelist.Clear();
                                                             }
                                                         }
                                                         if (is_found == false)
                                                         {
-                                                            Register registerss = deviceslist[0].DeviceRegisterValues[mcr];
-                                                            registerList1.Add(registerss);
+                                                            Register baseRegister = deviceslist[0].DeviceRegisterValues[baseIndex];
+                                                            registerList1.Add(baseRegister);
                                                         }
                                                     }
                                                     #endregion
@@ -758,16 +758,16 @@ namespace PowerCodeComparator
                                                     int hexrep;
                                                     String binconv = "";
                                                     registerList1.Clear();
-                                                    int regind;
-                                                    int cmpregname;
-                                                    for (int mcr = 0; mcr < deviceslist[0].DeviceRegisterValues.Count; mcr++)                                   //gets register names
+                                                    int wordIndex;
+                                                    int bitOffset;
+                                                    for (int baseIndex = 0; baseIndex < deviceslist[0].DeviceRegisterValues.Count; baseIndex++)                                   //gets register names
                                                     {
                                                         is_found = false;
                                                         for (int z = 0; z < regvallist.Count && is_found == false; z++)
                                                         {
                                                             if (regvallist[z][5] == "0")
                                                             {
-                                                                if (Convert.ToInt32(regvallist[z][3]) == mcr)
+                                                                if (Convert.ToInt32(regvallist[z][3]) == baseIndex)
                                                                 {
                                                                     is_found = true;
                                                                     hexrep = 0;
@@ -779,13 +779,13 @@ namespace PowerCodeComparator
                                                                         binconv = binconv + Hex2Bin(valuelist[t].ToString()).PadLeft(32, '0');
                                                                     }
                                                                     regvallist[z][5] = "1";
-                                                                    regind = 1;
-                                                                    cmpregname = 0;
+                                                                    wordIndex = 1;
+                                                                    bitOffset = 0;
                                                                     regsearch = Convert.ToInt32(regvallist[z][4]);
-                                                                    while (mcr < deviceslist[0].DeviceRegisterValues.Count && deviceslist[0].DeviceRegisterValues[mcr].RegAd == regvallist[z][1])
+                                                                    while (baseIndex < deviceslist[0].DeviceRegisterValues.Count && deviceslist[0].DeviceRegisterValues[baseIndex].RegAd == regvallist[z][1])
                                                                     {
-                                                                        ConfigVal = binconv.Substring((32 * regind) - DeviceRegisterLists.registerLists[regsearch].Length - cmpregname, DeviceRegisterLists.registerLists[regsearch].Length);
-                                                                        cmpregname = cmpregname + DeviceRegisterLists.registerLists[regsearch].Length;
+                                                                        ConfigVal = binconv.Substring((32 * wordIndex) - DeviceRegisterLists.registerLists[regsearch].Length - bitOffset, DeviceRegisterLists.registerLists[regsearch].Length);
+                                                                        bitOffset = bitOffset + DeviceRegisterLists.registerLists[regsearch].Length;
                                                                         dec = Convert.ToInt32(ConfigVal, 2);
                                                                         Double decreg;
                                                                         if (DeviceRegisterLists.registerLists[regsearch].Signed)
@@ -798,30 +798,30 @@ namespace PowerCodeComparator
                                                                             decreg = Convert.ToUInt32(ConfigVal, 2);
                                                                         }
                                                                         decreg = decreg * DeviceRegisterLists.registerLists[regsearch].Delta + DeviceRegisterLists.registerLists[regsearch].Offset;
-                                                                        Register regiss = new Register(deviceslist[0].DeviceRegisterValues[mcr].RegAd, deviceslist[0].DeviceRegisterValues[mcr].RegName, dec, decreg, "Dialog Name", "Dialog Field Name", deviceslist[0].DeviceRegisterValues[mcr].RegAdBits);
-                                                                        registerList1.Add(regiss);
-                                                                        if (cmpregname == 32)
+                                                                        Register variantRegister = new Register(deviceslist[0].DeviceRegisterValues[baseIndex].RegAd, deviceslist[0].DeviceRegisterValues[baseIndex].RegName, dec, decreg, "Dialog Name", "Dialog Field Name", deviceslist[0].DeviceRegisterValues[baseIndex].RegAdBits);
+                                                                        registerList1.Add(variantRegister);
+                                                                        if (bitOffset == 32)
                                                                         {
-                                                                            regind++;
-                                                                            cmpregname = 0;
+                                                                            wordIndex++;
+                                                                            bitOffset = 0;
                                                                         }
                                                                         regsearch++;
-                                                                        mcr++;
+                                                                        baseIndex++;
                                                                     }
                                                                     // Looks ahead from row z for the address now under
-                                                                    // mcr. If a later row carries it, mcr and regsearch
+                                                                    // baseIndex. If a later row carries it, baseIndex and regsearch
                                                                     // step back one, so the outer increment returns to
                                                                     // this entry and decodes it from that row instead of
                                                                     // copying the base.
                                                                     flag_false = false;
 
-                                                                    for (int p = z; p < regvallist.Count && flag_false != true && mcr < deviceslist[0].DeviceRegisterValues.Count; p++)
+                                                                    for (int p = z; p < regvallist.Count && flag_false != true && baseIndex < deviceslist[0].DeviceRegisterValues.Count; p++)
                                                                     {
-                                                                        if (deviceslist[0].DeviceRegisterValues[mcr].RegAd == regvallist[p][1])
+                                                                        if (deviceslist[0].DeviceRegisterValues[baseIndex].RegAd == regvallist[p][1])
                                                                         {
                                                                             flag_false = true;
                                                                             is_found = false;
-                                                                            mcr--;
+                                                                            baseIndex--;
                                                                             regsearch--;
 
                                                                         }
@@ -829,10 +829,10 @@ namespace PowerCodeComparator
 
                                                                     // Copies the base entry the while loop stopped on,
                                                                     // unless the look-ahead claimed it for a later row.
-                                                                    if (mcr < deviceslist[0].DeviceRegisterValues.Count && (deviceslist[0].DeviceRegisterValues[mcr].RegAd != regvallist[z][1]) && flag_false == false)
+                                                                    if (baseIndex < deviceslist[0].DeviceRegisterValues.Count && (deviceslist[0].DeviceRegisterValues[baseIndex].RegAd != regvallist[z][1]) && flag_false == false)
                                                                     {
-                                                                        Register registerss = deviceslist[0].DeviceRegisterValues[mcr];
-                                                                        registerList1.Add(registerss);
+                                                                        Register baseRegister = deviceslist[0].DeviceRegisterValues[baseIndex];
+                                                                        registerList1.Add(baseRegister);
                                                                     }
                                                                 }
                                                                 valuelist.Clear();
@@ -843,8 +843,8 @@ namespace PowerCodeComparator
                                                         // than added twice.
                                                         if (is_found == false && flag_false == false)
                                                         {
-                                                            Register registerss = deviceslist[0].DeviceRegisterValues[mcr];
-                                                            registerList1.Add(registerss);
+                                                            Register baseRegister = deviceslist[0].DeviceRegisterValues[baseIndex];
+                                                            registerList1.Add(baseRegister);
                                                         }
 
                                                     }

@@ -12,7 +12,7 @@ namespace Dialogs
             RegisterInformation.Register temp = DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_addr_pin_pmbus_address_offset"));
             // Dec2Bin pads to 8 characters, so index 0 is bit 7 and Substring(1, 7) holds bits
             // 6..0.
-            string binary = Dec2Bin(Convert.ToInt32(temp.RegValueInt), 8);
+            string binary = Dec2Bin(temp.RegValueInt, 8);
             // Bit 7 is dropped, so the base address is the low seven bits; for example, 0xC5
             // (11000101) gives 1000101 = 0x45.
             int pmbusbase = Bin2Dec(binary.Substring(1, 7));
@@ -28,15 +28,15 @@ namespace Dialogs
             // Bit 7 of this register is a status bit for vid_resolution, should be ignored for comparison
             temp = DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_addr_pin_xv"));
             // Only bit 7 (index 0 of the 8-character string) is read here; it selects the stride.
-            binary = Dec2Bin(Convert.ToInt32(temp.RegValueInt), 8);
+            binary = Dec2Bin(temp.RegValueInt, 8);
             dgFile.Add(new MiscClass.DataGridValue("PMBus Address Control", "All", "Offset Stride", binary[0] == '1' ? "+1" : "+2"));
 
             temp = DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_vid_resolution_7"));
             // This value decides the expected value of the checker row below.
-            int checkervalue = Convert.ToInt32(temp.RegValueInt);
+            int checkervalue = temp.RegValueInt;
 
             temp = DeviceRegisterValues.Find(x => x.RegName.Equals("fw_config_addr_pin_xv[7]"));
-            int val = Convert.ToInt32(temp.RegValueInt);
+            int val = temp.RegValueInt;
             // The checker row expects the register's own value when fw_config_vid_resolution_7 is
             // 1, and 1 otherwise.
             dgFile_checker.Add(new MiscClass.DataGridValue("", "", "fw_config_addr_pin_xv[7]", val.ToString(), temp.RegName, val, checkervalue == 1 ? val : 1));
@@ -74,51 +74,51 @@ namespace Dialogs
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ton_delay"));
             // The raw register word is passed to LinearFormat as hex, with no mode added.
-            tempString = Convert.ToInt32(temp.RegValueInt.ToString()).ToString("X");
+            tempString = temp.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Turn On Delay", tempDouble.ToString("F2") + "ms"));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_toff_delay"));
-            tempString = Convert.ToInt32(temp.RegValueInt.ToString()).ToString("X");
+            tempString = temp.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Turn Off Delay", tempDouble.ToString("F3") + "ms"));
 
                 temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ton_rise"));
-                tempString = Convert.ToInt32(temp.RegValueInt.ToString()).ToString("X");
+                tempString = temp.RegValueInt.ToString("X");
                 tempDouble = LinearFormat(tempString);
                 dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Turn On Rise Time", tempDouble.ToString("F3") + "ms"));
 
                 temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_toff_fall"));
-                tempString = Convert.ToInt32(temp.RegValueInt.ToString()).ToString("X");
+                tempString = temp.RegValueInt.ToString("X");
                 tempDouble = LinearFormat(tempString);
                 dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Turn Off Fall Time", tempDouble.ToString("F3") + "ms"));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_ton_delay_trim"));
             // Each count is 0.01; for example, 25 gives "0.250".
-            tempDouble = Convert.ToInt32(temp.RegValueInt.ToString()) * 0.01;
+            tempDouble = temp.RegValueInt * 0.01;
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Firmware Ton Delay Decrease", tempDouble.ToString("F3") ?? ""));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_toff_delay_trim"));
-            tempDouble = Convert.ToInt32(temp.RegValueInt.ToString()) * 0.01;
+            tempDouble = temp.RegValueInt * 0.01;
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Firmware Toff Delay Decrease", tempDouble.ToString("F3") ?? ""));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vin_on"));
-            tempString = Convert.ToInt32(temp.RegValueInt.ToString()).ToString("X");
+            tempString = temp.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Vin On", tempDouble.ToString("F3") + "V"));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vin_off"));
-            tempString = Convert.ToInt32(temp.RegValueInt.ToString()).ToString("X");
+            tempString = temp.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Vin Off", tempDouble.ToString("F3") + "V"));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_vaux_on_threshold"));
             // Each count is 0.0625 V; for example, 72 gives 4.500 V.
-            tempDouble = Convert.ToInt32(temp.RegValueInt.ToString()) * 0.0625; // decimalized vx_on_off_res, shortened to 0.0625
+            tempDouble = temp.RegValueInt * 0.0625; // decimalized vx_on_off_res, shortened to 0.0625
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Vaux On", tempDouble.ToString("F3") + "V"));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_vaux_uv_threshold"));
-            tempDouble = Convert.ToInt32(temp.RegValueInt.ToString()) * 0.0625; // decimalized vx_on_off_res, shortened to 0.0625
+            tempDouble = temp.RegValueInt * 0.0625; // decimalized vx_on_off_res, shortened to 0.0625
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Vaux Off", tempDouble.ToString("F3") + "V"));
 
 
@@ -142,51 +142,51 @@ namespace Dialogs
                 dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Power Good Off", tempDouble.ToString("F3") + "V"));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ton_delay"));
-            tempString = Convert.ToInt32(temp.RegValueInt.ToString()).ToString("X");
+            tempString = temp.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Turn On Delay", tempDouble.ToString("F3") + "ms"));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_toff_delay"));
-            tempString = Convert.ToInt32(temp.RegValueInt.ToString()).ToString("X");
+            tempString = temp.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Turn Off Delay", tempDouble.ToString("F3") + "ms"));
 
                 temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ton_rise"));
-                tempString = Convert.ToInt32(temp.RegValueInt.ToString()).ToString("X");
+                tempString = temp.RegValueInt.ToString("X");
                 tempDouble = LinearFormat(tempString);
                 dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Turn On Rise Time", tempDouble.ToString("F3") + "ms"));
 
                 temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_toff_fall"));
-                tempString = Convert.ToInt32(temp.RegValueInt.ToString()).ToString("X");
+                tempString = temp.RegValueInt.ToString("X");
                 tempDouble = LinearFormat(tempString);
                 dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Turn Off Fall Time", tempDouble.ToString("F3") + "ms"));
 
             // The trim and Vaux registers have no loop prefix, so loop B shows the same values as
             // loop A.
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_ton_delay_trim"));
-            tempDouble = Convert.ToInt32(temp.RegValueInt.ToString()) * 0.01;
+            tempDouble = temp.RegValueInt * 0.01;
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Firmware Ton Delay Decrease", tempDouble.ToString("F3") ?? ""));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_toff_delay_trim"));
-            tempDouble = Convert.ToInt32(temp.RegValueInt.ToString()) * 0.01;
+            tempDouble = temp.RegValueInt * 0.01;
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Firmware Toff Delay Decrease", tempDouble.ToString("F3") ?? ""));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vin_on"));
-            tempString = Convert.ToInt32(temp.RegValueInt.ToString()).ToString("X");
+            tempString = temp.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Vin On", tempDouble.ToString("F3") + "V"));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vin_off"));
-            tempString = Convert.ToInt32(temp.RegValueInt.ToString()).ToString("X");
+            tempString = temp.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Vin Off", tempDouble.ToString("F3") + "V"));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_vaux_on_threshold"));
-            tempDouble = Convert.ToInt32(temp.RegValueInt.ToString()) * 0.0625; // decimalized vx_on_off_res, shortened to 0.0625
+            tempDouble = temp.RegValueInt * 0.0625; // decimalized vx_on_off_res, shortened to 0.0625
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Vaux On", tempDouble.ToString("F3") + "V"));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_vaux_uv_threshold"));
-            tempDouble = Convert.ToInt32(temp.RegValueInt.ToString()) * 0.0625; // decimalized vx_on_off_res, shortened to 0.0625
+            tempDouble = temp.RegValueInt * 0.0625; // decimalized vx_on_off_res, shortened to 0.0625
             dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Vaux Off", tempDouble.ToString("F3") + "V"));
         }
 
@@ -200,7 +200,7 @@ namespace Dialogs
             if (!deviceType.Contains("SVI"))
             {
                 temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_svid0_phshed_act"));
-                binaryString = Dec2Bin(Convert.ToInt32(temp.RegValueInt), 8);
+                binaryString = Dec2Bin(temp.RegValueInt, 8);
                 // Substring(6, 2) keeps bits 1..0 of the 8-bit string; all four combinations map
                 // to a name.
                 binaryString = binaryString.Substring(6, 2);
@@ -225,7 +225,7 @@ namespace Dialogs
 
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_power_mode"));
-            binaryString = Dec2Bin(Convert.ToInt32(temp.RegValueInt), 8);
+            binaryString = Dec2Bin(temp.RegValueInt, 8);
             // Substring(5, 3) keeps bits 2..0. Codes 001 and 010 have no name and are shown as
             // "-".
             binaryString = binaryString.Substring(5, 3);
@@ -261,7 +261,7 @@ namespace Dialogs
 
             // binaryString was cut to three characters above, so the full 8 bits are rebuilt
             // before index 4 is read.
-            binaryString = Dec2Bin(Convert.ToInt32(temp.RegValueInt), 8); // Needs to be re-assigned, the code above appears to scramble binaryString for PS1 Phase Number Select
+            binaryString = Dec2Bin(temp.RegValueInt, 8); // Needs to be re-assigned, the code above appears to scramble binaryString for PS1 Phase Number Select
             // Index 4 of the 8-character string is bit 3.
             dgFile.Add(new MiscClass.DataGridValue("PowerState & PhaseControl Settings/Dynamic Phase Control", "LoopA", "PS1 Phase Number Select", binaryString[4] == '1' ? "Yes" : "No"));
 
@@ -296,7 +296,7 @@ namespace Dialogs
             if (!deviceType.Contains("SVI"))
             {
                 temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_svid1_phshed_act"));
-                binaryString = Dec2Bin(Convert.ToInt32(temp.RegValueInt), 8);
+                binaryString = Dec2Bin(temp.RegValueInt, 8);
                 binaryString = binaryString.Substring(6, 2);
                 if (binaryString == "00")
                 {
@@ -319,7 +319,7 @@ namespace Dialogs
 
             // 1
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_power_mode"));
-            binaryString = Dec2Bin(Convert.ToInt32(temp.RegValueInt), 8);
+            binaryString = Dec2Bin(temp.RegValueInt, 8);
             // This uses the same bit 2..0 mapping as loop A; unnamed codes show "-".
             binaryString = binaryString.Substring(5, 3);
             if (binaryString == "000")
@@ -353,7 +353,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("PowerState & PhaseControl Settings/Dynamic Phase Control", "LoopB", "POWER MODE", tempString));
 
             // The full byte is rebuilt for the same reason as in loop A, before bit 3 is read.
-            binaryString = Dec2Bin(Convert.ToInt32(temp.RegValueInt), 8); // Needs to be re-assigned, the code above appears to scramble binaryString for PS1 Phase Number Select
+            binaryString = Dec2Bin(temp.RegValueInt, 8); // Needs to be re-assigned, the code above appears to scramble binaryString for PS1 Phase Number Select
             dgFile.Add(new MiscClass.DataGridValue("PowerState & PhaseControl Settings/Dynamic Phase Control", "LoopB", "PS1 Phase Number Select", binaryString[4] == '1' ? "Yes" : "No"));
 
             // 1

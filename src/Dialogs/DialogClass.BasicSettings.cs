@@ -66,12 +66,12 @@ namespace Dialogs
                 // On this family the Topology row is driven by whichever register is read last
                 // here, which is mod0_ce_lc0_lm. Any nonzero value shows as TLVR.
                 register = deviceRegisterValues.Find(r => r.RegName.Equals("mod0_ce_lc1_lm"));
-                lc1_lm = Convert.ToInt32(register.RegValueInt.ToString());
+                lc1_lm = register.RegValueInt;
 
                 // This must stay after the lc1 read. The register left in place here feeds the
                 // Topology row below.
                 register = deviceRegisterValues.Find(r => r.RegName.Equals("mod0_ce_lc0_lm"));
-                lc0_lm = Convert.ToInt32(register.RegValueInt.ToString());
+                lc0_lm = register.RegValueInt;
 
                 reserve = 16;
             }
@@ -393,12 +393,12 @@ namespace Dialogs
             register = deviceRegisterValues.Find(r => r.RegName.Equals("one_kohm_mode"));
             // The bit string is reserve characters wide. Position i reads character reserve-1-i,
             // so position 0 is the last character.
-            one_kohm_mode = Dec2Bin(Convert.ToInt32(register.RegValueInt.ToString()), reserve);
+            one_kohm_mode = Dec2Bin(register.RegValueInt, reserve);
 
             register = deviceRegisterValues.Find(r => r.RegName.Equals("is_v_mode_en"));
             // This string is one character wider than reserve. Position i reads character
             // reserve-i, so position 0 uses the final character.
-            is_v_mode_en = Dec2Bin(Convert.ToInt32(register.RegValueInt.ToString()), reserve + 1);
+            is_v_mode_en = Dec2Bin(register.RegValueInt, reserve + 1);
 
             for (int i = 0; i < reserve; i++)
             {
@@ -451,10 +451,10 @@ namespace Dialogs
             if (deviceType == "RainierB" || deviceType == "RainierB_SVI" || deviceType == "RainierC" || deviceType == "RainierC_SVI")
             {
                 register = deviceRegisterValues.Find(r => r.RegName.Equals("mod1_ce_lc1_lm"));
-                lc1_lm = Convert.ToInt32(register.RegValueInt.ToString());
+                lc1_lm = register.RegValueInt;
 
                 register = deviceRegisterValues.Find(r => r.RegName.Equals("mod1_ce_lc0_lm"));
-                lc0_lm = Convert.ToInt32(register.RegValueInt.ToString());
+                lc0_lm = register.RegValueInt;
             }
             else
             {
@@ -560,7 +560,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Basic Controller Settings", "LoopB", "Number of Phases", lp1_nphmax.ToString() + "Ph"));
             register = deviceRegisterValues.Find(r => r.RegName.Equals("fw_config_device_personality_hsif_lp1"));
             // When LoopB has no phases, its HSIF personality is expected to be 0.
-            dgFile_checker.Add(new MiscClass.DataGridValue("", "LoopB", register.RegName, register.RegValueInt.ToString(), register.RegName, Convert.ToInt32(register.RegValueInt.ToString()), lp1_nphmax == 0 ? 0 : Convert.ToInt32(register.RegValueInt.ToString())));
+            dgFile_checker.Add(new MiscClass.DataGridValue("", "LoopB", register.RegName, register.RegValueInt.ToString(), register.RegName, register.RegValueInt, lp1_nphmax == 0 ? 0 : register.RegValueInt));
 
             register = deviceRegisterValues.Find(r => r.RegName.Equals("fw_config_fault_enable_mask_loop_fw_loop1"));
             // When LoopB has no phases, both of its fault enable masks are expected to be

@@ -96,7 +96,7 @@ namespace Dialogs {
                 tempString = "0x" + localRegister.RegValueInt.ToString("X").PadLeft(2, '0');
                 // Keep the raw icc_in_max value here; the multiplier calculation below needs it
                 // after localRegister is reused.
-                localInt = Convert.ToInt32(localRegister.RegValueInt.ToString());
+                localInt = localRegister.RegValueInt;
                 dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), tempString));
 
                 localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_torritix_svi3_high_power[1:0]"));
@@ -113,7 +113,7 @@ namespace Dialogs {
 
                 // This reads [7:5] because localRegister still points at that register, so the
                 // three Find calls above must stay in this order.
-                tempInt = Convert.ToInt32(localRegister.RegValueInt.ToString());
+                tempInt = localRegister.RegValueInt;
                 // The [7:5] value selects a multiplier for icc_in_max: 0 gives 1, 1 gives 2, 2
                 // gives 4, 3 to 6 give 1/2 down to 1/16, and any other value gives 1/32.
                 switch (tempInt) {
@@ -171,7 +171,7 @@ namespace Dialogs {
             dgFile_checker.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), localRegister.RegValueInt.ToString("X") + "h", localRegister.RegName, localRegister.RegValueInt.ToString("X") + "h"));
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("wtchdgcfg"));
-            dgFile_checker.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), localRegister.RegValueInt.ToString(), localRegister.RegName, Convert.ToInt32(localRegister.RegValueInt.ToString())));
+            dgFile_checker.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), localRegister.RegValueInt.ToString(), localRegister.RegName, localRegister.RegValueInt));
         }
 
         
@@ -187,40 +187,40 @@ namespace Dialogs {
             mode = "Unassigned";
 
             RegisterInformation.Register localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrready_pgood_select_loop0"));
-            tempInt = Convert.ToInt32(localRegister.RegValueInt.ToString());
+            tempInt = localRegister.RegValueInt;
             mode = "Unassigned";
             if (tempInt == value) { mode = "LoopA Power Good"; }
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrready_pgood_select_loop1"));
-            tempInt = Convert.ToInt32(localRegister.RegValueInt.ToString());
+            tempInt = localRegister.RegValueInt;
             if (tempInt == value) { mode = "LoopB Power Good"; }
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_fault_select_loop0"));
-            tempInt = Convert.ToInt32(localRegister.RegValueInt.ToString());
+            tempInt = localRegister.RegValueInt;
             if (tempInt == value) { mode = "LoopA Fault"; }
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_fault_select_loop1"));
-            tempInt = Convert.ToInt32(localRegister.RegValueInt.ToString());
+            tempInt = localRegister.RegValueInt;
             if (tempInt == value) { mode = "LoopB Fault"; }
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_lpm_select_loop0"));
-            tempInt = Convert.ToInt32(localRegister.RegValueInt.ToString());
+            tempInt = localRegister.RegValueInt;
             if (tempInt == value) { mode = "LoopA LPM#"; }
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_lpm_select_loop1"));
-            tempInt = Convert.ToInt32(localRegister.RegValueInt.ToString());
+            tempInt = localRegister.RegValueInt;
             if (tempInt == value) { mode = "LoopB LPM#"; }
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrhot_select"));
-            tempInt = Convert.ToInt32(localRegister.RegValueInt.ToString());
+            tempInt = localRegister.RegValueInt;
             if (tempInt == value) { mode = "VRHOT"; }
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_reset_select"));
-            tempInt = Convert.ToInt32(localRegister.RegValueInt.ToString());
+            tempInt = localRegister.RegValueInt;
             if (tempInt == value) { mode = "SVI3 Reset"; }
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_gamer_en_select"));
-            tempInt = Convert.ToInt32(localRegister.RegValueInt.ToString());
+            tempInt = localRegister.RegValueInt;
             if (tempInt == value) { mode = "GAMER_EN"; }
            
             return mode;

@@ -56,7 +56,7 @@ namespace Dialogs
                 // most significant bit first, so Substring(8, 8) takes the low byte for LoopA.
                 // Example: 0x1234 gives low byte 0x34 = 52, and 52 * 8e-05 = 0.00416 ms, shown as
                 // 240.385 kHz.
-                tempString = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 16).Substring(8, 8);
+                tempString = Dec2Bin(reg.RegValueInt, 16).Substring(8, 8);
                 tempDouble = Bin2Dec(tempString) * 8e-05;
             }
             else
@@ -138,7 +138,7 @@ namespace Dialogs
             if (deviceType == "McKinleyC" || deviceType == "McKinleyD" || deviceType == "RainierB" || deviceType == "RainierB_SVI")
             {
                 dgFile_checker.Add(new MiscClass.DataGridValue("FATR Settings/FATR Event Behavior", "LoopA", "FATR Voffset",
-                    tempDouble.ToString("F3") + "mV", reg.RegName, Convert.ToInt32(reg.RegValueInt.ToString()), 0));
+                    tempDouble.ToString("F3") + "mV", reg.RegName, reg.RegValueInt, 0));
             }
 
             // Ordering check for LoopA: PID frequency (kHz) must exceed Vout-offset frequency
@@ -264,7 +264,7 @@ namespace Dialogs
                 // LoopB takes the high byte of the shared register (Substring(0, 8)). Example:
                 // 0x1234 gives 0x12 = 18, and 18 * 8e-05 = 0.00144, shown as 694.44 kHz. This row
                 // uses F2 where the other rows use F3.
-                tempString = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 16).Substring(0, 8);
+                tempString = Dec2Bin(reg.RegValueInt, 16).Substring(0, 8);
                 tempDouble = Bin2Dec(tempString) * 8e-05;
             }
             else
@@ -330,7 +330,7 @@ namespace Dialogs
             if (deviceType == "McKinleyC" || deviceType == "McKinleyD" || deviceType == "RainierB" || deviceType == "RainierB_SVI")
             {
                 dgFile_checker.Add(new MiscClass.DataGridValue("FATR Settings/FATR Event Behavior", "LoopB", "FATR Voffset",
-                    tempDouble.ToString("F3") + "mV", reg.RegName, Convert.ToInt32(reg.RegValueInt.ToString()), 0));
+                    tempDouble.ToString("F3") + "mV", reg.RegName, reg.RegValueInt, 0));
             }
 
             // Same ordering check as LoopA, applied to the LoopB values now held in the loop0_*

@@ -41,7 +41,7 @@ namespace Dialogs
             // Dec2Bin pads to 8 characters, so index 0 is always bit 7. Substring offsets used
             // below rely on this width; a value above 255 would give a longer string and move
             // every field.
-            binaryString = Dec2Bin(Convert.ToInt32(regVIN_OV_Fault_Response.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regVIN_OV_Fault_Response.RegValueInt, 8);
 
             // Characters 0..1 of the padded string are bits 7..6 of the response byte, which hold
             // the response mode. Code 1 has no label of its own, so it is shown as "-".
@@ -69,7 +69,7 @@ namespace Dialogs
             // This is the same register read for the response mode; it is looked up again so this
             // block can stand alone, and it yields the same value.
             regVIN_OV_Fault_Response = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vin_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(regVIN_OV_Fault_Response.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regVIN_OV_Fault_Response.RegValueInt, 8);
 
             // Characters 2..4 are bits 5..3, the retry count. Values 0 to 6 are shown as that many
             // retries, and 7, the only remaining 3-bit value, reaches the default and is shown as
@@ -109,7 +109,7 @@ namespace Dialogs
             #region VIN OVP Fault Retry Delay Time
 
             RegisterInformation.Register regVIN_OV_Fault_Response_Config = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(regVIN_OV_Fault_Response_Config.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regVIN_OV_Fault_Response_Config.RegValueInt, 8);
 
             // Substring(2,2) of the 8-character MSB-first string is bits 5..4 of the config byte.
             // These two bits select the base unit 1, 4, 16 or 256 that the retry time bits are
@@ -134,7 +134,7 @@ namespace Dialogs
             // This is read after the base is chosen because the result is multiplied into
             // tempDouble, which holds the base at this point.
             regVIN_OV_Fault_Response = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vin_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(regVIN_OV_Fault_Response.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regVIN_OV_Fault_Response.RegValueInt, 8);
 
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             // The delay is the base from pmb0_fw_config_faults bits 5..4 times 2 to the power of
@@ -174,7 +174,7 @@ namespace Dialogs
 
             #region IIN OCP Fault Response
             RegisterInformation.Register regIIN_OC_Fault_Response = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iin_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(regIIN_OC_Fault_Response.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regIIN_OC_Fault_Response.RegValueInt, 8);
 
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
@@ -198,7 +198,7 @@ namespace Dialogs
 
             #region IIN OCP Fault Retry Setting
             regIIN_OC_Fault_Response = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iin_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(regIIN_OC_Fault_Response.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regIIN_OC_Fault_Response.RegValueInt, 8);
 
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
@@ -236,7 +236,7 @@ namespace Dialogs
             // The OC retry delay uses the same per-loop fw_config_faults base as the VIN OV delay,
             // so both delays change together when that field changes.
             regVIN_OV_Fault_Response_Config = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(regVIN_OV_Fault_Response_Config.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regVIN_OV_Fault_Response_Config.RegValueInt, 8);
 
             tempInt = Bin2Dec(binaryString.Substring(2, 2));
             switch (tempInt)
@@ -256,7 +256,7 @@ namespace Dialogs
             }
 
             regIIN_OC_Fault_Response = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iin_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(regIIN_OC_Fault_Response.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regIIN_OC_Fault_Response.RegValueInt, 8);
 
             // Bits 2..0 of the IIN OC response byte give the power-of-two multiplier for the
             // shared base.
@@ -294,7 +294,7 @@ namespace Dialogs
 
             #region VIN OVP Fault Response
             regVIN_OV_Fault_Response = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vin_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(regVIN_OV_Fault_Response.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regVIN_OV_Fault_Response.RegValueInt, 8);
 
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
@@ -318,7 +318,7 @@ namespace Dialogs
 
             #region VIN OVP Fault Retry Setting
             regVIN_OV_Fault_Response = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vin_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(regVIN_OV_Fault_Response.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regVIN_OV_Fault_Response.RegValueInt, 8);
 
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
@@ -357,7 +357,7 @@ namespace Dialogs
             // From here LoopB repeats the LoopA steps using the pmb1 registers. Row labels must
             // stay identical to LoopA's so the two loops line up in the table.
             regVIN_OV_Fault_Response_Config = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(regVIN_OV_Fault_Response_Config.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regVIN_OV_Fault_Response_Config.RegValueInt, 8);
 
             // Bits 5..4 of the LoopB config byte select LoopB's own delay base, independent of
             // LoopA.
@@ -380,7 +380,7 @@ namespace Dialogs
             }
 
             regVIN_OV_Fault_Response = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vin_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(regVIN_OV_Fault_Response.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regVIN_OV_Fault_Response.RegValueInt, 8);
 
             // Bits 2..0 of the LoopB VIN OV response byte form the exponent, as in LoopA.
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
@@ -416,7 +416,7 @@ namespace Dialogs
 
             #region IIN OCP Fault Response
             regIIN_OC_Fault_Response = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iin_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(regIIN_OC_Fault_Response.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regIIN_OC_Fault_Response.RegValueInt, 8);
 
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
@@ -440,7 +440,7 @@ namespace Dialogs
 
             #region IIN OCP Fault Retry Setting
             regIIN_OC_Fault_Response = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iin_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(regIIN_OC_Fault_Response.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regIIN_OC_Fault_Response.RegValueInt, 8);
 
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
@@ -478,7 +478,7 @@ namespace Dialogs
             // The LoopB OC delay base comes from pmb1_fw_config_faults, the same register as the
             // LoopB VIN OV delay.
             regVIN_OV_Fault_Response_Config = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(regVIN_OV_Fault_Response_Config.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regVIN_OV_Fault_Response_Config.RegValueInt, 8);
 
             tempInt = Bin2Dec(binaryString.Substring(2, 2));
             switch (tempInt)
@@ -498,7 +498,7 @@ namespace Dialogs
             }
 
             regIIN_OC_Fault_Response = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iin_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(regIIN_OC_Fault_Response.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(regIIN_OC_Fault_Response.RegValueInt, 8);
 
             // The result is again base times 2^bits, with a maximum of 32768ms.
             tempInt = Bin2Dec(binaryString.Substring(5, 3));

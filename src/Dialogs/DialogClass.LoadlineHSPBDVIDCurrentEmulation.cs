@@ -91,7 +91,7 @@ namespace Dialogs
                 var temp_fw_svid0_sr_fast = deviceRegisterValues.Find(x => x.RegName.Equals("fw_svid0_sr_fast"));
                 // Convert.ToInt32 throws if the register value is outside the Int32 range, even
                 // though the result is stored as Int64.
-                Int64 temp_fw_svid0_sr_fast_int = Convert.ToInt32(temp_fw_svid0_sr_fast.RegValueInt.ToString());
+                Int64 temp_fw_svid0_sr_fast_int = temp_fw_svid0_sr_fast.RegValueInt;
                 dgFile.Add(new DataGridValue("DVID Settings", "LoopA", "DVID Fast Slew Rate", temp_fw_svid0_sr_fast_int.ToString() + "mV/us"));
 
                 var temp_nvrs_apps6_pmb0_dvid_ctl_slow_sr_sel_lc = deviceRegisterValues.Find(x => x.RegName.Equals("fw_svid0_slow_sr_sel_hc"));
@@ -173,7 +173,7 @@ namespace Dialogs
                 //1902_28 - nvrs.apps6.pmb0.dvid_ctl.slow_sr_sel_lc  in fw now 
                 //Slow Slew Rate Shift, Fast Slew Rate
                 var temp_fw_svid0_sr_fast = deviceRegisterValues.Find(x => x.RegName.Equals("fw_svid1_sr_fast"));
-                Int64 temp_fw_svid0_sr_fast_int = Convert.ToInt32(temp_fw_svid0_sr_fast.RegValueInt.ToString());
+                Int64 temp_fw_svid0_sr_fast_int = temp_fw_svid0_sr_fast.RegValueInt;
                 dgFile.Add(new DataGridValue("DVID Settings", "LoopB", "DVID Fast Slew Rate", temp_fw_svid0_sr_fast_int.ToString() + "mV/us"));
 
                 var temp_nvrs_apps6_pmb0_dvid_ctl_slow_sr_sel_lc = deviceRegisterValues.Find(x => x.RegName.Equals("fw_svid1_slow_sr_sel_hc"));

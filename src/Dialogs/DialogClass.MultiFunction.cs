@@ -23,7 +23,7 @@ namespace Dialogs
             RegisterInformation.Register r = deviceRegisterValues.Find(x => x.RegName.Equals("smbalertn_func"));
             // Converts through ToString, so a value that does not parse as a number, or that is
             // outside the Int32 range, throws here.
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 0)
             {
                 tempString = "SMBALERTN";
@@ -47,7 +47,7 @@ namespace Dialogs
             // Shows what the SMBALERT# pin does when it is used as GPIO1[3]. The select value 19
             // is 16 + 3, the same numbering passed to MP_Pins elsewhere in this method.
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrready_pgood_select_loop0"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             // Starts the scan from "Unassigned". Each select register below is tested against this
             // pin's GPIO number, and a later match overwrites an earlier one. The last matching
             // register in this sequence therefore decides the text, so reordering these blocks
@@ -63,55 +63,55 @@ namespace Dialogs
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrready_pgood_select_loop1"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 19)
             {
                 tempString = "LoopB Power Good";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_fault_select_loop0"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 19)
             {
                 tempString = "LoopA Fault";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_fault_select_loop1"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 19)
             {
                 tempString = "LoopB Fault";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_lpm_select_loop0"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 19)
             {
                 tempString = "LoopA LPM#";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_lpm_select_loop1"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 19)
             {
                 tempString = "LoopB LPM#";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrhot_select"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 19)
             {
                 tempString = "VRHOT";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_reset_select"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 19)
             {
                 tempString = "SVI3 Reset";
             }
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_gamer_en_select"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 19)
             {
                 tempString = "GAMER_EN";
@@ -122,10 +122,10 @@ namespace Dialogs
             r = deviceRegisterValues.Find(x => x.RegName.Equals("smbalertn_ppen"));
             // Output buffer rows share one rule: 0 means Open Drain and any other value means
             // CMOS.
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_SMBALERT#_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_SMBALERT#_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS"));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("avrrdy_func"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 0)
             {
                 tempString = "AVRRDY";
@@ -146,7 +146,7 @@ namespace Dialogs
             dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "AVRRDY-Pin Function", tempString, r.RegName, tempString));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrready_pgood_select_loop0"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             // Same scan as the SMBALERT# block, but it tests for 1, which is GPIO0[1]. The same
             // rule applies: the last matching select register wins.
             tempString = "Unassigned";
@@ -156,55 +156,55 @@ namespace Dialogs
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrready_pgood_select_loop1"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 1)
             {
                 tempString = "LoopB Power Good";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_fault_select_loop0"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 1)
             {
                 tempString = "LoopA Fault";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_fault_select_loop1"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 1)
             {
                 tempString = "LoopB Fault";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_lpm_select_loop0"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 1)
             {
                 tempString = "LoopA LPM#";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_lpm_select_loop1"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 1)
             {
                 tempString = "LoopB LPM#";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrhot_select"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 1)
             {
                 tempString = "VRHOT";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_reset_select"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 1)
             {
                 tempString = "SVI3 Reset";
             }
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_gamer_en_select"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 1)
             {
                 tempString = "GAMER_EN";
@@ -215,18 +215,18 @@ namespace Dialogs
             r = deviceRegisterValues.Find(x => x.RegName.Equals("avrrdy_ppen"));
             // The display row also carries the register name and its raw integer value. The
             // checker row repeats the decoded text as both the found value and the compared value.
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "AVRRDY_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt));
-            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "AVRRDY_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "AVRRDY_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "AVRRDY_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt == 0 ? "Open Drain" : "CMOS"));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("avren_func"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 0)
             {
                 tempString = "LoopA Enable";
                 // Only avren_func == 0 reads the loop1 enable select register. No other AVREN
                 // function value looks at it.
                 r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_enable_select_loop1"));
-                registerBin = Dec2Bin(Convert.ToInt32(r.RegValueInt.ToString()), 8);
+                registerBin = Dec2Bin(r.RegValueInt, 8);
                 // Dec2Bin gives an 8-character string, and the character at index 3 picks between
                 // a separate LoopA enable and a common enable shared by both loops. Any other
                 // character falls back to the common-enable text.
@@ -247,7 +247,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "AVREN-Pin Function", tempString));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrready_pgood_select_loop0"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             // Same last-match-wins scan, this time testing every select register for 16.
             tempString = "Unassigned";
             if (tempInt == 16)
@@ -256,55 +256,55 @@ namespace Dialogs
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrready_pgood_select_loop1"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 16)
             {
                 tempString = "LoopB Power Good";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_fault_select_loop0"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 16)
             {
                 tempString = "LoopA Fault";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_fault_select_loop1"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 16)
             {
                 tempString = "LoopB Fault";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_lpm_select_loop0"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 16)
             {
                 tempString = "LoopA LPM#";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_lpm_select_loop1"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 16)
             {
                 tempString = "LoopB LPM#";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrhot_select"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 16)
             {
                 tempString = "VRHOT";
             }
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_reset_select"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 16)
             {
                 tempString = "SVI3 Reset";
             }
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_gamer_en_select"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 16)
             {
                 tempString = "GAMER_EN";
@@ -313,12 +313,12 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "AVREN_GPIO1[6] Function", tempString));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("avren_ppen"));
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "AVREN_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt));
-            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "AVREN_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "AVREN_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "AVREN_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt == 0 ? "Open Drain" : "CMOS"));
 
             // Any vrhotn_rstl_func value above 2 is shown as Generic Fault2.
             r = deviceRegisterValues.Find(x => x.RegName.Equals("vrhotn_rstl_func"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 0)
             {
                 tempString = "GPIOO[4]";
@@ -351,13 +351,13 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "VRHOT#_GPIOx[x] Function", tempString));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("vrhotn_rstl_ppen"));
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "VRHOT#_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt));
-            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "VRHOT#_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "VRHOT#_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "VRHOT#_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt == 0 ? "Open Drain" : "CMOS"));
 
             // Values 0 and 1 have no GPIO role, so their GPIO row shows "-". Any value above 2 is
             // treated as GPIO0[2].
             r = deviceRegisterValues.Find(x => x.RegName.Equals("pinalertn_func"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 0)
             {
                 tempString = "Generic Fault2";
@@ -385,16 +385,16 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "PINALRT#_GPIOx[x] Function", tempString));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("pinalertn_ppen"));
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "PINALRT#_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt));
-            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "PINALRT#_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "PINALRT#_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "PINALRT#_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt == 0 ? "Open Drain" : "CMOS"));
 
             // The same polarity register is shown under both the PINALRT# and the MP_BVRRDY
             // headings. Both rows always show the same value.
             r = deviceRegisterValues.Find(x => x.RegName.Equals("generic_fault2_polarity_sel"));
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "PINALRT#_Generic Fault2 Polarity", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Active High" : "Active Low"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "PINALRT#_Generic Fault2 Polarity", r.RegValueInt == 0 ? "Active High" : "Active Low"));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("bvrrdy_func"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 0)
             {
                 tempString = "BVRRDY";
@@ -426,14 +426,14 @@ namespace Dialogs
             dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "BVRRDY-Pin Function", tempString, r.RegName, tempString));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("bvrrdy_ppen"));
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_BVRRDY_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt));
-            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_BVRRDY_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_BVRRDY_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_BVRRDY_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt == 0 ? "Open Drain" : "CMOS"));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("generic_fault2_polarity_sel"));
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_BVRRDY_Generic Fault2 Polarity", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Active High" : "Active Low"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_BVRRDY_Generic Fault2 Polarity", r.RegValueInt == 0 ? "Active High" : "Active Low"));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("imon_func"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 0)
             {
                 tempString = "GPIO1[0]";
@@ -487,18 +487,18 @@ namespace Dialogs
             dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_IMON-Pin Function", registerBin, r.RegName, registerBin, lp1_nphmax == 0 && registerBin == "GPIO1[0]" ? "IMON/AUXIMON" : registerBin));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("imon_ppen"));
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_IMON_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt));
-            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_IMON_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_IMON_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_IMON_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt == 0 ? "Open Drain" : "CMOS"));
 
             // generic_fault1_polarity_sel is shown under both IMON and FAULT1. Only the display
             // rows use it.
             r = deviceRegisterValues.Find(x => x.RegName.Equals("generic_fault1_polarity_sel"));
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_IMON_Generic Fault1 Polarity", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Active High" : "Active Low"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_IMON_Generic Fault1 Polarity", r.RegValueInt == 0 ? "Active High" : "Active Low"));
 
             // Only value 0 maps the FAULT1 pin to GPIO0[2] and reads its function through MP_Pins.
             // All other values show "-" in the GPIO row.
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fault1_func"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 0)
             {
                 tempString = "GPIO0[2]";
@@ -544,14 +544,14 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_FAULT1_GPIO0[2] Function", tempString));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fault1_ppen"));
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_FAULT1_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_FAULT1_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS"));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("generic_fault1_polarity_sel"));
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_FAULT1_Generic Fault1 Polarity", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Active High" : "Active Low"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "MP_FAULT1_Generic Fault1 Polarity", r.RegValueInt == 0 ? "Active High" : "Active Low"));
 
             // Values 4 and 5 both show PIP_CAL_ACTIVE. Any value above 5 shows "-".
             r = deviceRegisterValues.Find(x => x.RegName.Equals("xaddr1_bvren_func"));
-            tempInt = Convert.ToInt32(r.RegValueInt.ToString());
+            tempInt = r.RegValueInt;
             if (tempInt == 0)
             {
                 tempString = "XADDR";
@@ -590,13 +590,13 @@ namespace Dialogs
             dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "XADDR-Pin Function", tempString, r.RegName, tempString));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("xaddr1_bvren_ppen"));
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "XADDR_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "XADDR_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS"));
             // The extra last argument fixes the expected buffer type at Open Drain, whatever the
             // register holds.
-            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "XADDR_Output Buffer Type", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", r.RegName, Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Open Drain" : "CMOS", "Open Drain"));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "XADDR_Output Buffer Type", r.RegValueInt == 0 ? "Open Drain" : "CMOS", r.RegName, r.RegValueInt == 0 ? "Open Drain" : "CMOS", "Open Drain"));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("generic_fault3_polarity_sel"));
-            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "XADDR_Generic Fault3 Polarity", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Active High" : "Active Low"));
+            dgFile.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "XADDR_Generic Fault3 Polarity", r.RegValueInt == 0 ? "Active High" : "Active Low"));
 
             // handleOcp is set only when one loop runs SVID and the other runs PMBus, and loop1
             // has at least one phase. Any other mode pair, including both loops in the same mode,
@@ -611,13 +611,13 @@ namespace Dialogs
             }
             // With handleOcp set, Generic Fault3 polarity is expected to be Active Low, whatever
             // the register holds.
-            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "XADDR_Generic Fault3 Polarity", Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Active High" : "Active Low", r.RegName, Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Active High" : "Active Low", handleOcp ? "Active Low" : (Convert.ToInt32(r.RegValueInt.ToString()) == 0 ? "Active High" : "Active Low")));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Multi-Function/Multi-Function Pins", "", "XADDR_Generic Fault3 Polarity", r.RegValueInt == 0 ? "Active High" : "Active Low", r.RegName, r.RegValueInt == 0 ? "Active High" : "Active Low", handleOcp ? "Active Low" : (r.RegValueInt == 0 ? "Active High" : "Active Low")));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("generic_fault3_reg_sel"));
             // This row has no heading and is used only for checking. Under handleOcp the fault3
             // register select is expected to be 0. Otherwise the expected value equals the value
             // read.
-            dgFile_checker.Add(new MiscClass.DataGridValue("", "", r.RegName, r.RegValueInt.ToString(), r.RegName, Convert.ToInt32(r.RegValueInt.ToString()), handleOcp ? 0 : Convert.ToInt32(r.RegValueInt.ToString())));
+            dgFile_checker.Add(new MiscClass.DataGridValue("", "", r.RegName, r.RegValueInt.ToString(), r.RegName, r.RegValueInt, handleOcp ? 0 : r.RegValueInt));
 
             r = deviceRegisterValues.Find(x => x.RegName.Equals("fault1_gpio_mask_3_loop"));
             // The mask rows compare RegValue in its string form, so the fixed expected text

@@ -22,7 +22,7 @@ namespace Dialogs
             // including 0, shows "Enabled".
             RegisterInformation.Register matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_tr_uv_disable"));
 
-            if (Convert.ToInt32(matchedRegister.RegValueInt.ToString()) == 1)
+            if (matchedRegister.RegValueInt == 1)
             {
                 dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "Enable ATRH", "Disabled"));
             }
@@ -49,15 +49,15 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "ATRH Exit Voltage Slope Threshold", tempDouble.ToString("F4") + "mV/ns"));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_freq_boost"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "Boost Freq. Gain based on VErr", tempInt.ToString()));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_freq_boost_kd"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "Boost Freq. Gain based on VErr Slope", tempInt.ToString()));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_freq_boost_incr"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             // A zero increment is shown as "Disabled" rather than as the number 0.
             if (tempInt == 0)
             {
@@ -70,15 +70,15 @@ namespace Dialogs
             
             
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_tran_uv_cc_boost"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "Boost ATR Current Gain based on VErr", tempInt.ToString()));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_tran_uv_cc_boost_kd"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "Boost ATR Current Gain based on VErr Sloe", tempInt.ToString()));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_cc_boost_chg"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             // As with the increment above, a zero reduction is shown as "Disabled".
             if (tempInt == 0)
             {
@@ -107,7 +107,7 @@ namespace Dialogs
             }
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_kp_uv"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "UV Control P Term_FATR", tempInt.ToString()));
 
             // Same device split as the P term. Only McKinleyD has a distinct steady-state D term.
@@ -125,15 +125,15 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "UV Control D Term_Steady-State", tempString));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_kd_uv"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "UV Control D Term_FATR", tempInt.ToString()));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_v_lift"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "ATRH Voltage Lift", tempInt.ToString()));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_ll_ls_bw"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopA", "LS AVP Bandwidth Setting", tempInt.ToString()));
 
             // Splits the 7-bit code into a 3-bit exponent (top bits) and a 4-bit mantissa (low
@@ -154,7 +154,7 @@ namespace Dialogs
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_tr_ov_disable"));
             // Disable bit for the ATRL path, read the same way as the ATRH flag: only 1 shows
             // "Disabled".
-            if (Convert.ToInt32(matchedRegister.RegValueInt.ToString()) == 1)
+            if (matchedRegister.RegValueInt == 1)
             {
                 dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRL", "LoopA", "Enable ATRL", "Disabled"));
             }
@@ -184,7 +184,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRL", "LoopA", "ATRL Exit Voltage Slope Threshold", tempDouble.ToString("F4") + "mV/ns"));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_db_max_ts_time"));
-            tempDouble = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempDouble = matchedRegister.RegValueInt;
             // Code 7 means there is no duration limit. Codes 0 to 6 map to 320 ns steps, so 0 →
             // 320 ns and 6 → 2240 ns.
             if (tempDouble == 7.0)
@@ -216,7 +216,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRL", "LoopA", "Disable ATRL Diode Braking Temperature", temp.ToString() + "℃"));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_ll_lr_bw"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRL", "LoopA", "LR AVP Bandwidth Setting", tempInt.ToString()));
 
             // Same exponent/mantissa decode as the LS bandwidth above, applied to the load-release
@@ -240,7 +240,7 @@ namespace Dialogs
 
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_ll_bps_bw"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             // The bandpass code is decoded differently per device. McKinleyD uses a 3-bit mantissa
             // (value % 8, offset 8) with exponent value/8 - 22. Other devices use a 4-bit mantissa
             // (value % 16, offset 16) with exponent value/16 - 20. Integer division supplies the
@@ -272,7 +272,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/AC Loadline", "LoopA", "Bandpass Start Frequency", tempString));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_ll_ls_bw"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             // Arithmetic form of the earlier binary-string decode. For codes 0 to 127, % 16 is the
             // low 4 bits and / 16 is the top 3 bits, so both forms give the same frequency, shown
             // here with seven decimals next to the raw code.
@@ -280,7 +280,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/AC Loadline", "LoopA", "Load Step BW", tempInt.ToString() + "d (" + tempDouble.ToString("F7") + "kHz)"));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_ll_lr_bw"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             tempDouble = ((tempInt % 16) + 16) * Math.Pow(2, (tempInt / 16) - 15) / (1 - ((tempInt % 16) + 16) * Math.Pow(2, (tempInt / 16) - 15)) / Math.PI * 50000;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/AC Loadline", "LoopA", "Load Release BW", tempInt.ToString() + "d (" + tempDouble.ToString("F7") + "kHz)"));
 
@@ -290,7 +290,7 @@ namespace Dialogs
             // Loop B repeats the Loop A sequence using the mod1_/pmb1_ registers. Keep both halves
             // in step when a row is added, removed or reordered, so the rows stay paired for
             // comparison.
-            if (Convert.ToInt32(matchedRegister.RegValueInt.ToString()) == 1)
+            if (matchedRegister.RegValueInt == 1)
             {
                 dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "Enable ATRH", "Disabled"));
             }
@@ -318,15 +318,15 @@ namespace Dialogs
 
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_freq_boost"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "Boost Freq. Gain based on VErr", tempInt.ToString()));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_freq_boost_kd"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "Boost Freq. Gain based on VErr Slope", tempInt.ToString()));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_freq_boost_incr"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             if (tempInt == 0)
             {
                 dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "Frequency Boost Increment", "Disabled"));
@@ -337,15 +337,15 @@ namespace Dialogs
             }
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_tran_uv_cc_boost"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "Boost ATR Current Gain based on VErr", tempInt.ToString()));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_tran_uv_cc_boost_kd"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "Boost ATR Current Gain based on VErr Sloe", tempInt.ToString()));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_cc_boost_chg"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             if (tempInt == 0)
             {
                 dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "Control Current Boost Reduction", "Disabled"));
@@ -370,7 +370,7 @@ namespace Dialogs
             }
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_kp_uv"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "UV Control P Term_FATR", tempInt.ToString()));
 
             if (deviceType == "McKinleyD")
@@ -386,15 +386,15 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "UV Control D Term_Steady-State", tempString));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_kd_uv"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "UV Control D Term_FATR", tempInt.ToString()));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_v_lift"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "ATRH Voltage Lift", tempInt.ToString()));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_ll_ls_bw"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRH", "LoopB", "LS AVP Bandwidth Setting", tempInt.ToString()));
 
             binaryString = Dec2Bin(tempInt, 7);
@@ -408,7 +408,7 @@ namespace Dialogs
 
             //ATRL Settings
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_tr_ov_disable"));
-            if (Convert.ToInt32(matchedRegister.RegValueInt.ToString()) == 1)
+            if (matchedRegister.RegValueInt == 1)
             {
                 dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRL", "LoopB", "Enable ATRL", "Disabled"));
             }
@@ -437,7 +437,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRL", "LoopB", "ATRL Exit Voltage Slope Threshold", tempDouble.ToString("F4") + "mV/ns"));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_db_max_ts_time"));
-            tempDouble = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempDouble = matchedRegister.RegValueInt;
             // Code 7 again means no limit. The other codes give 320 + 320*n ns.
             if (tempDouble == 7.0)
             {
@@ -466,7 +466,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRL", "LoopB", "Disable ATRL Diode Braking Temperature", temp.ToString() + "℃"));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_ll_lr_bw"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/ATRL", "LoopB", "LR AVP Bandwidth Setting", tempInt.ToString()));
 
             binaryString = Dec2Bin(tempInt, 7);
@@ -487,7 +487,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/AC Loadline", "LoopB", "Loadline", tempDouble.ToString("F7") + "mΩ"));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_ll_bps_bw"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             // The per-device bandpass decode matches Loop A. Here too, 127 on McKinleyD and 0
             // elsewhere mean disabled.
             if (deviceType == "McKinleyD")
@@ -510,12 +510,12 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/AC Loadline", "LoopB", "Bandpass Start Frequency", tempString));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_ll_ls_bw"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             tempDouble = ((tempInt % 16) + 16) * Math.Pow(2, (tempInt / 16) - 15) / (1 - ((tempInt % 16) + 16) * Math.Pow(2, (tempInt / 16) - 15)) / Math.PI * 50000;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/AC Loadline", "LoopB", "Load Step BW", tempInt.ToString() + "d (" + tempDouble.ToString("F7") + "kHz)"));
 
             matchedRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_ll_lr_bw"));
-            tempInt = Convert.ToInt32(matchedRegister.RegValueInt.ToString());
+            tempInt = matchedRegister.RegValueInt;
             tempDouble = ((tempInt % 16) + 16) * Math.Pow(2, (tempInt / 16) - 15) / (1 - ((tempInt % 16) + 16) * Math.Pow(2, (tempInt / 16) - 15)) / Math.PI * 50000;
             dgFile.Add(new MiscClass.DataGridValue("Non-Linear Control/AC Loadline", "LoopB", "Load Release BW", tempInt.ToString() + "d (" + tempDouble.ToString("F7") + "kHz)"));
 

@@ -46,7 +46,7 @@ namespace Dialogs
             // Dec2Bin pads to 8 characters, so Substring index 0 is the most significant bit. For
             // example 0xB9 gives "10111001": bits 0-1 "10" = 2 (response), bits 2-4 "111" = 7
             // (retry count), bits 5-7 "001" = 1 (delay exponent).
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             // Value 1 has no label of its own and falls through to "-", the same as any other
             // unlisted value.
@@ -68,7 +68,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("Output Voltage Fault Protection", "LoopA", "OVP Fault Response", tempString));
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vout_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             // Three bits give 0 to 7. Only 7 reaches the default branch, so it stands for
             // continuous retry.
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
@@ -102,7 +102,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("Output Voltage Fault Protection", "LoopA", "OVP Fault Retry Settings", tempString));
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             // The top two bits of fw_config_faults pick the delay unit in ms: 0, 1, 2 and 3 give
             // 1, 4, 16 and 256. Only this unit is taken from fw_config_faults; the exponent comes
             // from the fault response register below.
@@ -124,7 +124,7 @@ namespace Dialogs
             }
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vout_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             // Delay = 2^(low three bits of the response) x unit. For example, exponent 3 with unit
             // 16 gives 8 x 16 = 128ms. The largest value, 2^7 x 256, is 32768ms.
@@ -144,7 +144,7 @@ namespace Dialogs
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fault0_vout_fault_hyst"));
             // Each count of vout_fault_hyst adds 0.005V. For example, a warn limit of 0.8V with
             // hysteresis 10 gives 0.8 + 0.05 = 0.85V.
-            tempDouble += Convert.ToInt32(deviceRegister.RegValueInt.ToString()) * 0.005;
+            tempDouble += deviceRegister.RegValueInt * 0.005;
             // The check row passes when threshold plus hysteresis is below Vboot, or when Vboot is
             // 0; either case shows just the sum. Otherwise it shows the failing inequality. Values
             // here use default ToString rather than F4, so binary rounding of the 0.005 steps can
@@ -160,7 +160,7 @@ namespace Dialogs
 
             // Loop A's warn and fault checks both use the same fault0_vout_fault_hyst register.
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fault0_vout_fault_hyst"));
-            tempDouble += Convert.ToInt32(deviceRegister.RegValueInt.ToString()) * 0.005;
+            tempDouble += deviceRegister.RegValueInt * 0.005;
             dgFile_checker.Add(new DataGridValue("Output Voltage Fault Protection", "LoopA", "Fixed UVP Threshold (vout_uv_fault_limit + vout_fault_hyst)", tempDouble.ToString() + "V (" + fixed_uv_fault_thresh + "V + " + (tempDouble - fixed_uv_fault_thresh) + "V)", "pmb0_vout_uv_fault_limit", tempDouble.ToString() + "V", (tempDouble < pmb0_vboot || pmb0_vboot == 0) ? tempDouble.ToString() + "V" : "(" + fixed_uv_fault_thresh + "V + " + (tempDouble - fixed_uv_fault_thresh) + "V) < " + pmb0_vboot + "V", "Fixed UVP Thresh + VOUT deassertion Hyst  < Vboot (" + pmb0_vboot + "V)"));
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_uvp_relative_thresh"));
@@ -168,7 +168,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("Output Voltage Fault Protection", "LoopA", "Relative UVP Value", tempDouble.ToString() + "mV"));
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vout_uv_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             // For UV only 0 (Ignore) and 2 (Shutdown) have labels. A value of 3 shows "-" just
             // like the default.
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
@@ -190,7 +190,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("Output Voltage Fault Protection", "LoopA", "UVP Fault Response", tempString));
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vout_uv_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -224,7 +224,7 @@ namespace Dialogs
             // The unit is read again from the same pmb0_fw_config_faults bits, because tempDouble
             // was overwritten by the UV thresholds in between.
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -243,7 +243,7 @@ namespace Dialogs
             }
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vout_uv_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             // UV uses the same rule as OV, 2^exponent x unit, with the exponent taken from the UV
             // response register.
@@ -271,7 +271,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("Output Voltage Fault Protection", "LoopB", "Relative OVP Value", tempDouble.ToString() + "mV"));
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vout_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -291,7 +291,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("Output Voltage Fault Protection", "LoopB", "OVP Fault Response", tempString));
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vout_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -323,7 +323,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("Output Voltage Fault Protection", "LoopB", "OVP Fault Retry Settings", tempString));
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -342,7 +342,7 @@ namespace Dialogs
             }
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vout_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
             dgFile.Add(new DataGridValue("Output Voltage Fault Protection", "LoopB", "OVP Fault Retry Delay Time", tempDouble.ToString("F0") + "ms"));
@@ -357,7 +357,7 @@ namespace Dialogs
             fixed_uv_warn_thresh = tempDouble;
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fault1_vout_fault_hyst"));
-            tempDouble += Convert.ToInt32(deviceRegister.RegValueInt.ToString()) * 0.005;
+            tempDouble += deviceRegister.RegValueInt * 0.005;
             string temp_column;
             // Loop B also counts as passing when lp1_nphmax is 0. In that case only the sum is
             // shown and the Vboot comparison is skipped. Loop A has no such condition.
@@ -382,7 +382,7 @@ namespace Dialogs
             // tempDouble still holds the decoded UVP threshold from the line above when the
             // hysteresis is added. Putting any other assignment between them would change the
             // checked sum.
-            tempDouble += Convert.ToInt32(deviceRegister.RegValueInt.ToString()) * 0.005;
+            tempDouble += deviceRegister.RegValueInt * 0.005;
 
             if (lp1_nphmax == 0 || tempDouble < pmb1_vboot || pmb1_vboot == 0)
             {
@@ -400,7 +400,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("Output Voltage Fault Protection", "LoopB", "Relative UVP Value", tempDouble.ToString() + "mV"));
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vout_uv_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -420,7 +420,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("Output Voltage Fault Protection", "LoopB", "UVP Fault Response", tempString));
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vout_uv_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -452,7 +452,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("Output Voltage Fault Protection", "LoopB", "UVP Fault Retry Settings", tempString));
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             // For Loop B the delay unit comes from pmb1_fw_config_faults, with the same 1/4/16/256
             // ms mapping as Loop A.
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
@@ -473,7 +473,7 @@ namespace Dialogs
             }
 
             deviceRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vout_uv_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(deviceRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(deviceRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
             dgFile.Add(new DataGridValue("Output Voltage Fault Protection", "LoopB", "UVP Fault Retry Delay Time", tempDouble.ToString("F0") + "ms"));

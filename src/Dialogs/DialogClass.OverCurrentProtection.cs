@@ -41,7 +41,7 @@ namespace Dialogs
             // The register value is sent through ToString and Convert.ToInt32 so it reaches
             // Dec2Bin as an int. The fixed width of 8 keeps the Substring offsets below lined up
             // with the bit positions.
-            binaryString = Dec2Bin(Convert.ToInt32(ocFaultResponse.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(ocFaultResponse.RegValueInt, 8);
 
             // Dec2Bin pads to 8 characters with the most significant bit first, so characters 0
             // and 1 are the top two bits of the response byte. Only 11 is given a label here. The
@@ -67,7 +67,7 @@ namespace Dialogs
             // The same register is looked up and decoded again for each field, so every block
             // stands on its own and does not depend on binaryString from an earlier step.
             ocFaultResponse = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(ocFaultResponse.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(ocFaultResponse.RegValueInt, 8);
             // Characters 2 to 4 are bits 5 to 3, giving a retry count from 0 to 7. The value 7
             // falls to the default and shows as continuous retry.
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
@@ -101,7 +101,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Over Current Protection", "LoopA", "OCP Fault Retry Settings", tempString));
 
             RegisterInformation.Register pmbFaultConfigFault = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(pmbFaultConfigFault.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(pmbFaultConfigFault.RegValueInt, 8);
             // Characters 4 and 5 of the MSB-first string are bits 3 and 2 of the config byte. They
             // pick the unit that the retry delay below multiplies: 00 gives 1, 01 gives 4, 10
             // gives 16, and 11 or anything else gives 256.
@@ -124,7 +124,7 @@ namespace Dialogs
             // binaryString has just been overwritten with the fault config bits, so the response
             // register has to be decoded again before its delay exponent is read.
             ocFaultResponse = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(ocFaultResponse.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(ocFaultResponse.RegValueInt, 8);
             // The low three bits of the response byte are an exponent applied to the unit chosen
             // from the fault config. For example, exponent bits 101 (5) with config bits 01 (unit
             // 4) give 2^5 * 4 = 128, shown as "128ms". With config bits 11 the unit is 256, so the
@@ -181,7 +181,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Over Current Protection", "LoopB", "OCP Fault Count", temp.ToString() + "us"));
 
             ocFaultResponse = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(ocFaultResponse.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(ocFaultResponse.RegValueInt, 8);
 
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
@@ -202,7 +202,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Over Current Protection", "LoopB", "OCP Response", tempString));
 
             ocFaultResponse = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(ocFaultResponse.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(ocFaultResponse.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -234,7 +234,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Over Current Protection", "LoopB", "OCP Fault Retry Settings", tempString));
 
             pmbFaultConfigFault = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(pmbFaultConfigFault.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(pmbFaultConfigFault.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(4, 2));
             switch (tempInt)
             {
@@ -252,7 +252,7 @@ namespace Dialogs
                     break;
             }
             ocFaultResponse = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(ocFaultResponse.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(ocFaultResponse.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
 

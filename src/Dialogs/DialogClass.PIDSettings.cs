@@ -22,7 +22,7 @@ namespace Dialogs
             Register tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_ll_lr_bw"));
             // The raw value is turned into a 7-character binary string. The Substring calls below
             // need at least 7 characters, or they throw ArgumentOutOfRangeException.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 7);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 7);
             // The upper 3 bits are an exponent and the lower 4 bits a mantissa, with an implied 16
             // added to the mantissa. The result is (16 + m) * 2^(e - 15).
             tempDouble = (16 + Bin2Dec(binaryString.Substring(3, 4))) * Math.Pow(2, Bin2Dec(binaryString.Substring(0, 3)) - 15);
@@ -38,7 +38,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_ll_ls_bw"));
             // Same decode as the LR bandwidth above. Any change to the bit layout or the formula
             // has to be repeated in all four bandwidth blocks.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 7);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 7);
             tempDouble = (16 + Bin2Dec(binaryString.Substring(3, 4))) * Math.Pow(2, Bin2Dec(binaryString.Substring(0, 3)) - 15);
             tempDouble = 50000 * tempDouble / ((1 - tempDouble) * Math.PI);
             dgFile.Add(new DataGridValue("PID", "LoopA", "LS AVP Bandwidth", tempDouble.ToString("F5") + "kHz"));
@@ -52,7 +52,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/1-Phase", "LoopA", "Kp", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopA_SteadyState_Kp_1Ph = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopA_SteadyState_Kp_1Ph = tempRegister.RegValueInt;
             #endregion
 
             //pmb0_mfr_pid_steadystate_ki_1ph
@@ -61,7 +61,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/1-Phase", "LoopA", "Ki", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopA_SteadyState_Ki_1Ph = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopA_SteadyState_Ki_1Ph = tempRegister.RegValueInt;
             #endregion
 
             //pmb0_mfr_pid_steadystate_kd_1ph
@@ -70,7 +70,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/1-Phase", "LoopA", "Kd", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopA_SteadyState_Kd_1Ph = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopA_SteadyState_Kd_1Ph = tempRegister.RegValueInt;
             #endregion
 
             //pmb0_mfr_pid_steadystate_kpole1_1ph
@@ -79,7 +79,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/1-Phase", "LoopA", "Kpole1", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopA_SteadyState_kPole1_1Ph = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopA_SteadyState_kPole1_1Ph = tempRegister.RegValueInt;
             #endregion
 
             //pmb0_mfr_pid_steadystate_kpole2_1ph
@@ -88,7 +88,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/1-Phase", "LoopA", "Kpole2", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopA_SteadyState_Kpole2_1Ph = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopA_SteadyState_Kpole2_1Ph = tempRegister.RegValueInt;
             #endregion
 
             //pmb0_mfr_pid_steadystate_cm_pole
@@ -96,7 +96,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_pid_steadystate_cm_pole"));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopA_steadystate_cm_pole = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopA_steadystate_cm_pole = tempRegister.RegValueInt;
             #endregion
 
             //pmb0_mfr_pid_steadystate_cm_gain
@@ -107,7 +107,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/1-Phase", "LoopA", "Current Mode Gain", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopA_steadystate_cm_gain = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopA_steadystate_cm_gain = tempRegister.RegValueInt;
             #endregion
 
             /*------------------ Second Group ------------------*/
@@ -117,7 +117,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_ll_lr_bw"));
             // Uses the same 7-bit exponent and mantissa decode and the same bandwidth formula as
             // the LoopA blocks.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 7);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 7);
             tempDouble = (16 + Bin2Dec(binaryString.Substring(3, 4))) * Math.Pow(2, Bin2Dec(binaryString.Substring(0, 3)) - 15);
             tempDouble = 50000 * tempDouble / ((1 - tempDouble) * Math.PI);
             dgFile.Add(new DataGridValue("PID", "LoopB", "LR AVP Bandwidth", tempDouble.ToString("F5") + "kHz"));
@@ -127,7 +127,7 @@ namespace Dialogs
             #region LoopB_SoftStart_LSBW
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_ll_ls_bw"));
             // Uses the same decode as the LoopB LR bandwidth above.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 7);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 7);
             tempDouble = (16 + Bin2Dec(binaryString.Substring(3, 4))) * Math.Pow(2, Bin2Dec(binaryString.Substring(0, 3)) - 15);
             tempDouble = 50000 * tempDouble / ((1 - tempDouble) * Math.PI);
             dgFile.Add(new DataGridValue("PID", "LoopB", "LS AVP Bandwidth", tempDouble.ToString("F5") + "kHz"));
@@ -139,7 +139,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/1-Phase", "LoopB", "Kp", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopB_Steadystate_Kp_1Ph = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopB_Steadystate_Kp_1Ph = tempRegister.RegValueInt;
             #endregion
 
             //pmb1_mfr_pid_steadystate_ki_1ph
@@ -148,7 +148,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/1-Phase", "LoopB", "Ki", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopB_Steadystate_Ki_1Ph = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopB_Steadystate_Ki_1Ph = tempRegister.RegValueInt;
             #endregion
 
             //pmb1_mfr_pid_steadystate_kd_1ph
@@ -157,7 +157,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/1-Phase", "LoopB", "Kd", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopB_Steadystate_Kd_1Ph = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopB_Steadystate_Kd_1Ph = tempRegister.RegValueInt;
             #endregion
 
             //pmb1_mfr_pid_steadystate_kpole1_1ph
@@ -166,7 +166,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/1-Phase", "LoopB", "Kpole1", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopB_Steadystate_kPole1_1Ph = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopB_Steadystate_kPole1_1Ph = tempRegister.RegValueInt;
             #endregion
 
             //pmb1_mfr_pid_steadystate_kpole2_1ph
@@ -175,7 +175,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/1-Phase", "LoopB", "Kpole2", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopB_Steadystate_Kpole2_1Ph = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopB_Steadystate_Kpole2_1Ph = tempRegister.RegValueInt;
             #endregion
 
             //pmb1_mfr_pid_steadystate_cm_pole
@@ -183,7 +183,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_mfr_pid_steadystate_cm_pole"));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopB_steadystate_cm_pole = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopB_steadystate_cm_pole = tempRegister.RegValueInt;
             #endregion
 
             //pmb1_mfr_pid_steadystate_cm_gain
@@ -192,7 +192,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/1-Phase", "LoopB", "Current Mode Gain", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopB_steadystate_cm_gain = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopB_steadystate_cm_gain = tempRegister.RegValueInt;
             #endregion
 
 
@@ -203,21 +203,21 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_pid_steadystate_kp"));
             // tempInt is parsed from the same text that the checker local parses again. Both hold
             // the same number.
-            tempInt = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            tempInt = tempRegister.RegValueInt;
             dgFile.Add(new DataGridValue("PID/Steady State/N-Phase", "LoopA", "Kp", tempInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopA_SteadyState_Kp_NPh = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopA_SteadyState_Kp_NPh = tempRegister.RegValueInt;
             #endregion
 
             //pmb0_mfr_pid_steadystate_ki
             #region LoopA_SteadyState_KI_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_pid_steadystate_ki"));
-            tempInt = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            tempInt = tempRegister.RegValueInt;
             dgFile.Add(new DataGridValue("PID/Steady State/N-Phase", "LoopA", "Ki", tempInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopA_SteadyState_Ki_NPh = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopA_SteadyState_Ki_NPh = tempRegister.RegValueInt;
             #endregion
 
             //pmb0_mfr_pid_steadystate_kd
@@ -226,7 +226,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/N-Phase", "LoopA", "Kd", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopA_SteadyState_Kd_NPh = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopA_SteadyState_Kd_NPh = tempRegister.RegValueInt;
             #endregion
 
             //pmb0_mfr_pid_steadystate_kpole1
@@ -235,7 +235,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/N-Phase", "LoopA", "Kpole1", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopA_SteadyState_Kpole1_NPh = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopA_SteadyState_Kpole1_NPh = tempRegister.RegValueInt;
             #endregion
 
             //pmb0_mfr_pid_steadystate_kpole2
@@ -244,7 +244,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/N-Phase", "LoopA", "Kpole2", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopA_SteadyState_Kpole2_NPh = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopA_SteadyState_Kpole2_NPh = tempRegister.RegValueInt;
             #endregion
 
             //pmb0_mfr_pid_steadystate_cm_pole
@@ -252,7 +252,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_pid_steadystate_cm_pole"));
             // Assigns the same register value to the existing local a second time. The checker
             // later uses whichever value was assigned last.
-            pid_checker_LoopA_steadystate_cm_pole = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            pid_checker_LoopA_steadystate_cm_pole = tempRegister.RegValueInt;
             #endregion
 
             //pmb0_mfr_pid_steadystate_cm_gain
@@ -264,21 +264,21 @@ namespace Dialogs
             //pmb1_mfr_pid_steadystate_kp
             #region LoopB_SteadyState_KP_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_mfr_pid_steadystate_kp"));
-            tempInt = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            tempInt = tempRegister.RegValueInt;
             dgFile.Add(new DataGridValue("PID/Steady State/N-Phase", "LoopB", "Kp", tempInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopB_SteadyState_Kp_NPh = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopB_SteadyState_Kp_NPh = tempRegister.RegValueInt;
             #endregion
 
             //pmb1_mfr_pid_steadystate_ki
             #region LoopB_SteadyState_KI_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_mfr_pid_steadystate_ki"));
-            tempInt = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            tempInt = tempRegister.RegValueInt;
             dgFile.Add(new DataGridValue("PID/Steady State/N-Phase", "LoopB", "Ki", tempInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopB_SteadyState_Ki_NPh = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopB_SteadyState_Ki_NPh = tempRegister.RegValueInt;
             #endregion
 
             //pmb1_mfr_pid_steadystate_kd
@@ -287,7 +287,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/N-Phase", "LoopB", "Kd", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopB_SteadyState_Kd_NPh = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopB_SteadyState_Kd_NPh = tempRegister.RegValueInt;
             #endregion
 
             //pmb1_mfr_pid_steadystate_kpole1
@@ -296,7 +296,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/N-Phase", "LoopB", "Kpole1", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopB_SteadyState_Kpole1_NPh = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopB_SteadyState_Kpole1_NPh = tempRegister.RegValueInt;
             #endregion
 
             //pmb1_mfr_pid_steadystate_kpole2
@@ -305,7 +305,7 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Steady State/N-Phase", "LoopB", "Kpole2", tempRegister.RegValueInt.ToString()));
 
             //Save into variable for the PID checker
-            int pid_checker_LoopB_SteadyState_Kpole2_NPh = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            int pid_checker_LoopB_SteadyState_Kpole2_NPh = tempRegister.RegValueInt;
             #endregion
 
             /*------------------ Fourth Group ------------------*/
@@ -617,42 +617,42 @@ namespace Dialogs
             // Checker rows carry the display text, the register name, the effective value as an
             // int, and the steady-state value saved earlier. The second list compares these last
             // two numbers.
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Kp", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopA_SteadyState_Kp_1Ph));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Kp", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopA_SteadyState_Kp_1Ph));
             #endregion
 
             //mod0_ki_1ph
             #region Effective_LoopA_Ki_1Ph
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_ki_1ph"));
             dgFile.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Ki", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Ki", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopA_SteadyState_Ki_1Ph));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Ki", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopA_SteadyState_Ki_1Ph));
             #endregion
 
             //mod0_kd_1ph
             #region Effective_LoopA_Kd_1Ph
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_kd_1ph"));
             dgFile.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Kd", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Kd", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopA_SteadyState_Kd_1Ph));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Kd", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopA_SteadyState_Kd_1Ph));
             #endregion
 
             //mod0_kpole1_1ph
             #region Effective_LoopA_Kpole1_1Ph
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_kpole1_1ph"));
             dgFile.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Kpole1", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Kpole1", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopA_SteadyState_kPole1_1Ph));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Kpole1", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopA_SteadyState_kPole1_1Ph));
             #endregion
 
             //mod0_kpole2_1ph
             #region Effective_LoopA_Kpole2_1Ph
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_kpole2_1ph"));
             dgFile.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Kpole2", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Kpole2", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopA_SteadyState_Kpole2_1Ph));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Kpole2", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopA_SteadyState_Kpole2_1Ph));
             #endregion
 
             //mod0_cm_pole
             #region Check_LoopA_Current_Mode_Pole
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_cm_pole"));
             // cm_pole goes only into the checker list and has no row in the main grid.
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "cm_pole", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopA_steadystate_cm_pole));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "cm_pole", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopA_steadystate_cm_pole));
             #endregion
 
             //mod0_cm_gain
@@ -660,7 +660,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_cm_gain"));
             // This register is read again in the N-Phase group below for a second display row.
             dgFile.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Current Mode Gain", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Current Mode Gain", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopA_steadystate_cm_gain));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopA", "Current Mode Gain", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopA_steadystate_cm_gain));
             #endregion
 
 
@@ -671,48 +671,48 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_kp_1ph"));
             dgFile.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Kp", tempRegister.RegValueInt.ToString()));
             // LoopB checker rows use the pmb1 steady-state locals saved in the second group.
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Kp", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_Steadystate_Kp_1Ph));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Kp", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_Steadystate_Kp_1Ph));
             #endregion
 
             //mod1_ki_1ph
             #region Effective_VR1_Ki_1Ph
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_ki_1ph"));
             dgFile.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Ki", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Ki", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_Steadystate_Ki_1Ph));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Ki", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_Steadystate_Ki_1Ph));
             #endregion
 
             //mod1_kd_1ph
             #region Effective_VR1_Kd_1Ph
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_kd_1ph"));
             dgFile.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Kd", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Kd", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_Steadystate_Kd_1Ph));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Kd", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_Steadystate_Kd_1Ph));
             #endregion
 
             //mod1_kpole1_1ph
             #region Effective_VR1_Kpole1_1Ph
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_kpole1_1ph"));
             dgFile.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Kpole1", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Kpole1", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_Steadystate_kPole1_1Ph));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Kpole1", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_Steadystate_kPole1_1Ph));
             #endregion
 
             //mod1_kpole2_1ph
             #region Effective_VR1_Kpole2_1Ph
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_kpole2_1ph"));
             dgFile.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Kpole2", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Kpole2", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_Steadystate_Kpole2_1Ph));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Kpole2", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_Steadystate_Kpole2_1Ph));
             #endregion
 
             //mod1_cm_pole
             #region Check_LoopB_Current_Mode_Pole
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_cm_pole"));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "cm_pole", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_steadystate_cm_pole));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "cm_pole", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_steadystate_cm_pole));
             #endregion
 
             //mod1_cm_gain
             #region Effective_LoopB_Current_Mode_GAIN
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_cm_gain"));
             dgFile.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Current Mode Gain", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Current Mode Gain", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_steadystate_cm_gain));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/1-Phase", "LoopB", "Current Mode Gain", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_steadystate_cm_gain));
             #endregion
 
 
@@ -724,35 +724,35 @@ namespace Dialogs
             dgFile.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Kp", tempRegister.RegValueInt.ToString()));
             // N-Phase checker rows compare against the pmb0 N-Phase steady-state locals from the
             // third group, not the 1-Phase ones.
-            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Kp", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopA_SteadyState_Kp_NPh));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Kp", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopA_SteadyState_Kp_NPh));
             #endregion
 
             //mod0_ki
             #region Effective_VR0_Ki_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_ki"));
             dgFile.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Ki", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Ki", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopA_SteadyState_Ki_NPh));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Ki", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopA_SteadyState_Ki_NPh));
             #endregion
 
             //mod0_kd
             #region Effective_VR0_Kd_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_kd"));
             dgFile.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Kd", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Kd", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopA_SteadyState_Kd_NPh));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Kd", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopA_SteadyState_Kd_NPh));
             #endregion
 
             //mod0_kpole1
             #region Effective_VR0_Kpole1_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_kpole1"));
             dgFile.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Kpole1", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Kpole1", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopA_SteadyState_Kpole1_NPh));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Kpole1", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopA_SteadyState_Kpole1_NPh));
             #endregion
 
             //mod0_kpole2
             #region Effective_VR0_Kpole2_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_kpole2"));
             dgFile.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Kpole2", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Kpole2", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopA_SteadyState_Kpole2_NPh));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopA", "Kpole2", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopA_SteadyState_Kpole2_NPh));
             #endregion
             
             //mod0_cm_gain
@@ -771,42 +771,42 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_kp"));
             dgFile.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Kp", tempRegister.RegValueInt.ToString()));
             // The LoopB N-Phase checker rows use the pmb1 N-Phase steady-state locals.
-            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Kp", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_SteadyState_Kp_NPh));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Kp", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_SteadyState_Kp_NPh));
             #endregion
 
             //mod1_ki
             #region Effective_VR1_Ki_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_ki"));
             dgFile.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Ki", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Ki", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_SteadyState_Ki_NPh));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Ki", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_SteadyState_Ki_NPh));
             #endregion
 
             //mod1_kd
             #region Effective_VR1_Kd_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_kd"));
             dgFile.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Kd", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Kd", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_SteadyState_Kd_NPh));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Kd", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_SteadyState_Kd_NPh));
             #endregion
 
             //mod1_kpole1
             #region Effective_VR1_Kpole1_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_kpole1"));
             dgFile.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Kpole1", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Kpole1", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_SteadyState_Kpole1_NPh));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Kpole1", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_SteadyState_Kpole1_NPh));
             #endregion
 
             //mod1_kpole2
             #region Effective_VR1_Kpole2_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_kpole2"));
             dgFile.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Kpole2", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Kpole2", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_SteadyState_Kpole2_NPh));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Kpole2", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_SteadyState_Kpole2_NPh));
             #endregion
             
             //mod1_cm_gain
             #region Effective_VR1_Current_Mode_GAIN_NPh
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_cm_gain"));
             dgFile.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Current Mode Gain", tempRegister.RegValueInt.ToString()));
-            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Current Mode Gain", tempRegister.RegValueInt.ToString(), tempRegister.RegName, Convert.ToInt32(tempRegister.RegValueInt.ToString()), pid_checker_LoopB_steadystate_cm_gain));
+            dgFile_checker.Add(new DataGridValue("PID/Effective/N-Phase", "LoopB", "Current Mode Gain", tempRegister.RegValueInt.ToString(), tempRegister.RegName, tempRegister.RegValueInt, pid_checker_LoopB_steadystate_cm_gain));
             #endregion
         }
     }

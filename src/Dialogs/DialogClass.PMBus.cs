@@ -42,7 +42,7 @@ namespace Dialogs
             // 0x94 = 10010100 gives "Margin Low (Ignore Fault)", 0xA8 = 10101000 gives "Margin
             // High (Act On Fault)". A byte such as 0x90 = 10010000 matches no prefix and shows
             // "-".
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             if (binaryString.Substring(0, 2) == "00")
                 tempString = "Immediate Off";
             else if (binaryString.Substring(0, 2) == "01")
@@ -215,7 +215,7 @@ namespace Dialogs
             // RegValue must parse as a number.
             tempDouble = Convert.ToDouble(tempRegister.RegValue.ToString());
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x2C)MFR_OVP_RELATIVE_THRESH",
-                tempDouble.ToString() + "mV (0x" + Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X") + ")"));
+                tempDouble.ToString() + "mV (0x" + tempRegister.RegValueInt.ToString("X") + ")"));
 
             //MFR_UVP_RELATIVE_THRESH
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_uvp_relative_thresh"));
@@ -223,7 +223,7 @@ namespace Dialogs
             // RegValueInt.
             tempDouble = Convert.ToDouble(tempRegister.RegValue.ToString());
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x2D)MFR_UVP_RELATIVE_THRESH",
-                tempDouble.ToString() + "mV (0x" + Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X") + ")"));
+                tempDouble.ToString() + "mV (0x" + tempRegister.RegValueInt.ToString("X") + ")"));
 
             //MAX_DUTY
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_max_duty"));
@@ -246,14 +246,14 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vin_on"));
             // No PadLeft here, so LinearFormat receives the hex digits without leading zeros;
             // 0x0F00 arrives as "F00".
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x35)VIN_ON", tempDouble.ToString("F3") + "V"));
 
             //VIN_OFF
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vin_off"));
             // No leading-zero padding, as for VIN_ON.
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x36)VIN_OFF", tempDouble.ToString("F3") + "V"));
 
@@ -266,13 +266,13 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_cal_gain"));
             // IOUT_CAL_GAIN and IOUT_CAL_OFFSET go to SignedLinearFormat as an integer, not to
             // LinearFormat as hex text.
-            tempInt = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            tempInt = tempRegister.RegValueInt;
             tempDouble = SignedLinearFormat(tempInt);
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x38)IOUT_CAL_GAIN", tempDouble.ToString() + "A"));
 
             //IOUT_CAL_OFFSET
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_cal_offset"));
-            tempInt = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            tempInt = tempRegister.RegValueInt;
             tempDouble = SignedLinearFormat(tempInt);
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x39)IOUT_CAL_OFFSET", tempDouble.ToString() + "A"));
 
@@ -289,7 +289,7 @@ namespace Dialogs
             // Fault-response byte layout as read here: indices 0–1 (bits 7:6) give the response,
             // 2–4 (bits 5:3) the retry count, 5–7 (bits 2:0) the delay exponent. Example: 0xBA =
             // 10111010 gives response 2, retry 7, delay exponent 2.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             // Code 1 has no label and falls to "-", as does any value outside 0–3.
             switch (tempInt)
@@ -313,7 +313,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vout_ov_fault_response"));
             // The retry field is three bits, so the default only catches 7, which means continuous
             // retry. Values 0–6 are shown as that many retries.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -350,7 +350,7 @@ namespace Dialogs
             // a fixed one. Indices 0–1 are used by VOUT_OV and TON_MAX, 2–3 by VIN_OV and IIN_OC,
             // 4–5 by the IOUT rows, and 6–7 by OT. Example: 0x6C = 01101100 gives "01", "10", "11"
             // and "00".
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             // The unit for the delay is 1, 4, 16 or 256 for codes 0–3. The switch writes
             // tempDouble, so it must run before the multiplication below, which reads it.
@@ -370,7 +370,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vout_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             // Delay = 2^(bits 2:0 of the response) × unit. The result ranges from 1 × 2^0 = 1 ms
             // up to 256 × 2^7 = 32768 ms. Example: unit code 01 (4) with delay bits 011 (3) gives
@@ -406,7 +406,7 @@ namespace Dialogs
             //VOUT_UV_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vout_uv_fault_response"));
             // For VOUT_UV only code 0 and code 2 get a label; 1 and 3 show "-".
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -434,7 +434,7 @@ namespace Dialogs
             //IOUT_OC_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_oc_fault_response"));
             // Only code 3 gets a label in this row; codes 0, 1 and 2 all show "-".
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -456,7 +456,7 @@ namespace Dialogs
             //IOUT_OC_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_oc_fault_response"));
             // Bits 5:3 as the retry count. The value 7 falls to the default.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -489,7 +489,7 @@ namespace Dialogs
 
             //IOUT_OC_FAULT_RESPONSE - Delay Time
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             // The IOUT rows take the time unit from indices 4–5 (bits 3:2) of fw_config_faults.
             // With 0x6C that field is "11", a unit of 256, so delay bits 001 give 512 ms.
             tempInt = Bin2Dec(binaryString.Substring(4, 2));
@@ -509,7 +509,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             // tempDouble must hold the unit from the switch above when this line runs.
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
@@ -523,7 +523,7 @@ namespace Dialogs
 
             //IOUT_OC_LV_FAULT_RESPONSE
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_oc_lv_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -542,7 +542,7 @@ namespace Dialogs
             }
 
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_oc_lv_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -573,7 +573,7 @@ namespace Dialogs
             }
 
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(4, 2));
             switch (tempInt)
             {
@@ -591,7 +591,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_oc_lv_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
 
@@ -605,12 +605,12 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_uc_fault_limit"));
             tempString = tempRegister.RegValueInt.ToString("X").PadLeft(4, '0');
             tempDouble = LinearFormat(tempString);
-            tempDouble = SignedLinearFormat(Convert.ToInt32(tempRegister.RegValueInt.ToString()));
+            tempDouble = SignedLinearFormat(tempRegister.RegValueInt);
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x4B)IOUT_UC_FAULT_LIMIT", tempDouble.ToString() + "A"));
 
             //IOUT_UC_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_uc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -631,7 +631,7 @@ namespace Dialogs
 
             //IOUT_UC_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_uc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -665,7 +665,7 @@ namespace Dialogs
             //IOUT_UC_FAULT_RESPONSE - Delay Time
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
             // Indices 4–5 (bits 3:2) give the unit, the same field as the other IOUT rows.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(4, 2));
             switch (tempInt)
             {
@@ -683,7 +683,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_uc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x4C)IOUT_OC_LV_FAULT_RES-Retry Delay Time", tempDouble.ToString("F0") + "ms"));
@@ -696,7 +696,7 @@ namespace Dialogs
 
             //OT_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ot_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -717,7 +717,7 @@ namespace Dialogs
 
             //OT_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ot_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -750,7 +750,7 @@ namespace Dialogs
 
             //OT_FAULT_RESPONSE - Delay Time
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             // The OT rows take the unit from indices 6–7 (bits 1:0) of fw_config_faults. With 0x6C
             // that field is "00", a unit of 1, so delay bits 101 give 32 ms.
             tempInt = Bin2Dec(binaryString.Substring(6, 2));
@@ -770,7 +770,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ot_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             // The unit from the switch is scaled by 2^(bits 2:0) of the OT response byte.
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
@@ -788,7 +788,7 @@ namespace Dialogs
 
             //VIN_OV_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vin_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -809,7 +809,7 @@ namespace Dialogs
 
             //VIN_OV_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vin_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -842,7 +842,7 @@ namespace Dialogs
 
             //VIN_OV_FAULT_RESPONSE - Delay Time
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             // VIN_OV reads indices 2–3 (bits 5:4) of fw_config_faults. With 0x6C that field is
             // "10", a unit of 16.
             tempInt = Bin2Dec(binaryString.Substring(2, 2));
@@ -862,7 +862,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vin_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x56)VIN_OV_FAULT_RES-Retry Delay Time", tempDouble.ToString("F0") + "ms"));
@@ -887,7 +887,7 @@ namespace Dialogs
 
             //IIN_OC_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iin_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -908,7 +908,7 @@ namespace Dialogs
 
             //IIN_OC_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iin_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -941,7 +941,7 @@ namespace Dialogs
 
             //IIN_OC_FAULT_RESPONSE - Delay Time
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             // IIN_OC shares indices 2–3 with VIN_OV, so changing that field changes both delay
             // rows.
             tempInt = Bin2Dec(binaryString.Substring(2, 2));
@@ -961,7 +961,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iin_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x5C)IIN_OC_FAULT_RES-Retry Delay Time", tempDouble.ToString("F0") + "ms"));
@@ -1000,7 +1000,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ton_delay"));
             // Unpadded hex as for VIN_ON. The decoded value is reused by the checker rows below,
             // so it must be set before them.
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x60)TON_DELAY", tempDouble.ToString("F2") + "ms"));
             // String.Contains is ordinal and case-sensitive, so only mode text holding "SVI3"
@@ -1021,19 +1021,19 @@ namespace Dialogs
 
             //TON_RISE
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ton_rise"));
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x61)TON_RISE", tempDouble.ToString("F3") + "ms"));
 
             //TON_MAX_FAULT_LIMIT
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ton_max_fault_limit"));
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x62)TON_MAX_FAULT_LIMIT", tempDouble.ToString("F3") + "ms"));
 
             //TON_MAX_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ton_max_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -1054,7 +1054,7 @@ namespace Dialogs
 
             //TON_MAX_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ton_max_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -1087,7 +1087,7 @@ namespace Dialogs
 
             //TON_MAX_FAULT_RESPONSE - Delay Time
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             // TON_MAX shares indices 0–1 with VOUT_OV, so one field sets both delay units.
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
@@ -1106,7 +1106,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ton_max_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x63)TON_MAX_FAULT_RES-Retry Delay Time", tempDouble.ToString("F0") + "ms"));
@@ -1114,7 +1114,7 @@ namespace Dialogs
             //TOFF_DELAY
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_toff_delay"));
             // Unpadded hex. The value feeds the SVI3-only checker row below.
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x64)TOFF_DELAY", tempDouble.ToString("F3") + "ms"));
             // TOFF_DELAY gets a checker row only in SVI3 mode, expected "0.000"; in other modes
@@ -1127,13 +1127,13 @@ namespace Dialogs
 
             //TOFF_FALL
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_toff_fall"));
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x65)TOFF_FALL", tempDouble.ToString("F3") + "ms"));
 
             //TON_MAX_WARN_LIMIT
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_toff_max_warn_limit"));
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopA", "(0x66)TON_MAX_WARN_LIMIT", tempDouble.ToString("F3") + "ms"));
 
@@ -1153,7 +1153,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_pmbus_revision"));
             // Indices 0–3 are the upper nibble, shown as "1." plus that nibble. temp holds the
             // whole byte again for the hex suffix. Example: 0x33 shows "1.3 (0x33)".
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             temp = Bin2Dec(binaryString);
             tempInt = Bin2Dec(binaryString.Substring(0, 4));
             tempString = "1." + tempInt;
@@ -1502,7 +1502,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_operation"));
             // Same OPERATION decoding as Loop A: index 0 is bit 7, and a byte that matches none of
             // the prefixes shows "-".
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             if (binaryString.Substring(0, 2) == "00") tempString = "Immediate Off";
             else if (binaryString.Substring(0, 2) == "01") tempString = "Soft Off";
             else if (binaryString.Substring(0, 4) == "1000") tempString = "On";
@@ -1528,7 +1528,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_on_off_config"));
             tempString = "0x" + tempRegister.RegValueInt.ToString("X").PadLeft(2, '0');
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x02)ON_OFF_CONFIG", tempString));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             // binaryString[5] is bit 2 of ON_OFF_CONFIG, matching the "[2]" label (7 - 5 = 2).
             // With lp1_nphmax at 0 the bit is expected to be "0"; otherwise the bit is compared
             // with itself.
@@ -1655,14 +1655,14 @@ namespace Dialogs
             // Decimal RegValue plus raw hex RegValueInt, as for Loop A.
             tempDouble = Convert.ToDouble(tempRegister.RegValue.ToString());
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x2C)MFR_OVP_RELATIVE_THRESH",
-                tempDouble.ToString() + "mV (0x" + Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X") + ")"));
+                tempDouble.ToString() + "mV (0x" + tempRegister.RegValueInt.ToString("X") + ")"));
 
             //MFR_UVP_RELATIVE_THRESH
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_mfr_uvp_relative_thresh"));
             // Same two views as MFR_OVP_RELATIVE_THRESH.
             tempDouble = Convert.ToDouble(tempRegister.RegValue.ToString());
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x2D)MFR_UVP_RELATIVE_THRESH",
-                tempDouble.ToString() + "mV (0x" + Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X") + ")"));
+                tempDouble.ToString() + "mV (0x" + tempRegister.RegValueInt.ToString("X") + ")"));
 
             //MAX_DUTY
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_max_duty"));
@@ -1684,14 +1684,14 @@ namespace Dialogs
             //VIN_ON
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vin_on"));
             // Unpadded hex digits go to LinearFormat, as in Loop A.
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x35)VIN_ON", tempDouble.ToString("F3") + "V"));
 
             //VIN_OFF
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vin_off"));
             // Unpadded hex digits, as for VIN_ON.
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x36)VIN_OFF", tempDouble.ToString("F3") + "V"));
 
@@ -1703,13 +1703,13 @@ namespace Dialogs
             //IOUT_CAL_GAIN
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_cal_gain"));
             // The integer is passed to SignedLinearFormat, as in Loop A.
-            tempInt = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            tempInt = tempRegister.RegValueInt;
             tempDouble = SignedLinearFormat(tempInt);
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x38)IOUT_CAL_GAIN", tempDouble.ToString() + "A"));
 
             //IOUT_CAL_OFFSET
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_cal_offset"));
-            tempInt = Convert.ToInt32(tempRegister.RegValueInt.ToString());
+            tempInt = tempRegister.RegValueInt;
             tempDouble = SignedLinearFormat(tempInt);
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x39)IOUT_CAL_OFFSET", tempDouble.ToString() + "A"));
 
@@ -1725,7 +1725,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vout_ov_fault_response"));
             // Same layout as Loop A: bits 7:6 response, 5:3 retry, 2:0 delay exponent. Code 1
             // shows "-".
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -1747,7 +1747,7 @@ namespace Dialogs
             //VOUT_OV_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vout_ov_fault_response"));
             // Three-bit retry field. Only 7 reaches the default, which means continuous retry.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -1782,7 +1782,7 @@ namespace Dialogs
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
             // Loop B reads its own pmb1_fw_config_faults. Indices 0–1 give the VOUT_OV unit of 1,
             // 4, 16 or 256.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -1800,7 +1800,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vout_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             // 2^(bits 2:0) × unit, from 1 ms up to 32768 ms. The unit switch must run first.
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
@@ -1833,7 +1833,7 @@ namespace Dialogs
             //VOUT_UV_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vout_uv_fault_response"));
             // Only code 0 ("Ignore") and code 2 ("Shutdown") are labelled here.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -1861,7 +1861,7 @@ namespace Dialogs
             //IOUT_OC_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_oc_fault_response"));
             // Only code 3 is labelled; every other code shows "-".
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -1883,7 +1883,7 @@ namespace Dialogs
             //IOUT_OC_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_oc_fault_response"));
             // Bits 5:3 as the retry count. The value 7 falls to the default.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -1916,7 +1916,7 @@ namespace Dialogs
 
             //IOUT_OC_FAULT_RESPONSE - Delay Time
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             // Indices 4–5 of pmb1_fw_config_faults give the IOUT unit.
             tempInt = Bin2Dec(binaryString.Substring(4, 2));
             switch (tempInt)
@@ -1935,7 +1935,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             // tempDouble must hold the unit from the switch above when this line runs.
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
@@ -1949,7 +1949,7 @@ namespace Dialogs
 
             //IOUT_OC_LV_FAULT_RESPONSE
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_oc_lv_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -1968,7 +1968,7 @@ namespace Dialogs
             }
 
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_oc_lv_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -1999,7 +1999,7 @@ namespace Dialogs
             }
 
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(4, 2));
             switch (tempInt)
             {
@@ -2017,7 +2017,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_oc_lv_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
 
@@ -2031,12 +2031,12 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_uc_fault_limit"));
             tempString = tempRegister.RegValueInt.ToString("X").PadLeft(4, '0');
             tempDouble = LinearFormat(tempString);
-            tempDouble = SignedLinearFormat(Convert.ToInt32(tempRegister.RegValueInt.ToString()));
+            tempDouble = SignedLinearFormat(tempRegister.RegValueInt);
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x4B)IOUT_UC_FAULT_LIMIT", tempDouble.ToString() + "A"));
 
             //IOUT_UC_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_uc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -2057,7 +2057,7 @@ namespace Dialogs
 
             //IOUT_UC_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_uc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -2091,7 +2091,7 @@ namespace Dialogs
             //IOUT_UC_FAULT_RESPONSE - Delay Time
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
             // Indices 4–5 of pmb1_fw_config_faults, as for the other IOUT rows.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(4, 2));
             switch (tempInt)
             {
@@ -2109,7 +2109,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_uc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x4C)IOUT_OC_LV_FAULT_RES-Retry Delay Time", tempDouble.ToString("F0") + "ms"));
@@ -2121,7 +2121,7 @@ namespace Dialogs
 
             //OT_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ot_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -2142,7 +2142,7 @@ namespace Dialogs
 
             //OT_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ot_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -2175,7 +2175,7 @@ namespace Dialogs
 
             //OT_FAULT_RESPONSE - Delay Time
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             // Indices 6–7 of pmb1_fw_config_faults give the OT unit.
             tempInt = Bin2Dec(binaryString.Substring(6, 2));
             switch (tempInt)
@@ -2194,7 +2194,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ot_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             // The unit from the switch is scaled by 2^(bits 2:0) of the OT response byte.
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
@@ -2212,7 +2212,7 @@ namespace Dialogs
 
             //VIN_OV_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vin_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -2233,7 +2233,7 @@ namespace Dialogs
 
             //VIN_OV_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vin_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -2266,7 +2266,7 @@ namespace Dialogs
 
             //VIN_OV_FAULT_RESPONSE - Delay Time
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             // Indices 2–3 of pmb1_fw_config_faults give the VIN_OV unit.
             tempInt = Bin2Dec(binaryString.Substring(2, 2));
             switch (tempInt)
@@ -2285,7 +2285,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vin_ov_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x56)VIN_OV_FAULT_RES-Retry Delay Time", tempDouble.ToString("F0") + "ms"));
@@ -2310,7 +2310,7 @@ namespace Dialogs
 
             //IIN_OC_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iin_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -2331,7 +2331,7 @@ namespace Dialogs
 
             //IIN_OC_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iin_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -2364,7 +2364,7 @@ namespace Dialogs
 
             //IIN_OC_FAULT_RESPONSE - Delay Time
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             // Indices 2–3, shared with VIN_OV for Loop B.
             tempInt = Bin2Dec(binaryString.Substring(2, 2));
             switch (tempInt)
@@ -2383,7 +2383,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iin_oc_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x5C)IIN_OC_FAULT_RES-Retry Delay Time", tempDouble.ToString("F0") + "ms"));
@@ -2418,7 +2418,7 @@ namespace Dialogs
             //TON_DELAY
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ton_delay"));
             // Unpadded hex. The decoded value feeds the checker rows below.
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x60)TON_DELAY", tempDouble.ToString("F3") + "ms"));
             // Ordinal, case-sensitive test for "SVI3". In that mode the expected value is "0.000".
@@ -2436,19 +2436,19 @@ namespace Dialogs
 
             //TON_RISE
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ton_rise"));
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x61)TON_RISE", tempDouble.ToString("F3") + "ms"));
 
             //TON_MAX_FAULT_LIMIT
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ton_max_fault_limit"));
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x62)TON_MAX_FAULT_LIMIT", tempDouble.ToString("F3") + "ms"));
 
             //TON_MAX_FAULT_RESPONSE - Response
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ton_max_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -2469,7 +2469,7 @@ namespace Dialogs
 
             //TON_MAX_FAULT_RESPONSE - Retry Setting
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ton_max_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -2502,7 +2502,7 @@ namespace Dialogs
 
             //TON_MAX_FAULT_RESPONSE - Delay Time
             tempRegister2 = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister2.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister2.RegValueInt, 8);
             // Indices 0–1, shared with VOUT_OV for Loop B.
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
@@ -2521,7 +2521,7 @@ namespace Dialogs
                     break;
             }
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ton_max_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             tempDouble = Math.Pow(2, tempInt) * tempDouble;
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x63)TON_MAX_FAULT_RES-Retry Delay Time", tempDouble.ToString("F0") + "ms"));
@@ -2529,7 +2529,7 @@ namespace Dialogs
             //TOFF_DELAY
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_toff_delay"));
             // Unpadded hex. The value feeds the checker row below.
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x64)TOFF_DELAY", tempDouble.ToString("F3") + "ms"));
             // As for Loop A, only SVI3 mode gets this checker row.
@@ -2541,13 +2541,13 @@ namespace Dialogs
 
             //TOFF_FALL
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_toff_fall"));
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x65)TOFF_FALL", tempDouble.ToString("F3") + "ms"));
 
             //TON_MAX_WARN_LIMIT
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_toff_max_warn_limit"));
-            tempString = Convert.ToInt32(tempRegister.RegValueInt.ToString()).ToString("X");
+            tempString = tempRegister.RegValueInt.ToString("X");
             tempDouble = LinearFormat(tempString);
             dgFile.Add(new DataGridValue("PMBus", "LoopB", "(0x66)TON_MAX_WARN_LIMIT", tempDouble.ToString("F3") + "ms"));
 
@@ -2567,7 +2567,7 @@ namespace Dialogs
             tempRegister = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_pmbus_revision"));
             // Same decoding as Loop A: the upper nibble gives the minor number and the whole byte
             // is shown in hex.
-            binaryString = Dec2Bin(Convert.ToInt32(tempRegister.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempRegister.RegValueInt, 8);
             temp = Bin2Dec(binaryString);
             tempInt = Bin2Dec(binaryString.Substring(0, 4));
             tempString = "1." + tempInt;

@@ -124,7 +124,7 @@ namespace Dialogs
                 dgFile.Add(new MiscClass.DataGridValue("Fast Vmode Total Current Limit", "LoopA", "Current Limit Delta CM Gain", tempDouble.ToString()));
 
                 reg = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_cl_speedup"));
-                tempInt = Convert.ToInt32(reg.RegValueInt.ToString());
+                tempInt = reg.RegValueInt;
                 // Only the value 1 selects the 1.65× switching frequency; 0 or any other value
                 // shows "Normal FSW".
                 dgFile.Add(new MiscClass.DataGridValue("Fast Vmode Total Current Limit", "LoopA", "Current Limit FSW Selection", tempInt == 1 ? "1.65 x Normal FSW" : "Normal FSW"));
@@ -154,7 +154,7 @@ namespace Dialogs
                 dgFile.Add(new MiscClass.DataGridValue("Fast Vmode Total Current Limit", "LoopB", "Current Limit Delta CM Gain", tempDouble.ToString()));
 
                 reg = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_cl_speedup"));
-                tempInt = Convert.ToInt32(reg.RegValueInt.ToString());
+                tempInt = reg.RegValueInt;
                 dgFile.Add(new MiscClass.DataGridValue("Fast Vmode Total Current Limit", "LoopB", "Current Limit FSW Selection", tempInt == 1 ? "1.65 x Normal FSW" : "Normal FSW"));
             }
         }
@@ -268,7 +268,7 @@ namespace Dialogs
         {
             //Output Current Sense Tuning
             RegisterInformation.Register reg = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_cal_gain"));
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString());
+            tempInt = reg.RegValueInt;
             // The displayed gain is the decoded value plus 1, so a decoded 0.0 shows as 1.0000000.
             // dgtmp keeps the value without the +1 for the checker row.
             tempDouble = SignedLinearFormat(tempInt) + 1;
@@ -281,7 +281,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Output Current Sense Tuning", "LoopA", "Equivalent Power Stage Gain", tempDouble.ToString("F7") + "mV/A"));
 
             reg = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_iout_cal_gain"));
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString());
+            tempInt = reg.RegValueInt;
             // The mod register is scaled by 1/256, so a raw value of 256 gives 1.0. The checker
             // row carries the raw value, this scaled value and the pmb decoded value, so the two
             // registers can be compared.
@@ -303,7 +303,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Output Current Sense Tuning", "LoopA", "Isen Temp Compensation Coef (>85℃)", tempDouble.ToString("F3") + "ppm/℃"));
 
             reg = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_iout_cal_offset"));
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString());
+            tempInt = reg.RegValueInt;
             // Unlike the gain, the offset is shown as decoded, with no +1.
             tempDouble = SignedLinearFormat(tempInt);
             dgFile.Add(new MiscClass.DataGridValue("Output Current Sense Tuning", "LoopA", "Ioffset", tempDouble.ToString() + "A"));
@@ -324,7 +324,7 @@ namespace Dialogs
 
             reg = deviceRegisterValues.Find(x => x.RegName.Equals("mod0_isen_nl_gain2"));
             tempDouble = ((Convert.ToDouble(reg.RegValueInt.ToString()) / 1024) + 1);
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString());
+            tempInt = reg.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Output Current Sense Tuning", "LoopA", "Gain in Condition 2", tempDouble.ToString()));
 
             // Nominal Vin is a fixed label and is not read from any register.
@@ -342,7 +342,7 @@ namespace Dialogs
 
 
             reg = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_cal_gain"));
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString());
+            tempInt = reg.RegValueInt;
             tempDouble = SignedLinearFormat(tempInt) + 1;
             // dgtmp is overwritten with the LoopB value here, after the LoopA checker row has
             // already been added, so the LoopA row keeps its own value.
@@ -352,7 +352,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Output Current Sense Tuning", "LoopB", "Equivalent Power Stage Gain", tempDouble.ToString("F7") + "mV/A"));
 
             reg = deviceRegisterValues.Find(x => x.RegName.Equals("mod1_iout_cal_gain"));
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString());
+            tempInt = reg.RegValueInt;
             // Same 1/256 scaling as LoopA: a raw value of 128 gives 0.5.
             checker = (tempInt * (1.0 / 256));
             dgFile_checker.Add(new MiscClass.DataGridValue("", "LoopB", "mod1_iout_cal_gain", Convert.ToString(tempInt), reg.RegName, checker, dgtmp, ""));
@@ -371,7 +371,7 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Output Current Sense Tuning", "LoopB", "Isen Temp Compensation Coef (>85℃)", tempDouble.ToString("F3") + "ppm/℃"));
 
             reg = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_iout_cal_offset"));
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString());
+            tempInt = reg.RegValueInt;
             tempDouble = SignedLinearFormat(tempInt);
             dgFile.Add(new MiscClass.DataGridValue("Output Current Sense Tuning", "LoopB", "Ioffset", tempDouble.ToString() + "A"));
 

@@ -61,7 +61,7 @@ namespace Dialogs
             // Substring(0,3) and the rows labelled [1:0] use Substring(6,2). The loop A high-power
             // byte is kept in tempString_Binary for the whole method. Input current, input power
             // and output current scaling for loop A are all taken from it later.
-            tempString_Binary = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            tempString_Binary = Dec2Bin(reg.RegValueInt, 8);
 
             reg = deviceRegisterValues.Find(
                     delegate (RegisterInformation.Register x)
@@ -71,7 +71,7 @@ namespace Dialogs
                 );
             // Loop B's high-power byte is kept in tempString_Binary2. It is read again further
             // down before the loop B input current is scaled.
-            tempString_Binary2 = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            tempString_Binary2 = Dec2Bin(reg.RegValueInt, 8);
             #region PSYS
             reg = deviceRegisterValues.Find(
                 delegate (RegisterInformation.Register x)
@@ -106,7 +106,7 @@ namespace Dialogs
                 );
             // This reloads the same loop B high-power byte as above, so tempString_Binary2 is
             // unchanged here.
-            tempString_Binary2 = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            tempString_Binary2 = Dec2Bin(reg.RegValueInt, 8);
             reg = deviceRegisterValues.Find(
                     delegate (RegisterInformation.Register x)
                     {
@@ -134,7 +134,7 @@ namespace Dialogs
                 );
             // The Psys channel uses the svid2 high-power byte. It is kept in tempString_Binary3
             // for the Psys current and power scaling below.
-            tempString_Binary3 = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            tempString_Binary3 = Dec2Bin(reg.RegValueInt, 8);
             reg = deviceRegisterValues.Find(
                     delegate (RegisterInformation.Register x)
                     {
@@ -295,7 +295,7 @@ namespace Dialogs
 
             // The file's exponent and mantissa are read first so that the gain they encode can be
             // tested before any expected value is shown.
-            int tempInt_format1 = Convert.ToInt32(reg.RegValueInt);
+            int tempInt_format1 = reg.RegValueInt;
 
             reg = deviceRegisterValues.Find(
                 delegate (RegisterInformation.Register x)
@@ -304,7 +304,7 @@ namespace Dialogs
                 }
             );
 
-            int tempInt_format2 = Convert.ToInt32(reg.RegValueInt);
+            int tempInt_format2 = reg.RegValueInt;
 
             double checkDouble;
             // This is the gain encoded in the file, in millionths: mantissa/4096 × 2^exponent ×
@@ -952,10 +952,10 @@ namespace Dialogs
             reg2 = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid0_vidomax_h_capa")
                 );
-            tempString = Dec2Bin(Convert.ToInt32(reg2.RegValueInt.ToString()), 8);
+            tempString = Dec2Bin(reg2.RegValueInt, 8);
             // VIDo_max is 9 bits: bit 0 of 09h (index 7) is placed in front of the 8 bits of 0Ah.
             // For example, 09h = 0x01 and 0Ah = 0x2C give 0x12C = 300.
-            tempString = tempString[7] + Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            tempString = tempString[7] + Dec2Bin(reg.RegValueInt, 8);
             tempDouble = Bin2Dec(tempString);
 
             // This is an exact string match on the protocol display text. An unlisted protocol
@@ -1046,7 +1046,7 @@ namespace Dialogs
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid0_sr_fast")
                 );
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString());
+            tempInt = reg.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopA", "(24h) Fast Slew Rate", reg.RegValueInt.ToString("X").PadLeft(2, '0') + "h (" + tempInt + "mV/us)"));
 
             reg = deviceRegisterValues.Find(
@@ -1190,7 +1190,7 @@ namespace Dialogs
                 );
             // The actual VR13HC current maximum is the extra amount plus the raw icc_max count,
             // both taken as amps.
-            tempInt = tempInt + Convert.ToInt32(reg.RegValueInt.ToString());
+            tempInt = tempInt + reg.RegValueInt;
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopA", "VR13HC Actual IccMax", tempInt.ToString("X").PadLeft(2, '0') + "h (" + tempInt + "A)"));
 
@@ -1200,7 +1200,7 @@ namespace Dialogs
 
             // The VR13HC extra power is the pwrstate_sup byte at 4 W per LSB. The same register is
             // decoded again below as VR14 power state bits.
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString()) * 4;
+            tempInt = reg.RegValueInt * 4;
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopA", "(51h) VR13HC Additional PwrInMax", tempInt.ToString("X").PadLeft(2, '0') + "h (" + tempInt + "W)"));
 
@@ -1209,7 +1209,7 @@ namespace Dialogs
                 );
             // The actual power maximum adds the raw pin_max count at 2 W per LSB, the same as the
             // VR13 branch above.
-            tempInt = tempInt + (Convert.ToInt32(reg.RegValueInt.ToString()) * 2);
+            tempInt = tempInt + (reg.RegValueInt * 2);
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopA", "VR13HC Actual PwrIn Max", tempInt.ToString("X").PadLeft(2, '0') + "h (" + tempInt + "W)"));
 
@@ -1219,14 +1219,14 @@ namespace Dialogs
 
             // phshed_sup serves as the VR13HC extra alert power at 4 W per LSB. It is also decoded
             // as VR14 phase-shedding bits below.
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString()) * 4;
+            tempInt = reg.RegValueInt * 4;
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopA", "(52h) VR13HC Additional PwrInAlert", tempInt.ToString("X").PadLeft(2, '0') + "h (" + tempInt + "W)"));
 
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid0_pin_alert_th")
                 );
-            tempInt = tempInt + (Convert.ToInt32(reg.RegValueInt.ToString()) * 2);
+            tempInt = tempInt + (reg.RegValueInt * 2);
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopA", "VR13HC Actual PwrInAlert", tempInt.ToString("X").PadLeft(2, '0') + "h (" + tempInt + "W)"));
 
@@ -1253,7 +1253,7 @@ namespace Dialogs
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid0_pwrstate_sup")
                 );
-            this.binaryString = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            this.binaryString = Dec2Bin(reg.RegValueInt, 8);
 
             // The high nibble is the maximum power state number. The low four bits flag PS4 down
             // to PS1, with index 4 as PS4.
@@ -1268,7 +1268,7 @@ namespace Dialogs
                     x => x.RegName.Equals("fw_svid0_phshed_sup")
                 );
 
-            this.binaryString = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            this.binaryString = Dec2Bin(reg.RegValueInt, 8);
             // Only the low nibble is decoded. Index 4 to 7 map to PMBus, Disabled, Manual and
             // Automatic.
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopA", "(52h) VR14 Phase-Shedding Support/PMBus", (this.binaryString[4] == '1') ? "Supported" : "Not supported"));
@@ -1279,7 +1279,7 @@ namespace Dialogs
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid0_phshed_act")
                 );
-            this.binaryString = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            this.binaryString = Dec2Bin(reg.RegValueInt, 8);
 
             // Bits [1:0]: 0 is Auto, 1 is Manual, 2 is Disabled and 3 is PMBus.
             tempInt = Bin2Dec(this.binaryString.Substring(6, 2));
@@ -1306,7 +1306,7 @@ namespace Dialogs
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid0_negvren_sup")
                 );
-            this.binaryString = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            this.binaryString = Dec2Bin(reg.RegValueInt, 8);
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopA", "(54h) VR14 SVID Slew Rate Subsitution", (this.binaryString[0] == '1') ? "Enabled" : "Disabled"));
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopA", "(54h) VR14 SetVID 0V Slew Rate", (this.binaryString[1] == '1') ? "Decay" : "No change"));
@@ -1320,7 +1320,7 @@ namespace Dialogs
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid0_negvren_act")
                 );
-            this.binaryString = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            this.binaryString = Dec2Bin(reg.RegValueInt, 8);
 
             // Bits [2:0] select the response. Only 0, 1, 2 and 4 are named, and 3, 5, 6 and 7 show
             // "-".
@@ -1762,9 +1762,9 @@ namespace Dialogs
                     x => x.RegName.Equals("fw_svid1_vidomax_h_capa")
                 );
 
-            tempString = Dec2Bin(Convert.ToInt32(reg2.RegValueInt.ToString()), 8);
+            tempString = Dec2Bin(reg2.RegValueInt, 8);
             // Bit 0 of 09h becomes bit 8 of the 9-bit VIDo_max, the same as in loop A.
-            tempString = tempString[7] + Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            tempString = tempString[7] + Dec2Bin(reg.RegValueInt, 8);
             tempDouble = Bin2Dec(tempString);
 
             switch (lp1_protID)
@@ -1857,7 +1857,7 @@ namespace Dialogs
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid1_sr_fast")
                 );
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString());
+            tempInt = reg.RegValueInt;
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "(24h) Fast Slew Rate", reg.RegValueInt.ToString("X").PadLeft(2, '0') + "h (" + tempInt + "mV/us)"));
 
             reg = deviceRegisterValues.Find(
@@ -1989,7 +1989,7 @@ namespace Dialogs
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid1_icc_max")
                 );
-            tempInt = tempInt + Convert.ToInt32(reg.RegValueInt.ToString());
+            tempInt = tempInt + reg.RegValueInt;
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "VR13HC Actual IccMax", tempInt.ToString("X").PadLeft(2, '0') + "h (" + tempInt + "A)"));
 
@@ -1999,14 +1999,14 @@ namespace Dialogs
 
             // pwrstate_sup at 4 W per LSB gives the VR13HC extra power. The same byte is also
             // decoded as power-state bits below.
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString()) * 4;
+            tempInt = reg.RegValueInt * 4;
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "(51h) VR13HC Additional PwrInMax", tempInt.ToString("X").PadLeft(2, '0') + "h (" + tempInt + "W)"));
 
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid1_pin_max")
                 );
-            tempInt = tempInt + (Convert.ToInt32(reg.RegValueInt.ToString()) * 2);
+            tempInt = tempInt + (reg.RegValueInt * 2);
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "VR13HC Actual PwrIn Max", tempInt.ToString("X").PadLeft(2, '0') + "h (" + tempInt + "W)"));
 
@@ -2016,14 +2016,14 @@ namespace Dialogs
 
             // phshed_sup at 4 W per LSB gives the extra alert power. It is also decoded as
             // phase-shedding bits below.
-            tempInt = Convert.ToInt32(reg.RegValueInt.ToString()) * 4;
+            tempInt = reg.RegValueInt * 4;
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "(52h) VR13HC Additional PwrInAlert", tempInt.ToString("X").PadLeft(2, '0') + "h (" + tempInt + "W)"));
 
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid1_pin_alert_th")
                 );
-            tempInt = tempInt + (Convert.ToInt32(reg.RegValueInt.ToString()) * 2);
+            tempInt = tempInt + (reg.RegValueInt * 2);
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "VR13HC Actual PwrInAlert", tempInt.ToString("X").PadLeft(2, '0') + "h (" + tempInt + "W)"));
 
@@ -2048,7 +2048,7 @@ namespace Dialogs
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid1_pwrstate_sup")
                 );
-            this.binaryString = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            this.binaryString = Dec2Bin(reg.RegValueInt, 8);
 
             tempInt = Bin2Dec(this.binaryString.Substring(0, 4));
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "(51h) VR14 Max Supported Power State", tempInt + ""));
@@ -2061,7 +2061,7 @@ namespace Dialogs
                     x => x.RegName.Equals("fw_svid1_phshed_sup")
                 );
 
-            this.binaryString = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            this.binaryString = Dec2Bin(reg.RegValueInt, 8);
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "(52h) VR14 Phase-Shedding Support/PMBus", (this.binaryString[4] == '1') ? "Supported" : "Not supported"));
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "(52h) VR14 Phase-Shedding Support/Disabled", (this.binaryString[5] == '1') ? "Supported" : "Not supported"));
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "(52h) VR14 Phase-Shedding Support/Manual", (this.binaryString[6] == '1') ? "Supported" : "Not supported"));
@@ -2070,7 +2070,7 @@ namespace Dialogs
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid1_phshed_act")
                 );
-            this.binaryString = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            this.binaryString = Dec2Bin(reg.RegValueInt, 8);
 
             // Bits [1:0] map to Auto, Manual, Disabled and PMBus, the same as in loop A.
             tempInt = Bin2Dec(this.binaryString.Substring(6, 2));
@@ -2097,7 +2097,7 @@ namespace Dialogs
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid1_negvren_sup")
                 );
-            this.binaryString = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            this.binaryString = Dec2Bin(reg.RegValueInt, 8);
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "(54h) VR14 SVID Slew Rate Subsitution", (this.binaryString[0] == '1') ? "Enabled" : "Disabled"));
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/All SVID Registers", "LoopB", "(54h) VR14 SetVID 0V Slew Rate", (this.binaryString[1] == '1') ? "Decay" : "No change"));
@@ -2110,7 +2110,7 @@ namespace Dialogs
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid1_negvren_act")
                 );
-            this.binaryString = Dec2Bin(Convert.ToInt32(reg.RegValueInt.ToString()), 8);
+            this.binaryString = Dec2Bin(reg.RegValueInt, 8);
 
             // Bits [2:0]: only 0, 1, 2 and 4 are named. Any other value shows "-".
             tempInt = Bin2Dec(this.binaryString.Substring(5, 3));

@@ -17,7 +17,7 @@ namespace Dialogs
             // here and no further rows are added. The value is turned into an 8-character string,
             // and each Substring below reads a field by character position, with position 0 as the
             // leftmost character.
-            binaryString = Dec2Bin(Convert.ToInt32(tempTemperatureSelResult.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempTemperatureSelResult.RegValueInt, 8);
             // Characters 3–4 hold the fault source. A 2-character field gives 0–3, and 3 shows as
             // "-".
             tempInt = Bin2Dec(binaryString.Substring(3, 2));
@@ -42,7 +42,7 @@ namespace Dialogs
 
             // pmb0_mfr_select_temperature_sensor
             tempTemperatureSelResult = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_mfr_select_temperature_sensor"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempTemperatureSelResult.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempTemperatureSelResult.RegValueInt, 8);
             // Characters 5–7 of the same register hold the read-source pair, separate from the
             // fault source above. Values 6 and 7 show as "-".
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
@@ -82,7 +82,7 @@ namespace Dialogs
 
             //pmb0_ot_fault_response
             tempTemperatureSelResult = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ot_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempTemperatureSelResult.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempTemperatureSelResult.RegValueInt, 8);
             // Characters 0–1 give the response mode. Value 1 has no label and shows as "-".
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
@@ -104,7 +104,7 @@ namespace Dialogs
 
             //pmb0_ot_fault_response
             tempTemperatureSelResult = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ot_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempTemperatureSelResult.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempTemperatureSelResult.RegValueInt, 8);
             // Characters 2–4 of the same register give the retry count. The field reaches at most
             // 7, so the default branch only catches 7.
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
@@ -139,7 +139,7 @@ namespace Dialogs
 
             //pmb0_fw_config_faults-6:7 (2 bit length) + pmb0_ot_fault_response-5:7 (3 bit length)           
             tempTemperatureSelResult = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempTemperatureSelResult.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempTemperatureSelResult.RegValueInt, 8);
             // Characters 6–7 of the fw_config register pick the delay multiplier, and the retry
             // delay exponent comes from pmb0_ot_fault_response below. For example, "10" gives 16,
             // and an exponent field of "011" gives 2^3 × 16 = 128 ms. The largest value is 256 ×
@@ -164,7 +164,7 @@ namespace Dialogs
             // tempDouble must still hold the multiplier from the switch above, so this lookup has
             // to stay after it.
             tempTemperatureSelResult = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_ot_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempTemperatureSelResult.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempTemperatureSelResult.RegValueInt, 8);
             // Characters 5–7 overlap none of the fields read at 80 and 101, so all three come from
             // one register value.
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
@@ -179,7 +179,7 @@ namespace Dialogs
             tempTemperatureSelResult = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_mfr_select_temperature_sensor"));
             // Loop B repeats the Loop A decoding with the same character positions and labels,
             // using the pmb1_ registers. Change both loops together.
-            binaryString = Dec2Bin(Convert.ToInt32(tempTemperatureSelResult.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempTemperatureSelResult.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(3, 2));
             switch (tempInt)
             {
@@ -200,7 +200,7 @@ namespace Dialogs
 
             // pmb1_mfr_select_temperature_sensor
             tempTemperatureSelResult = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_mfr_select_temperature_sensor"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempTemperatureSelResult.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempTemperatureSelResult.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             switch (tempInt)
             {
@@ -238,7 +238,7 @@ namespace Dialogs
 
             //pmb1_ot_fault_response
             tempTemperatureSelResult = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ot_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempTemperatureSelResult.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempTemperatureSelResult.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(0, 2));
             switch (tempInt)
             {
@@ -259,7 +259,7 @@ namespace Dialogs
 
             //pmb1_ot_fault_response
             tempTemperatureSelResult = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ot_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempTemperatureSelResult.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempTemperatureSelResult.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(2, 3));
             switch (tempInt)
             {
@@ -292,7 +292,7 @@ namespace Dialogs
 
             //pmb1_fw_config_faults-6:7 (2 bit length) + pmb1_ot_fault_response-5:7 (3 bit length)           
             tempTemperatureSelResult = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_fw_config_faults"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempTemperatureSelResult.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempTemperatureSelResult.RegValueInt, 8);
             // Same multiplier table as Loop A: 0→1, 1→4, 2→16, 3→256.
             tempInt = Bin2Dec(binaryString.Substring(6, 2));
             switch (tempInt)
@@ -313,7 +313,7 @@ namespace Dialogs
 
             // This relies on tempDouble from the switch just above, as in Loop A.
             tempTemperatureSelResult = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_ot_fault_response"));
-            binaryString = Dec2Bin(Convert.ToInt32(tempTemperatureSelResult.RegValueInt.ToString()), 8);
+            binaryString = Dec2Bin(tempTemperatureSelResult.RegValueInt, 8);
             tempInt = Bin2Dec(binaryString.Substring(5, 3));
             // Delay = 2^exponent × multiplier. For example, exponent 0 with multiplier 1 gives 1
             // ms.

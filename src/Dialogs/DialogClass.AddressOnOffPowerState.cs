@@ -96,11 +96,11 @@ namespace Dialogs
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_ton_delay_trim"));
             // Each count is 0.01; for example, 25 gives "0.250".
             tempDouble = temp.RegValueInt * 0.01;
-            dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Firmware Ton Delay Decrease", tempDouble.ToString("F3") ?? ""));
+            dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Firmware Ton Delay Decrease", tempDouble.ToString("F3")));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_toff_delay_trim"));
             tempDouble = temp.RegValueInt * 0.01;
-            dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Firmware Toff Delay Decrease", tempDouble.ToString("F3") ?? ""));
+            dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopA", "Firmware Toff Delay Decrease", tempDouble.ToString("F3")));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb0_vin_on"));
             tempString = temp.RegValueInt.ToString("X");
@@ -165,11 +165,11 @@ namespace Dialogs
             // loop A.
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_ton_delay_trim"));
             tempDouble = temp.RegValueInt * 0.01;
-            dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Firmware Ton Delay Decrease", tempDouble.ToString("F3") ?? ""));
+            dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Firmware Ton Delay Decrease", tempDouble.ToString("F3")));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_toff_delay_trim"));
             tempDouble = temp.RegValueInt * 0.01;
-            dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Firmware Toff Delay Decrease", tempDouble.ToString("F3") ?? ""));
+            dgFile.Add(new MiscClass.DataGridValue("On/Off Settings", "LoopB", "Firmware Toff Delay Decrease", tempDouble.ToString("F3")));
 
             temp = deviceRegisterValues.Find(x => x.RegName.Equals("pmb1_vin_on"));
             tempString = temp.RegValueInt.ToString("X");

@@ -86,30 +86,30 @@ namespace Dialogs {
             if (lp0_opMode == "SVI3" || lp1_opMode == "SVI3") {
                 localRegister = deviceRegisterValues.Find(x=>x.RegName.Equals("fw_config_torritix_svi3_vin_fullscale_10mv"));
                 tempString = "0x" + localRegister.RegValueInt.ToString("X").PadLeft(2, '0');
-                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), tempString));
+                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, tempString));
 
                 localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_torritix_svi3_pin_max"));
                 tempString = "0x" + localRegister.RegValueInt.ToString("X").PadLeft(2, '0');
-                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), tempString));
+                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, tempString));
 
                 localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_torritix_svi3_icc_in_max"));
                 tempString = "0x" + localRegister.RegValueInt.ToString("X").PadLeft(2, '0');
                 // Keep the raw icc_in_max value here; the multiplier calculation below needs it
                 // after localRegister is reused.
                 localInt = localRegister.RegValueInt;
-                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), tempString));
+                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, tempString));
 
                 localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_torritix_svi3_high_power[1:0]"));
                 tempString = "0x" + localRegister.RegValueInt.ToString("X").PadLeft(2, '0');
-                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), tempString));
+                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, tempString));
 
                 localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_torritix_svi3_high_power[4:2]"));
                 tempString = "0x" + localRegister.RegValueInt.ToString("X").PadLeft(2, '0');
-                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), tempString));
+                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, tempString));
 
                 localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_torritix_svi3_high_power[7:5]"));
                 tempString = "0x" + localRegister.RegValueInt.ToString("X").PadLeft(2, '0');
-                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), tempString));
+                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, tempString));
 
                 // This reads [7:5] because localRegister still points at that register, so the
                 // three Find calls above must stay in this order.
@@ -145,19 +145,19 @@ namespace Dialogs {
 
                 localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_torritix_svi3_psys_crit_source"));
                 tempString = "0x" + localRegister.RegValueInt.ToString("X").PadLeft(2, '0');
-                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), tempString));
+                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, tempString));
 
                 localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_torritix_svi3_psys_crit_threshold"));
                 tempString = "0x" + localRegister.RegValueInt.ToString("X").PadLeft(2, '0');
-                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), tempString));
+                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, tempString));
 
                 localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_torritix_svi3_psys_dbc_clr"));
                 tempString = "0x" + localRegister.RegValueInt.ToString("X").PadLeft(2, '0');
-                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), tempString));
+                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, tempString));
 
                 localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_torritix_svi3_psys_dbc_set"));
                 tempString = "0x" + localRegister.RegValueInt.ToString("X").PadLeft(2, '0');
-                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), tempString));
+                dgFile.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, tempString));
             }
         }
 
@@ -165,13 +165,13 @@ namespace Dialogs {
 
             RegisterInformation.Register localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("lv_iinsen_en"));
             // The raw value is passed as both the display text and the check value.
-            dgFile_checker.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), localRegister.RegValueInt.ToString(), localRegister.RegName, localRegister.RegValueInt ));
+            dgFile_checker.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, localRegister.RegValueInt.ToString(), localRegister.RegName, localRegister.RegValueInt ));
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_reset_select"));
-            dgFile_checker.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), localRegister.RegValueInt.ToString("X") + "h", localRegister.RegName, localRegister.RegValueInt.ToString("X") + "h"));
+            dgFile_checker.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, localRegister.RegValueInt.ToString("X") + "h", localRegister.RegName, localRegister.RegValueInt.ToString("X") + "h"));
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("wtchdgcfg"));
-            dgFile_checker.Add(new MiscClass.DataGridValue("", "", localRegister.RegName.ToString(), localRegister.RegValueInt.ToString(), localRegister.RegName, localRegister.RegValueInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("", "", localRegister.RegName, localRegister.RegValueInt.ToString(), localRegister.RegName, localRegister.RegValueInt));
         }
 
         

@@ -79,7 +79,7 @@ namespace Dialogs
             // value as Int32, and the expected exponent computed from fw_svi0_i_in_scale. The
             // first two columns are left empty here, unlike the fw_svi0_v_in_scale checker row,
             // which carries the device and loop labels.
-            dgFile_checker.Add(new DataGridValue("","","tlm0_iin_hs_telem_gain_exp", returnReg.RegValueInt.ToString(), returnReg.RegName.ToString(), returnReg.RegValueInt, tempInt));
+            dgFile_checker.Add(new DataGridValue("","","tlm0_iin_hs_telem_gain_exp", returnReg.RegValueInt.ToString(), returnReg.RegName, returnReg.RegValueInt, tempInt));
                 
             returnReg = deviceRegisterValues.Find((x) => x.RegName.Equals("fw_svi0_i_out_scale"));
             // Same Int32 round-trip as for the input scale. The value must be captured before the
@@ -101,7 +101,7 @@ namespace Dialogs
             returnReg = deviceRegisterValues.Find((x) => x.RegName.Equals("tlm0_iout_hs_telem_gain_exp"));
             // The expected value is the exponent derived from fw_svi0_i_out_scale, and the actual
             // value comes from tlm0_iout_hs_telem_gain_exp.
-            dgFile_checker.Add(new DataGridValue("", "", "tlm0_iout_hs_telem_gain_exp", returnReg.RegValueInt.ToString(), returnReg.RegName.ToString(), returnReg.RegValueInt, tempInt));
+            dgFile_checker.Add(new DataGridValue("", "", "tlm0_iout_hs_telem_gain_exp", returnReg.RegValueInt.ToString(), returnReg.RegName, returnReg.RegValueInt, tempInt));
             returnReg = deviceRegisterValues.Find((x) => x.RegName.Equals("fw_svi0_v_in_scale"));
             // fw_svi0_v_in_scale is not clamped or derived, and its raw value is compared
             // directly.
@@ -110,7 +110,7 @@ namespace Dialogs
             // The input voltage scale is checked against a fixed expected value of 2 rather than a
             // derived one. The register still gets its normal hex row in dgFile as well as this
             // checker row.
-            dgFile_checker.Add(new DataGridValue("AMD SVI3", "LoopA", "fw_svi0_v_in_scale", returnReg.RegValueInt.ToString(), returnReg.RegName.ToString(), returnReg.RegValueInt, 2));
+            dgFile_checker.Add(new DataGridValue("AMD SVI3", "LoopA", "fw_svi0_v_in_scale", returnReg.RegValueInt.ToString(), returnReg.RegName, returnReg.RegValueInt, 2));
             returnReg = deviceRegisterValues.Find(x => x.RegName.Equals("fw_svi0_max_vout_supported"));
             tempHex = "0x" + returnReg.RegValueInt.ToString("X").PadLeft(2, '0');
             dgFile.Add(new DataGridValue("AMD SVI3", "LoopA", "fw_svi0_max_vout_supported", tempHex));
@@ -323,7 +323,7 @@ namespace Dialogs
             returnReg = deviceRegisterValues.Find((x) => x.RegName.Equals("tlm1_iin_hs_telem_gain_exp"));
             // Compares tlm1_iin_hs_telem_gain_exp with the exponent derived from
             // fw_svi1_i_in_scale.
-            dgFile_checker.Add(new DataGridValue("", "", "tlm1_iin_hs_telem_gain_exp", returnReg.RegValueInt.ToString(), returnReg.RegName.ToString(), returnReg.RegValueInt, tempInt));
+            dgFile_checker.Add(new DataGridValue("", "", "tlm1_iin_hs_telem_gain_exp", returnReg.RegValueInt.ToString(), returnReg.RegName, returnReg.RegValueInt, tempInt));
             returnReg = deviceRegisterValues.Find((x) => x.RegName.Equals("fw_svi1_i_out_scale"));
             tempInt = Convert.ToInt32((returnReg.RegValueInt).ToString());
             tempHex = "0x" + returnReg.RegValueInt.ToString("X").PadLeft(2, '0');
@@ -339,12 +339,12 @@ namespace Dialogs
             returnReg = deviceRegisterValues.Find((x) => x.RegName.Equals("tlm1_iout_hs_telem_gain_exp"));
             // Compares tlm1_iout_hs_telem_gain_exp with the exponent derived from
             // fw_svi1_i_out_scale.
-            dgFile_checker.Add(new DataGridValue("", "", "tlm1_iout_hs_telem_gain_exp", returnReg.RegValueInt.ToString(), returnReg.RegName.ToString(), returnReg.RegValueInt, tempInt));
+            dgFile_checker.Add(new DataGridValue("", "", "tlm1_iout_hs_telem_gain_exp", returnReg.RegValueInt.ToString(), returnReg.RegName, returnReg.RegValueInt, tempInt));
             returnReg = deviceRegisterValues.Find((x) => x.RegName.Equals("fw_svi1_v_in_scale"));
             tempHex = "0x" + returnReg.RegValueInt.ToString("X").PadLeft(2, '0');
             dgFile.Add(new DataGridValue("AMD SVI3", "LoopB", "fw_svi1_v_in_scale", tempHex));
             // Same fixed expected value of 2 as the LoopA input voltage scale check.
-            dgFile_checker.Add(new DataGridValue("AMD SVI3", "LoopB", "fw_svi1_v_in_scale", returnReg.RegValueInt.ToString(), returnReg.RegName.ToString(), returnReg.RegValueInt, 2));
+            dgFile_checker.Add(new DataGridValue("AMD SVI3", "LoopB", "fw_svi1_v_in_scale", returnReg.RegValueInt.ToString(), returnReg.RegName, returnReg.RegValueInt, 2));
             returnReg = deviceRegisterValues.Find(x => x.RegName.Equals("fw_svi1_max_vout_supported"));
             tempHex = "0x" + returnReg.RegValueInt.ToString("X").PadLeft(2, '0');
             dgFile.Add(new DataGridValue("AMD SVI3", "LoopB", "fw_svi1_max_vout_supported", tempHex));

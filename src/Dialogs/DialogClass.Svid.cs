@@ -251,7 +251,7 @@ namespace Dialogs
             );
             // The checker row carries the file value (RegValueInt) and the computed exponent. The
             // grid compares the two.
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Vin.ToString("F3") + "V", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString() + ")", tempDouble_Vin.ToString("F3") + "V", reg.RegName, reg.RegValueInt, tempInt_format));
 
             reg = deviceRegisterValues.Find(
                 delegate (RegisterInformation.Register x)
@@ -259,7 +259,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlmd_vsys_hs_telem_gain_man");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Vin.ToString("F3") + "V", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString() + ")", tempDouble_Vin.ToString("F3") + "V", reg.RegName, reg.RegValueInt, tempInt_range));
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "Psys", "Input Current (20h)", tempDouble_Imax_2.ToString() + "A"));
 
@@ -325,11 +325,11 @@ namespace Dialogs
             // exact match of the exponent alone also counts as accepted.
             if ((checkDouble <= 2441 && checkDouble >= 1953) || (tempInt_format1 == tempInt_format))
             {
-                dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Current (20h) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Imax_2.ToString() + "A", reg.RegName.ToString(), reg.RegValueInt, reg.RegValueInt));
+                dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Current (20h) (" + reg.RegName.ToString() + ")", tempDouble_Imax_2.ToString() + "A", reg.RegName, reg.RegValueInt, reg.RegValueInt));
             }
             else
             {
-                dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Current (20h) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Imax_2.ToString() + "A", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+                dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Current (20h) (" + reg.RegName.ToString() + ")", tempDouble_Imax_2.ToString() + "A", reg.RegName, reg.RegValueInt, tempInt_format));
             }
 
             reg = deviceRegisterValues.Find(
@@ -342,11 +342,11 @@ namespace Dialogs
             // computed mantissa also passes.
             if ((checkDouble <= 2441 && checkDouble >= 1953) || (tempInt_format2 == tempInt_range))
             {
-                dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Current (20h) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Imax_2.ToString() + "A", reg.RegName.ToString(), reg.RegValueInt, reg.RegValueInt));
+                dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Current (20h) (" + reg.RegName.ToString() + ")", tempDouble_Imax_2.ToString() + "A", reg.RegName, reg.RegValueInt, reg.RegValueInt));
             }
             else
             {
-                dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Current (20h) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Imax_2.ToString() + "A", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+                dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Current (20h) (" + reg.RegName.ToString() + ")", tempDouble_Imax_2.ToString() + "A", reg.RegName, reg.RegValueInt, tempInt_range));
             }
 
             reg = deviceRegisterValues.Find(
@@ -397,7 +397,7 @@ namespace Dialogs
                         return x.RegName.Equals("tlmd_psys_hs_telem_gain_exp");
                     }
                 );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Power(2Eh) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Pin2.ToString() + "W", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Power(2Eh) (" + reg.RegName.ToString() + ")", tempDouble_Pin2.ToString() + "W", reg.RegName, reg.RegValueInt, tempInt_format));
 
 
             reg = deviceRegisterValues.Find(
@@ -406,7 +406,7 @@ namespace Dialogs
                         return x.RegName.Equals("tlmd_psys_hs_telem_gain_man");
                     }
                 );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Power(2Eh) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Pin2.ToString() + "W", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Psys Setup", "LoopD", "Input Power(2Eh) (" + reg.RegName.ToString() + ")", tempDouble_Pin2.ToString() + "W", reg.RegName, reg.RegValueInt, tempInt_range));
 
             // Bits [7:5] as a signed 3-bit value give the current step as a power of two in A/bit.
             tempDouble_Iin = this.SignedValue(tempString_Binary3.Substring(0, 3), 3);
@@ -520,8 +520,8 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "VR14 Fullscale - Input Voltage (0Bh + 0Ch)", tempDouble.ToString("F3") + "V"));
 
             //Checker
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString().ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName.ToString(), reg.RegValueInt));
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Voltage(0Bh+0Ch) (" + reg2.RegName.ToString().ToString() + ")", tempDouble.ToString("F3") + "V", reg2.RegName.ToString(), reg2.RegValueInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName, reg.RegValueInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Voltage(0Bh+0Ch) (" + reg2.RegName.ToString() + ")", tempDouble.ToString("F3") + "V", reg2.RegName, reg2.RegValueInt));
 
             // Loop A and loop B run the shared gain pattern on the full-scale value itself,
             // without the Psys divisors.
@@ -549,7 +549,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm0_vin_hs_telem_gain_exp");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString().ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName, reg.RegValueInt, tempInt_format));
 
             reg = deviceRegisterValues.Find(
                 delegate (RegisterInformation.Register x)
@@ -557,7 +557,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm0_vin_hs_telem_gain_man");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString().ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName, reg.RegValueInt, tempInt_range));
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "VR14 Fullscale - Input Current (20h)", tempDouble_Imax_0.ToString() + "A"));
 
@@ -587,7 +587,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm0_iin_hs_telem_gain_exp");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Current (20h) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Imax_0.ToString() + "A", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Current (20h) (" + reg.RegName.ToString() + ")", tempDouble_Imax_0.ToString() + "A", reg.RegName, reg.RegValueInt, tempInt_format));
 
             reg = deviceRegisterValues.Find(
                     delegate (RegisterInformation.Register x)
@@ -595,7 +595,7 @@ namespace Dialogs
                         return x.RegName.Equals("tlm0_iin_hs_telem_gain_man");
                     }
                 );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Current (20h) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Imax_0.ToString() + "A", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Current (20h) (" + reg.RegName.ToString() + ")", tempDouble_Imax_0.ToString() + "A", reg.RegName, reg.RegValueInt, tempInt_range));
 
             reg = deviceRegisterValues.Find(
                     delegate (RegisterInformation.Register x)
@@ -647,7 +647,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm0_pin_hs_telem_gain_exp");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Power(2Eh) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Pin.ToString() + "W", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Power(2Eh) (" + reg.RegName.ToString() + ")", tempDouble_Pin.ToString() + "W", reg.RegName, reg.RegValueInt, tempInt_format));
 
             reg = deviceRegisterValues.Find(
                 delegate (RegisterInformation.Register x)
@@ -656,7 +656,7 @@ namespace Dialogs
                 }
             );
 
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Power(2Eh) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Pin.ToString() + "W", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Input Power(2Eh) (" + reg.RegName.ToString() + ")", tempDouble_Pin.ToString() + "W", reg.RegName, reg.RegValueInt, tempInt_range));
 
             // 255 W is the output power used for any protocol that is neither VR14 nor IMVP9.2.
             // For those two protocols, output power full scale is half of input power full scale.
@@ -696,7 +696,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm0_pout_hs_telem_gain_exp");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Output Power (" + reg.RegName.ToString().ToString() + ")", tempDouble_Pout.ToString() + "W", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Output Power (" + reg.RegName.ToString() + ")", tempDouble_Pout.ToString() + "W", reg.RegName, reg.RegValueInt, tempInt_format));
 
 
             reg = deviceRegisterValues.Find(
@@ -705,7 +705,7 @@ namespace Dialogs
                         return x.RegName.Equals("tlm0_pout_hs_telem_gain_man");
                     }
                 );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Output Power (" + reg.RegName.ToString().ToString() + ")", tempDouble_Pout.ToString() + "W", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Output Power (" + reg.RegName.ToString() + ")", tempDouble_Pout.ToString() + "W", reg.RegName, reg.RegValueInt, tempInt_range));
 
 
 
@@ -745,7 +745,7 @@ namespace Dialogs
                 }
             );
 
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Output Voltage(0Dh+0Eh) (" + reg.RegName.ToString().ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Output Voltage(0Dh+0Eh) (" + reg.RegName.ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName, reg.RegValueInt, tempInt_format));
 
             reg = deviceRegisterValues.Find(
                 delegate (RegisterInformation.Register x)
@@ -754,7 +754,7 @@ namespace Dialogs
                 }
             );
 
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Output Voltage (0Dh + 0Eh) (" + reg.RegName.ToString().ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Output Voltage (0Dh + 0Eh) (" + reg.RegName.ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName, reg.RegValueInt, tempInt_range));
 
             reg = deviceRegisterValues.Find(
                     delegate (RegisterInformation.Register x)
@@ -815,7 +815,7 @@ namespace Dialogs
                 }
             );
 
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Output Current(21h) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Iout.ToString() + "A", reg.RegName.ToString(), reg.RegValueInt, tempInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Output Current(21h) (" + reg.RegName.ToString() + ")", tempDouble_Iout.ToString() + "A", reg.RegName, reg.RegValueInt, tempInt));
 
             // Mantissa = gain × 4096 / 2^exponent, truncated instead of rounded. For example, 0.01
             // × 4096 × 64 = 2621.44 gives 2621.
@@ -828,7 +828,7 @@ namespace Dialogs
                 }
             );
 
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Output Current(21h) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Iout.ToString() + "A", reg.RegName.ToString(), reg.RegValueInt, tempInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopA", "Output Current(21h) (" + reg.RegName.ToString() + ")", tempDouble_Iout.ToString() + "A", reg.RegName, reg.RegValueInt, tempInt));
 
             tempDouble_Iin = this.SignedValue(tempString_Binary.Substring(0, 3), 3);
             tempDouble_Iin = Math.Pow(2, tempDouble_Iin);
@@ -1377,8 +1377,8 @@ namespace Dialogs
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "VR14 Fullscale - Input Voltage (0Bh + 0Ch)", tempDouble.ToString("F3") + "V"));
 
             //Checker
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString().ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName.ToString(), reg.RegValueInt));
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Voltage(0Bh+0Ch) (" + reg2.RegName.ToString().ToString() + ")", tempDouble.ToString("F3") + "V", reg2.RegName.ToString(), reg2.RegValueInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName, reg.RegValueInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Voltage(0Bh+0Ch) (" + reg2.RegName.ToString() + ")", tempDouble.ToString("F3") + "V", reg2.RegName, reg2.RegValueInt));
 
             // This uses the shared gain pattern on loop B's full-scale input voltage.
             tempDouble_range = -1 * Math.Truncate(Math.Log(tempDouble, 2));
@@ -1405,7 +1405,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm1_vin_hs_telem_gain_exp");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString().ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName, reg.RegValueInt, tempInt_format));
 
             reg = deviceRegisterValues.Find(
                 delegate (RegisterInformation.Register x)
@@ -1413,7 +1413,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm1_vin_hs_telem_gain_man");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString().ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Voltage(0Bh+0Ch) (" + reg.RegName.ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName, reg.RegValueInt, tempInt_range));
 
             dgFile.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "VR14 Fullscale - Input Current (20h)", tempDouble_Imax_1 + "A"));
 
@@ -1441,7 +1441,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm1_iin_hs_telem_gain_exp");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Current (20h) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Imax_1.ToString() + "A", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Current (20h) (" + reg.RegName.ToString() + ")", tempDouble_Imax_1.ToString() + "A", reg.RegName, reg.RegValueInt, tempInt_format));
 
             reg = deviceRegisterValues.Find(
                     delegate (RegisterInformation.Register x)
@@ -1449,7 +1449,7 @@ namespace Dialogs
                         return x.RegName.Equals("tlm1_iin_hs_telem_gain_man");
                     }
                 );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Current (20h) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Imax_1.ToString() + "A", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Current (20h) (" + reg.RegName.ToString() + ")", tempDouble_Imax_1.ToString() + "A", reg.RegName, reg.RegValueInt, tempInt_range));
 
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid1_pin_max")
@@ -1497,7 +1497,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm1_pin_hs_telem_gain_exp");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Power(2Eh) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Pin.ToString() + "W", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Power(2Eh) (" + reg.RegName.ToString() + ")", tempDouble_Pin.ToString() + "W", reg.RegName, reg.RegValueInt, tempInt_format));
 
             reg = deviceRegisterValues.Find(
                 delegate (RegisterInformation.Register x)
@@ -1505,7 +1505,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm1_pin_hs_telem_gain_man");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Power(2Eh) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Pin.ToString() + "W", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Input Power(2Eh) (" + reg.RegName.ToString() + ")", tempDouble_Pin.ToString() + "W", reg.RegName, reg.RegValueInt, tempInt_range));
 
             // The same rule applies as for loop A: 255 W unless lp1_protID contains VR14 or
             // IMVP9.2, in which case it is half of the input power.
@@ -1540,7 +1540,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm1_pout_hs_telem_gain_exp");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Ouput Power (" + reg.RegName.ToString().ToString() + ")", tempDouble_Pout.ToString() + "W", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Ouput Power (" + reg.RegName.ToString() + ")", tempDouble_Pout.ToString() + "W", reg.RegName, reg.RegValueInt, tempInt_format));
 
             reg = deviceRegisterValues.Find(
                     delegate (RegisterInformation.Register x)
@@ -1548,7 +1548,7 @@ namespace Dialogs
                         return x.RegName.Equals("tlm1_pout_hs_telem_gain_man");
                     }
                 );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Ouput Power\n (" + reg.RegName.ToString().ToString() + ")", tempDouble_Pout.ToString() + "W", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Ouput Power\n (" + reg.RegName.ToString() + ")", tempDouble_Pout.ToString() + "W", reg.RegName, reg.RegValueInt, tempInt_range));
 
 
 
@@ -1587,7 +1587,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm1_vout_hs_telem_gain_exp");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Output Voltage(0Dh+0Eh) (" + reg.RegName.ToString().ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName.ToString(), reg.RegValueInt, tempInt_format));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Output Voltage(0Dh+0Eh) (" + reg.RegName.ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName, reg.RegValueInt, tempInt_format));
 
             reg = deviceRegisterValues.Find(
                 delegate (RegisterInformation.Register x)
@@ -1595,7 +1595,7 @@ namespace Dialogs
                     return x.RegName.Equals("tlm1_vout_hs_telem_gain_man");
                 }
             );
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Output Voltage(0Dh+0Eh) (" + reg.RegName.ToString().ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName.ToString(), reg.RegValueInt, tempInt_range));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Output Voltage(0Dh+0Eh) (" + reg.RegName.ToString() + ")", tempDouble.ToString("F3") + "V", reg.RegName, reg.RegValueInt, tempInt_range));
 
             reg = deviceRegisterValues.Find(
                     x => x.RegName.Equals("fw_svid1_icc_max")
@@ -1646,7 +1646,7 @@ namespace Dialogs
                 }
             );
 
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Output Current(21h) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Iout.ToString() + "A", reg.RegName.ToString(), reg.RegValueInt, tempInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Output Current(21h) (" + reg.RegName.ToString() + ")", tempDouble_Iout.ToString() + "A", reg.RegName, reg.RegValueInt, tempInt));
 
             // The mantissa is truncated, not rounded, the same as in loop A.
             tempInt = (int)(tempDouble_Iout2 * (4096 / Math.Pow(2, tempInt)));
@@ -1658,7 +1658,7 @@ namespace Dialogs
                 }
             );
 
-            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Output Current(21h) (" + reg.RegName.ToString().ToString() + ")", tempDouble_Iout.ToString() + "A", reg.RegName.ToString(), reg.RegValueInt, tempInt));
+            dgFile_checker.Add(new MiscClass.DataGridValue("Intel SVID Settings/Telemetry Setup", "LoopB", "Output Current(21h) (" + reg.RegName.ToString() + ")", tempDouble_Iout.ToString() + "A", reg.RegName, reg.RegValueInt, tempInt));
 
             tempDouble = this.SignedValue(tempString_Binary2.Substring(0, 3), 3);
             tempDouble = Math.Pow(2, tempDouble);

@@ -84,7 +84,7 @@ namespace Dialogs
             // Topology is Standard only when the value is 0. Any other value, including counts
             // above 1, shows as TLVR.
             tempInt = Convert.ToInt32(register.RegValue.ToString());
-            dgFile.Add(new MiscClass.DataGridValue("Basic Controller Settings", "LoopA", "Topology", Convert.ToInt32(tempInt) == 0 ? "Standard" : "TLVR"));
+            dgFile.Add(new MiscClass.DataGridValue("Basic Controller Settings", "LoopA", "Topology", tempInt == 0 ? "Standard" : "TLVR"));
 
 
             register = deviceRegisterValues.Find(r => r.RegName.Equals("fw_config_device_personality_lp0"));
@@ -463,7 +463,7 @@ namespace Dialogs
             tempInt = Convert.ToInt32(register.RegValue.ToString());
             // On devices outside the RainierB/RainierC family, reserve stays 12 here because it
             // was fixed by the LoopA branch.
-            dgFile.Add(new MiscClass.DataGridValue("Basic Controller Settings", "LoopB", "Topology", Convert.ToInt32(tempInt) == 0 ? "Standard" : "TLVR"));
+            dgFile.Add(new MiscClass.DataGridValue("Basic Controller Settings", "LoopB", "Topology", tempInt == 0 ? "Standard" : "TLVR"));
             
 
             register = DeviceRegisterValues.Find(r => r.RegName.Equals("fw_config_device_personality_lp1"));

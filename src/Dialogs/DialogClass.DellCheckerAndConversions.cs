@@ -184,11 +184,9 @@ namespace Dialogs {
         /// </summary>
         public string MP_Pins(List<RegisterInformation.Register> deviceRegisterValues, int value) {
             string mode = "Unassigned";
-            mode = "Unassigned";
 
             RegisterInformation.Register localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrready_pgood_select_loop0"));
             tempInt = localRegister.RegValueInt;
-            mode = "Unassigned";
             if (tempInt == value) { mode = "LoopA Power Good"; }
 
             localRegister = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_gpio_config_vrready_pgood_select_loop1"));
@@ -229,15 +227,13 @@ namespace Dialogs {
         /// <summary>
         /// Reads tVal as a two's-complement bit string of len bits. Invert and add one gives the
         /// magnitude, so "11111" becomes -1 and "10000" becomes -16. tVal must have at least len
-        /// characters; the array created first is replaced by tVal's own characters.
+        /// characters.
         /// </summary>
         public double SignedValue(string tVal, int len) {
             double tempDouble;
             int tempInt2;
 
-            char[] tVal2 = new char[len];
-
-            tVal2 = tVal.ToCharArray();
+            char[] tVal2 = tVal.ToCharArray();
 
             if (tVal2[0] == '1') {
 
@@ -280,21 +276,19 @@ namespace Dialogs {
 
             doubleVal = SignedValue(binaryString.Substring(0, 5), 5);
 
-            return intVal * Math.Pow(2, doubleVal) * 1;
+            return intVal * Math.Pow(2, doubleVal);
         }
 
         public double SignedLinearFormat(int intValue) {
             // LSB 11 bits are integer portion of value
             // MSB 5 bits exponent
 
-            int tempInt = intValue;
-
             // Both fields are signed here. Mantissa values of 1024 or more wrap by subtracting
             // 2048, and exponent values of 16 or more wrap by subtracting 32, which this
             // expression does for inputs of 32768 and above. For example 0xF801 (63489) gives 1 *
             // 2^(31-32) = 0.5, and 0x07FF gives -1 * 2^0 = -1. The input is expected to be in the
             // range 0 to 65535.
-            double doubleVal = ((tempInt % 2048) - (tempInt % 2048 >= 1024 ? 2048 : 0)) * Math.Pow(2, ((tempInt / 2048) - (tempInt >= 32768 ? 32 : 0) ));
+            double doubleVal = ((intValue % 2048) - (intValue % 2048 >= 1024 ? 2048 : 0)) * Math.Pow(2, ((intValue / 2048) - (intValue >= 32768 ? 32 : 0) ));
 
             return doubleVal;
         }
@@ -346,10 +340,7 @@ namespace Dialogs {
         }
 
         public int Hex2Dec(string hexValue) {
-            int decValue = 0;
-            decValue = Convert.ToInt32(hexValue, 16);
-
-            return decValue;
+            return Convert.ToInt32(hexValue, 16);
         }
 
         public string Hex2Bin(string hexValue) {
@@ -369,8 +360,7 @@ namespace Dialogs {
                 string ascii = string.Empty;
 
                 for (int i = 0; i < hexString.Length; i+=2) {
-                    string hs = string.Empty;
-                    hs = hexString.Substring(i, Math.Min(2, hexString.Length - i));
+                    string hs = hexString.Substring(i, Math.Min(2, hexString.Length - i));
 
                     uint decval = System.Convert.ToUInt32(hs, 16);
                     char character = System.Convert.ToChar(decval);
@@ -385,13 +375,13 @@ namespace Dialogs {
             return string.Empty;
         }
 
-        public string Ascii2Hex(string hexString) {
+        public string Ascii2Hex(string asciiString) {
             String value;
             
 
             // Encoding.ASCII writes characters outside ASCII as '?', so they come out as 3F. "AB"
             // gives "0x4142", and an empty input gives "0x".
-            byte[] temp_ba = Encoding.ASCII.GetBytes(hexString);
+            byte[] temp_ba = Encoding.ASCII.GetBytes(asciiString);
             value = "0x" + BitConverter.ToString(temp_ba).Replace("-", "");
 
             return value;

@@ -27,9 +27,7 @@ namespace FindRegister
         public static void AddRegister(List<FindRegister> findRegList, string regName, string dName, string fName)
         {
             // Duplicates are not checked, so the same register can be added more than once.
-            FindRegister findReg = new FindRegister(regName, dName, fName);
-
-            findRegList.Add(findReg);
+            findRegList.Add(new FindRegister(regName, dName, fName));
         }
     }
 }

@@ -35,7 +35,7 @@ namespace FillDataGrid
             List<string> personality = new List<string>();
             string shortName = "";
             List<string> hsif_mode = new List<string>();
-            string xx = "";
+            string maskBits = "";
             string lp0_personality_actual = "";
             char actual_lp0_ASCII = ' ';
             string lp1_personality_actual = "";
@@ -49,22 +49,22 @@ namespace FillDataGrid
             try
             {
                 // actual values
-                string rainier = deviceName.Substring(0, deviceName.Length - 1);
+                string partNumber = deviceName.Substring(0, deviceName.Length - 1);
                 // The last character of the name is taken as the slice letter. An empty deviceName
                 // makes Substring throw.
                 string slice = deviceName.Substring(deviceName.Length - 1, 1);
                 // Only the first decimal digit of each hsif personality register is kept, so a
                 // value of 12 yields '1'. A register that is absent makes Find return null, and
                 // the dereference throws out of this method.
-                int lp0personalityExpected = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_device_personality_hsif_lp0")).RegValueInt;
-                actual_lp0_ASCII = lp0personalityExpected.ToString().ToCharArray()[0];
-                int lp1personalityExpected = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_device_personality_hsif_lp1")).RegValueInt;
-                actual_lp1_ASCII = lp1personalityExpected.ToString().ToCharArray()[0];
+                int lp0personalityHsif = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_device_personality_hsif_lp0")).RegValueInt;
+                actual_lp0_ASCII = lp0personalityHsif.ToString().ToCharArray()[0];
+                int lp1personalityHsif = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_device_personality_hsif_lp1")).RegValueInt;
+                actual_lp1_ASCII = lp1personalityHsif.ToString().ToCharArray()[0];
 
-                int intr = Convert.ToInt32(deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_device_personality_lp0")).RegValueInt.ToString());
+                int personalityCode = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_device_personality_lp0")).RegValueInt;
                 // A numeric code maps to an interface name. Any value other than 0 to 2 is shown
                 // as "-".
-                switch (intr)
+                switch (personalityCode)
                 {
                     case 0:
                         lp0_personality_actual = "PMBus";
@@ -79,8 +79,8 @@ namespace FillDataGrid
                         lp0_personality_actual = "-";
                         break;
                 }
-                intr = Convert.ToInt32(deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_device_personality_lp1")).RegValueInt.ToString());
-                switch (intr)
+                personalityCode = deviceRegisterValues.Find(x => x.RegName.Equals("fw_config_device_personality_lp1")).RegValueInt;
+                switch (personalityCode)
                 {
                     case 0:
                         lp1_personality_actual = "PMBus";
@@ -108,13 +108,13 @@ namespace FillDataGrid
                     {
                         // Dec2Bin pads to at least 8 characters, so indexing from the end stays in
                         // range for the first 8 bits.
-                        xx = Dec2Bin((int)clConfigRuleList.configRuleLists[i].Family, 8); //get device family
+                        maskBits = Dec2Bin((int)clConfigRuleList.configRuleLists[i].Family, 8); //get device family
                         for (int j = 0; j < deviceShortNames.Count(); j++)// list device names in array
                         {
                             // Bit j of Family, counted from the least significant bit, selects
                             // deviceShortNames[j]. For example, Family 3 (binary 00000011) selects
                             // both device names.
-                            if (xx[xx.Length - 1 - j] == '1')
+                            if (maskBits[maskBits.Length - 1 - j] == '1')
                             {
                                 device.Add(deviceShortNames[j]);
                             }
@@ -135,13 +135,13 @@ namespace FillDataGrid
                             }
                             // The result is padded to 24 characters, so the fixed indexes 23-k-8
                             // and 23-l used below stay in range.
-                            xx = Dec2Bin((int)clConfigRuleList.configRuleLists[i].Pn_mask, 24); // get pn_mask
+                            maskBits = Dec2Bin((int)clConfigRuleList.configRuleLists[i].Pn_mask, 24); // get pn_mask
                             for (int k = 0; k < tempDeviceLeadingCharacters.Count(); k++) // for each deviceLedingCharactersList
                             {
                                 // The part-number bits sit above the slice bits, starting at bit
                                 // 8. Index 23-k-8 reads bit 8+k, so bit 8 picks the first leading
                                 // name in the array.
-                                if (xx[23 - k - 8] == '1') // get part number
+                                if (maskBits[23 - k - 8] == '1') // get part number
                                 {
                                     shortName = tempDeviceLeadingCharacters[k];
                                 }
@@ -152,7 +152,7 @@ namespace FillDataGrid
                                 {
                                     // Bits 0 to 3 of Pn_mask select the A to D suffix, added only
                                     // to the parts whose bit is set.
-                                    if (xx[23 - k - 8] == '1' && xx[23 - l] == '1')
+                                    if (maskBits[23 - k - 8] == '1' && maskBits[23 - l] == '1')
                                     {
                                         personality.Add(shortName + deviceTrailingCharacter[l]);
                                     }
@@ -166,12 +166,12 @@ namespace FillDataGrid
                     #endregion
 
                     // list hsif modes
-                    xx = Dec2Bin((int)clConfigRuleList.configRuleLists[i].Hsif_mode, 8);
+                    maskBits = Dec2Bin((int)clConfigRuleList.configRuleLists[i].Hsif_mode, 8);
                     for (int l = 0; l < hsifModes.Count(); l++)// list hsifModes names in array
                     {
                         // Bit l of Hsif_mode selects hsifModes[l]. Bits 4 to 6 map to empty names,
                         // and bit 7 maps to PMBus.
-                        if (xx[xx.Length - 1 - l] == '1')
+                        if (maskBits[maskBits.Length - 1 - l] == '1')
                         {
                             hsif_mode.Add(hsifModes[l]);
                         }
@@ -190,8 +190,7 @@ namespace FillDataGrid
         {
             double signedValue;
             int temporary;
-            char[] temp = new char[len];
-            temp = tVal.ToCharArray();
+            char[] temp = tVal.ToCharArray();
             // A leading '1' means the value is negative. Its magnitude is found by inverting every
             // bit and adding 1. For example, "11111" becomes 00000 + 1, which gives -1.
             if (temp[0] == '1')
@@ -214,7 +213,7 @@ namespace FillDataGrid
             return signedValue;
         }
 
-        //3. Conversion from Linear Format (PMBUS Spec)
+        //Conversion from Linear Format (PMBUS Spec)
         public double LinearFormat(string hexValue)
         {
             // Each hex digit expands to exactly 4 bits, so the digit width is kept. For example,
@@ -228,17 +227,16 @@ namespace FillDataGrid
             // result is 0.5.
             int Data = Convert.ToInt32(binValue.Substring(5, 11), 2);
             double Exponent = SignedValue(binValue.Substring(0, 5), 5);
-            return Data * Math.Pow(2, Exponent) * 1;
+            return Data * Math.Pow(2, Exponent);
 
         }
         //--------------Signed Value Conversions--------------
         public double SignedLinearFormat(int intValue)
         {
-            int IntValue = intValue;
             // The low 11 bits are a signed mantissa and the high 5 bits a signed exponent. For
             // 0xF801 (63489) the mantissa is 1 and the exponent is 31-32 = -1, so the result is
             // 0.5.
-            double Temp = (IntValue % 2048 - (((IntValue % 2048) >= 1024) ? 2048 : 0)) * Math.Pow(2, ((IntValue / 2048 - ((IntValue >= 32768) ? 32 : 0))));
+            double Temp = (intValue % 2048 - (((intValue % 2048) >= 1024) ? 2048 : 0)) * Math.Pow(2, ((intValue / 2048 - ((intValue >= 32768) ? 32 : 0))));
             return Temp;
         }
         #endregion
@@ -279,15 +277,13 @@ namespace FillDataGrid
         }
         public int Hex2Dec(string hexValue)
         {
-            int decValue = 0;
-            decValue = Convert.ToInt32(hexValue, 16);
-            return decValue;
+            return Convert.ToInt32(hexValue, 16);
         }
         public string Hex2Bin(string hexValue)
         {
             // No padding is applied, so leading zero bits are lost. For example, "0F" becomes
             // "1111".
-            string binValue = Convert.ToString(Convert.ToInt32(hexValue, 16), 2); ;
+            string binValue = Convert.ToString(Convert.ToInt32(hexValue, 16), 2);
             return binValue;
         }
         #endregion

@@ -13,11 +13,8 @@ namespace MathConversion
         /// </summary>
         public double SignedValue(string tVal, int len)
         {
-            // This array is replaced by ToCharArray below, so its length does not limit the input.
-            char[] tValArray = new char[len];
+            char[] tValArray = tVal.ToCharArray();
             double decVal = 0;
-
-            tValArray = tVal.ToCharArray();
 
             // A leading '1' means the value is negative in two's complement, so negate it by
             // inverting every bit and adding one. For example, "11110" inverts to "00001", plus
@@ -79,7 +76,7 @@ namespace MathConversion
             
             double result;
          
-            result = mantissa * Math.Pow(2, exponent) * 1;
+            result = mantissa * Math.Pow(2, exponent);
 
             return result;
         }
@@ -90,15 +87,12 @@ namespace MathConversion
         /// </summary>
         public double SignedLinearFormat(int intValue)
         {
-            int Y;
-            Y = intValue;
-
             double mantissa;
             // An 11-bit mantissa at or above 0x400 is negative, so 0x800 is subtracted. For
             // example, 0x7FF becomes -1.
-            mantissa = (Y % 0x800 - (Y % 0x800 >= 0x400 ? 0x800 : 0));
+            mantissa = (intValue % 0x800 - (intValue % 0x800 >= 0x400 ? 0x800 : 0));
             double exponent;
-            exponent = (Y / 0x800 - (Y >= 0x8000 ? 32 : 0));
+            exponent = (intValue / 0x800 - (intValue >= 0x8000 ? 32 : 0));
 
             double result;
             result = mantissa * Math.Pow(2, exponent);
@@ -113,29 +107,29 @@ namespace MathConversion
         public string Dec2Bin(int decValue, int length)
         {
             // Declarate variables
-            string binny = "";
-            string reversebinny = "";
+            string binValue = "";
+            string reversedBits = "";
             int quotient = 0;
 
             // Convert Decimal to Binary
             while (decValue >= 1)
             {
                 quotient = decValue / 2;
-                reversebinny = reversebinny + (decValue % 2);
+                reversedBits = reversedBits + (decValue % 2);
                 decValue = quotient;
             }
 
             // Assign each value of array to a single string
-            for (int i = reversebinny.Length - 1; i >= 0; i--)
+            for (int i = reversedBits.Length - 1; i >= 0; i--)
             {
-                binny = binny + reversebinny[i];
+                binValue = binValue + reversedBits[i];
             }
 
             // Return 0's to the MSB of the string
-            binny = binny.PadLeft(length, '0');
+            binValue = binValue.PadLeft(length, '0');
 
             // Return value of function
-            return binny;
+            return binValue;
         }
 
         /// <summary>
@@ -165,11 +159,7 @@ namespace MathConversion
         /// </summary>
         public int Hex2Dec(string hexValue)
         {
-            int decValue = 0;
-
-            decValue = Convert.ToInt32(hexValue, 16);
-
-            return decValue;
+            return Convert.ToInt32(hexValue, 16);
         }
          
         /// <summary>
